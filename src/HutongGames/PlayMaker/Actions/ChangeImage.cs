@@ -1,0 +1,58 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace HutongGames.PlayMaker.Actions
+{
+	/// <summary>
+	/// Resourcesにあるイメージをパス指定して動的に変更する
+	/// </summary>
+	[ActionCategory(ActionCategory.GUIElement)]
+	public class ChangeImage : FsmStateAction
+	{
+		/// <summary>
+		/// The gameObject that owns the Image component.
+		/// </summary>
+		[RequiredField]
+		public FsmOwnerDefault gameObject;
+		
+		[RequiredField]
+		public FsmString path;
+		
+		/// <summary>
+		/// Reset this instance.
+		/// </summary>
+		public override void Reset()
+		{
+			gameObject = null;
+		}
+		
+		/// <summary>
+		/// OnEnter this instance.
+		/// </summary>
+		public override void OnEnter()
+		{
+			DoInvokeMethod(Fsm.GetOwnerDefaultTarget(gameObject));       
+			Finish();
+		}
+
+		/// <summary>
+		/// Dos the invoke method.
+		/// </summary>
+		/// <param name="go">Go.</param>
+		private void DoInvokeMethod(GameObject go)
+		{
+			// A Texture2D at the path is wrapped in a new sprite; any other asset must be a prefab
+			// carrying a SpriteRenderer.
+			Image i = go.GetComponent<Image>();
+			Object obj = Resources.Load (path.Value);
+			Texture2D tex = obj as Texture2D;
+			if (tex == null) {
+				GameObject sp = obj as GameObject;
+				i.sprite = sp.GetComponent<SpriteRenderer> ().sprite;
+				return;
+			}
+			// The sprite covers the whole texture, with its pivot at the bottom-left corner.
+			i.sprite = Sprite.Create (tex, new Rect (0, 0, tex.width, tex.height), Vector2.zero);
+		}
+	}
+}

@@ -1,0 +1,52 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace HutongGames.PlayMaker.Actions
+{
+	/// <summary>
+	/// 指定したテクスチャでイメージを動的に変更する
+	/// </summary>
+	[ActionCategory(ActionCategory.GUIElement)]
+	public class ChangeImageDirect : FsmStateAction
+	{
+		/// <summary>
+		/// The gameObject that owns the Image component.
+		/// </summary>
+		[RequiredField]
+		public FsmOwnerDefault gameObject;
+		
+		[RequiredField]
+		public Texture2D tex;
+		
+		/// <summary>
+		/// Reset this instance.
+		/// </summary>
+		public override void Reset()
+		{
+			gameObject = null;
+		}
+		
+		/// <summary>
+		/// OnEnter this instance.
+		/// </summary>
+		public override void OnEnter()
+		{
+			DoInvokeMethod(Fsm.GetOwnerDefaultTarget(gameObject));      
+			Finish();
+		}
+
+		/// <summary>
+		/// Dos the invoke method.
+		/// </summary>
+		/// <param name="go">Go.</param>
+		private void DoInvokeMethod(GameObject go)
+		{
+			Image i = go.GetComponent<Image>();
+			// A missing Image is skipped quietly; the texture still becomes a full-size sprite
+			// with a bottom-left pivot.
+			if (i != null) {
+				i.sprite = Sprite.Create (tex, new Rect (0, 0, tex.width, tex.height), Vector2.zero);
+			}
+		}
+	}
+}

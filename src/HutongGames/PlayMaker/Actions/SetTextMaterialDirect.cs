@@ -1,0 +1,47 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace HutongGames.PlayMaker.Actions
+{
+	/// <summary>
+	/// マテリアルを動的に変更.
+	/// </summary>
+	[ActionCategory(ActionCategory.GUIElement)]
+	public class SetTextMaterialDirect : FsmStateAction
+	{
+		[RequiredField]
+		public FsmOwnerDefault gameObject;
+		
+		[RequiredField]
+		public FsmMaterial material;
+		
+		/// <summary>
+		/// Reset this instance.
+		/// </summary>
+		public override void Reset()
+		{
+			gameObject = null;
+		}
+		
+		/// <summary>
+		/// OnEnter this instance.
+		/// </summary>
+		public override void OnEnter()
+		{
+			DoInvokeMethod(Fsm.GetOwnerDefaultTarget(gameObject));       
+			Finish();
+		}
+		
+		/// <summary>
+		/// Dos the invoke method.
+		/// </summary>
+		/// <param name="go">Go.</param>
+		private void DoInvokeMethod(GameObject go)
+		{
+			// Assigns the FSM material to the Text component with no null check on the component.
+			Text text = go.GetComponent<Text>();
+			text.material = material.Value;
+		}
+	}
+	
+}
