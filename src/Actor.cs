@@ -504,11 +504,12 @@ public class Actor : MonoBehaviour
 			scaleZ = row2._SCALE_Z;
 			break;
 			
-		case Actor.Type.TREASURE:
+		case Actor.Type.TREASURE: {
 			Google2u.ActorDataRow row = Google2u.ActorData.Instance.Rows[0];
 			offsetY = row._OFFSET_Y;
 			scaleZ = row._SCALE_Z;
 			break;
+		}
 		
 		case Actor.Type.NPC:
 			Google2u.ActorDataRow row3 = Google2u.ActorData.Instance.Rows[4];

@@ -311,16 +311,18 @@ public static class Gem
 	}
 
 	/// <summary>
-	/// Removes without saving; the caller must call Save.
+	/// Removes the gem and saves the inventory at once, as the gold is.
 	/// </summary>
 	public static void Sell(int inventoryID)
 	{
+		Load();
 		IList data = inventory[inventoryID] as IList;
 		int sell = GetData()._SELL_PRICE;
 		// お金を売ったぶんだけ貯める
 		GameData.AddGold(sell);
 		// 売れた事にして消す
 		inventory.Remove(data);
+		Save();
 	}
 
 	/// <summary>
@@ -405,7 +407,8 @@ public static class Gem
 			return baseID;
 		}
 		else {
-			// On failure the removed child is not saved here.
+			// On failure the removed child stays lost.
+			Save();
 			return -1;
 		}
 	}

@@ -54,8 +54,8 @@ class Ranking : SingletonMonoBehaviour<Ranking> {
 	const string TOTAL_NODE = ".total";
 	const string HIGH_NODE = ".high";
 	const string WIN_NODE = ".win";
-	const string API_TIME = "https://ranking.example/cgi/time.cgi";
-	const string API_RANKING = "https://ranking.example/cgi/ranking2/ranking2_sword.cgi";
+	static string API_TIME { get { return (Environment.GetEnvironmentVariable("RANKING_SERVER") ?? "https://ranking.example") + "/cgi/time.cgi"; } }
+	static string API_RANKING { get { return (Environment.GetEnvironmentVariable("RANKING_SERVER") ?? "https://ranking.example") + "/cgi/ranking2/ranking2_sword.cgi"; } }
 	public Dictionary<NodeType, Dictionary<string, IList>> caches;
 
 	bool isDownloading;

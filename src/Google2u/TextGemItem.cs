@@ -1,0 +1,329 @@
+// This is an automatically generated class by Google2u. Do not modify this file
+// as it will be overwritten with the next export. If you need to extend this class
+// you should consider creating a partial class and adding your extensions there.
+
+using UnityEngine;
+using System;
+using System.Collections.Generic;
+
+namespace Google2u
+{
+/// <summary>
+/// Gem names and comments, same index as GemItemData. The comment line is _TEXT_COMMENT_* +
+/// value + _TEXT_COMMENT2_*. The project holds no Japanese for these, so the JP columns carry the
+/// English text.
+/// </summary>
+public sealed class TextGemItem : IGoogle2uDB
+{
+	public string[] rowNames = {"DATA0","DATA1","DATA2","DATA3","DATA4","DATA5","DATA6","DATA7","DATA8","DATA9","DATA10","DATA11","DATA12","DATA13","DATA14","DATA15","DATA16","DATA17","DATA18","DATA19","DATA20","DATA21","DATA22","DATA23","DATA24","DATA25","DATA26","DATA27","DATA28","DATA29","DATA30","DATA31","DATA32","DATA33","DATA34","DATA35","DATA36","DATA37","DATA38","DATA39","DATA40","DATA41","DATA42","DATA43","DATA44","DATA45","DATA46","DATA47","DATA48","DATA49","DATA50","DATA51","DATA52","DATA53","DATA54","DATA55","DATA56","DATA57","DATA58","DATA59","DATA60","DATA61","DATA62","DATA63","DATA64","DATA65","DATA66","DATA67","DATA68","DATA69","DATA70","DATA71","DATA72","DATA73","DATA74","DATA75","DATA76","DATA77","DATA78","DATA79","DATA80","DATA81","DATA82","DATA83","DATA84","DATA85","DATA86","DATA87","DATA88","DATA89","DATA90","DATA91","DATA92","DATA93","DATA94","DATA95","DATA96","DATA97","DATA98","DATA99","DATA100","DATA101","DATA102","DATA103","DATA104","DATA105","DATA106","DATA107","DATA108","DATA109","DATA110","DATA111","DATA112","DATA113","DATA114","DATA115","DATA116",};
+
+	public List<TextGemItemRow> Rows = new List<TextGemItemRow>();
+
+	public enum rowIds
+	{
+		DATA0 = 0,
+		DATA1 = 1,
+		DATA2 = 2,
+		DATA3 = 3,
+		DATA4 = 4,
+		DATA5 = 5,
+		DATA6 = 6,
+		DATA7 = 7,
+		DATA8 = 8,
+		DATA9 = 9,
+		DATA10 = 10,
+		DATA11 = 11,
+		DATA12 = 12,
+		DATA13 = 13,
+		DATA14 = 14,
+		DATA15 = 15,
+		DATA16 = 16,
+		DATA17 = 17,
+		DATA18 = 18,
+		DATA19 = 19,
+		DATA20 = 20,
+		DATA21 = 21,
+		DATA22 = 22,
+		DATA23 = 23,
+		DATA24 = 24,
+		DATA25 = 25,
+		DATA26 = 26,
+		DATA27 = 27,
+		DATA28 = 28,
+		DATA29 = 29,
+		DATA30 = 30,
+		DATA31 = 31,
+		DATA32 = 32,
+		DATA33 = 33,
+		DATA34 = 34,
+		DATA35 = 35,
+		DATA36 = 36,
+		DATA37 = 37,
+		DATA38 = 38,
+		DATA39 = 39,
+		DATA40 = 40,
+		DATA41 = 41,
+		DATA42 = 42,
+		DATA43 = 43,
+		DATA44 = 44,
+		DATA45 = 45,
+		DATA46 = 46,
+		DATA47 = 47,
+		DATA48 = 48,
+		DATA49 = 49,
+		DATA50 = 50,
+		DATA51 = 51,
+		DATA52 = 52,
+		DATA53 = 53,
+		DATA54 = 54,
+		DATA55 = 55,
+		DATA56 = 56,
+		DATA57 = 57,
+		DATA58 = 58,
+		DATA59 = 59,
+		DATA60 = 60,
+		DATA61 = 61,
+		DATA62 = 62,
+		DATA63 = 63,
+		DATA64 = 64,
+		DATA65 = 65,
+		DATA66 = 66,
+		DATA67 = 67,
+		DATA68 = 68,
+		DATA69 = 69,
+		DATA70 = 70,
+		DATA71 = 71,
+		DATA72 = 72,
+		DATA73 = 73,
+		DATA74 = 74,
+		DATA75 = 75,
+		DATA76 = 76,
+		DATA77 = 77,
+		DATA78 = 78,
+		DATA79 = 79,
+		DATA80 = 80,
+		DATA81 = 81,
+		DATA82 = 82,
+		DATA83 = 83,
+		DATA84 = 84,
+		DATA85 = 85,
+		DATA86 = 86,
+		DATA87 = 87,
+		DATA88 = 88,
+		DATA89 = 89,
+		DATA90 = 90,
+		DATA91 = 91,
+		DATA92 = 92,
+		DATA93 = 93,
+		DATA94 = 94,
+		DATA95 = 95,
+		DATA96 = 96,
+		DATA97 = 97,
+		DATA98 = 98,
+		DATA99 = 99,
+		DATA100 = 100,
+		DATA101 = 101,
+		DATA102 = 102,
+		DATA103 = 103,
+		DATA104 = 104,
+		DATA105 = 105,
+		DATA106 = 106,
+		DATA107 = 107,
+		DATA108 = 108,
+		DATA109 = 109,
+		DATA110 = 110,
+		DATA111 = 111,
+		DATA112 = 112,
+		DATA113 = 113,
+		DATA114 = 114,
+		DATA115 = 115,
+		DATA116 = 116,
+	}
+	
+	private TextGemItem()
+	{
+		Rows.Add(new TextGemItemRow("DATA0","Empty","","","Empty","",""));
+		Rows.Add(new TextGemItemRow("DATA1","Heal I","Heals HP by ","% of HEAL.","Heal I","Heals HP by ","% of HEAL."));
+		Rows.Add(new TextGemItemRow("DATA2","Heal II","Heals HP by ","% of HEAL.","Heal II","Heals HP by ","% of HEAL."));
+		Rows.Add(new TextGemItemRow("DATA3","Heal III","Heals HP by ","% of HEAL.","Heal III","Heals HP by ","% of HEAL."));
+		Rows.Add(new TextGemItemRow("DATA4","Heal IV","Heals HP by ","% of HEAL.","Heal IV","Heals HP by ","% of HEAL."));
+		Rows.Add(new TextGemItemRow("DATA5","Heal V","Heals HP by ","% of HEAL.","Heal V","Heals HP by ","% of HEAL."));
+		Rows.Add(new TextGemItemRow("DATA6","Cure I","Heals HP by ","% of HEAL.","Cure I","Heals HP by ","% of HEAL."));
+		Rows.Add(new TextGemItemRow("DATA7","Cure II","Heals HP by ","% of HEAL.","Cure II","Heals HP by ","% of HEAL."));
+		Rows.Add(new TextGemItemRow("DATA8","Cure III","Heals HP by ","% of HEAL.","Cure III","Heals HP by ","% of HEAL."));
+		Rows.Add(new TextGemItemRow("DATA9","Cure IV","Heals HP by ","% of HEAL.","Cure IV","Heals HP by ","% of HEAL."));
+		Rows.Add(new TextGemItemRow("DATA10","Cure V","Heals HP by ","% of HEAL.","Cure V","Heals HP by ","% of HEAL."));
+		Rows.Add(new TextGemItemRow("DATA11","Fire Storm I","Hits all enemies for ","% of ATK.","Fire Storm I","Hits all enemies for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA12","Fire Storm II","Hits all enemies for ","% of ATK.","Fire Storm II","Hits all enemies for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA13","Fire Storm III","Hits all enemies for ","% of ATK.","Fire Storm III","Hits all enemies for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA14","Fire Storm IV","Hits all enemies for ","% of ATK.","Fire Storm IV","Hits all enemies for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA15","Fire Storm V","Hits all enemies for ","% of ATK.","Fire Storm V","Hits all enemies for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA16","Fire Cross I","Hits a cross for ","% of ATK.","Fire Cross I","Hits a cross for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA17","Fire Cross II","Hits a cross for ","% of ATK.","Fire Cross II","Hits a cross for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA18","Fire Cross III","Hits a cross for ","% of ATK.","Fire Cross III","Hits a cross for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA19","Fire Cross IV","Hits a cross for ","% of ATK.","Fire Cross IV","Hits a cross for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA20","Fire Cross V","Hits a cross for ","% of ATK.","Fire Cross V","Hits a cross for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA21","Fire X I","Hits an X for ","% of ATK.","Fire X I","Hits an X for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA22","Fire X II","Hits an X for ","% of ATK.","Fire X II","Hits an X for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA23","Fire X III","Hits an X for ","% of ATK.","Fire X III","Hits an X for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA24","Fire X IV","Hits an X for ","% of ATK.","Fire X IV","Hits an X for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA25","Fire X V","Hits an X for ","% of ATK.","Fire X V","Hits an X for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA26","Fire Lance I","Hits the center for ","% of ATK.","Fire Lance I","Hits the center for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA27","Fire Lance II","Hits the center for ","% of ATK.","Fire Lance II","Hits the center for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA28","Fire Lance III","Hits the center for ","% of ATK.","Fire Lance III","Hits the center for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA29","Fire Lance IV","Hits the center for ","% of ATK.","Fire Lance IV","Hits the center for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA30","Fire Lance V","Hits the center for ","% of ATK.","Fire Lance V","Hits the center for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA31","Fire Rain I","Hits random enemies for ","% of ATK.","Fire Rain I","Hits random enemies for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA32","Fire Rain II","Hits random enemies for ","% of ATK.","Fire Rain II","Hits random enemies for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA33","Fire Rain III","Hits random enemies for ","% of ATK.","Fire Rain III","Hits random enemies for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA34","Fire Rain IV","Hits random enemies for ","% of ATK.","Fire Rain IV","Hits random enemies for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA35","Fire Rain V","Hits random enemies for ","% of ATK.","Fire Rain V","Hits random enemies for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA36","Ice Storm I","Hits all enemies for ","% of ATK.","Ice Storm I","Hits all enemies for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA37","Ice Storm II","Hits all enemies for ","% of ATK.","Ice Storm II","Hits all enemies for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA38","Ice Storm III","Hits all enemies for ","% of ATK.","Ice Storm III","Hits all enemies for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA39","Ice Storm IV","Hits all enemies for ","% of ATK.","Ice Storm IV","Hits all enemies for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA40","Ice Storm V","Hits all enemies for ","% of ATK.","Ice Storm V","Hits all enemies for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA41","Ice Cross I","Hits a cross for ","% of ATK.","Ice Cross I","Hits a cross for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA42","Ice Cross II","Hits a cross for ","% of ATK.","Ice Cross II","Hits a cross for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA43","Ice Cross III","Hits a cross for ","% of ATK.","Ice Cross III","Hits a cross for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA44","Ice Cross IV","Hits a cross for ","% of ATK.","Ice Cross IV","Hits a cross for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA45","Ice Cross V","Hits a cross for ","% of ATK.","Ice Cross V","Hits a cross for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA46","Ice X I","Hits an X for ","% of ATK.","Ice X I","Hits an X for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA47","Ice X II","Hits an X for ","% of ATK.","Ice X II","Hits an X for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA48","Ice X III","Hits an X for ","% of ATK.","Ice X III","Hits an X for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA49","Ice X IV","Hits an X for ","% of ATK.","Ice X IV","Hits an X for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA50","Ice X V","Hits an X for ","% of ATK.","Ice X V","Hits an X for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA51","Ice Lance I","Hits the center for ","% of ATK.","Ice Lance I","Hits the center for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA52","Ice Lance II","Hits the center for ","% of ATK.","Ice Lance II","Hits the center for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA53","Ice Lance III","Hits the center for ","% of ATK.","Ice Lance III","Hits the center for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA54","Ice Lance IV","Hits the center for ","% of ATK.","Ice Lance IV","Hits the center for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA55","Ice Lance V","Hits the center for ","% of ATK.","Ice Lance V","Hits the center for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA56","Ice Rain I","Hits random enemies for ","% of ATK.","Ice Rain I","Hits random enemies for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA57","Ice Rain II","Hits random enemies for ","% of ATK.","Ice Rain II","Hits random enemies for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA58","Ice Rain III","Hits random enemies for ","% of ATK.","Ice Rain III","Hits random enemies for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA59","Ice Rain IV","Hits random enemies for ","% of ATK.","Ice Rain IV","Hits random enemies for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA60","Ice Rain V","Hits random enemies for ","% of ATK.","Ice Rain V","Hits random enemies for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA61","Thunder Storm I","Hits all enemies for ","% of ATK.","Thunder Storm I","Hits all enemies for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA62","Thunder Storm II","Hits all enemies for ","% of ATK.","Thunder Storm II","Hits all enemies for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA63","Thunder Storm III","Hits all enemies for ","% of ATK.","Thunder Storm III","Hits all enemies for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA64","Thunder Storm IV","Hits all enemies for ","% of ATK.","Thunder Storm IV","Hits all enemies for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA65","Thunder Storm V","Hits all enemies for ","% of ATK.","Thunder Storm V","Hits all enemies for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA66","Thunder Cross I","Hits a cross for ","% of ATK.","Thunder Cross I","Hits a cross for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA67","Thunder Cross II","Hits a cross for ","% of ATK.","Thunder Cross II","Hits a cross for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA68","Thunder Cross III","Hits a cross for ","% of ATK.","Thunder Cross III","Hits a cross for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA69","Thunder Cross IV","Hits a cross for ","% of ATK.","Thunder Cross IV","Hits a cross for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA70","Thunder Cross V","Hits a cross for ","% of ATK.","Thunder Cross V","Hits a cross for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA71","Thunder X I","Hits an X for ","% of ATK.","Thunder X I","Hits an X for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA72","Thunder X II","Hits an X for ","% of ATK.","Thunder X II","Hits an X for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA73","Thunder X III","Hits an X for ","% of ATK.","Thunder X III","Hits an X for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA74","Thunder X IV","Hits an X for ","% of ATK.","Thunder X IV","Hits an X for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA75","Thunder X V","Hits an X for ","% of ATK.","Thunder X V","Hits an X for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA76","Thunder Lance I","Hits the center for ","% of ATK.","Thunder Lance I","Hits the center for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA77","Thunder Lance II","Hits the center for ","% of ATK.","Thunder Lance II","Hits the center for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA78","Thunder Lance III","Hits the center for ","% of ATK.","Thunder Lance III","Hits the center for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA79","Thunder Lance IV","Hits the center for ","% of ATK.","Thunder Lance IV","Hits the center for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA80","Thunder Lance V","Hits the center for ","% of ATK.","Thunder Lance V","Hits the center for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA81","Thunder Rain I","Hits random enemies for ","% of ATK.","Thunder Rain I","Hits random enemies for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA82","Thunder Rain II","Hits random enemies for ","% of ATK.","Thunder Rain II","Hits random enemies for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA83","Thunder Rain III","Hits random enemies for ","% of ATK.","Thunder Rain III","Hits random enemies for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA84","Thunder Rain IV","Hits random enemies for ","% of ATK.","Thunder Rain IV","Hits random enemies for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA85","Thunder Rain V","Hits random enemies for ","% of ATK.","Thunder Rain V","Hits random enemies for ","% of ATK."));
+		Rows.Add(new TextGemItemRow("DATA86","Time Stop I","Stops enemies for "," s.","Time Stop I","Stops enemies for "," s."));
+		Rows.Add(new TextGemItemRow("DATA87","Time Stop II","Stops enemies for "," s.","Time Stop II","Stops enemies for "," s."));
+		Rows.Add(new TextGemItemRow("DATA88","Time Stop III","Stops enemies for "," s.","Time Stop III","Stops enemies for "," s."));
+		Rows.Add(new TextGemItemRow("DATA89","Time Stop IV","Stops enemies for "," s.","Time Stop IV","Stops enemies for "," s."));
+		Rows.Add(new TextGemItemRow("DATA90","Time Stop V","Stops enemies for "," s.","Time Stop V","Stops enemies for "," s."));
+		Rows.Add(new TextGemItemRow("DATA91","Power Up I","ATK +","% for 12 s.","Power Up I","ATK +","% for 12 s."));
+		Rows.Add(new TextGemItemRow("DATA92","Power Up II","ATK +","% for 14 s.","Power Up II","ATK +","% for 14 s."));
+		Rows.Add(new TextGemItemRow("DATA93","Power Up III","ATK +","% for 16 s.","Power Up III","ATK +","% for 16 s."));
+		Rows.Add(new TextGemItemRow("DATA94","Power Up IV","ATK +","% for 18 s.","Power Up IV","ATK +","% for 18 s."));
+		Rows.Add(new TextGemItemRow("DATA95","Power Up V","ATK +","% for 20 s.","Power Up V","ATK +","% for 20 s."));
+		Rows.Add(new TextGemItemRow("DATA96","Guard Up I","DEF +","% for 12 s.","Guard Up I","DEF +","% for 12 s."));
+		Rows.Add(new TextGemItemRow("DATA97","Guard Up II","DEF +","% for 14 s.","Guard Up II","DEF +","% for 14 s."));
+		Rows.Add(new TextGemItemRow("DATA98","Guard Up III","DEF +","% for 16 s.","Guard Up III","DEF +","% for 16 s."));
+		Rows.Add(new TextGemItemRow("DATA99","Guard Up IV","DEF +","% for 18 s.","Guard Up IV","DEF +","% for 18 s."));
+		Rows.Add(new TextGemItemRow("DATA100","Guard Up V","DEF +","% for 20 s.","Guard Up V","DEF +","% for 20 s."));
+		Rows.Add(new TextGemItemRow("DATA101","Light Step I","Stamina use -","% for 12 s.","Light Step I","Stamina use -","% for 12 s."));
+		Rows.Add(new TextGemItemRow("DATA102","Light Step II","Stamina use -","% for 14 s.","Light Step II","Stamina use -","% for 14 s."));
+		Rows.Add(new TextGemItemRow("DATA103","Light Step III","Stamina use -","% for 16 s.","Light Step III","Stamina use -","% for 16 s."));
+		Rows.Add(new TextGemItemRow("DATA104","Light Step IV","Stamina use -","% for 18 s.","Light Step IV","Stamina use -","% for 18 s."));
+		Rows.Add(new TextGemItemRow("DATA105","Light Step V","Stamina use -","% for 20 s.","Light Step V","Stamina use -","% for 20 s."));
+		Rows.Add(new TextGemItemRow("DATA106","Quick Charge I","Speeds the other gems up by "," turns.","Quick Charge I","Speeds the other gems up by "," turns."));
+		Rows.Add(new TextGemItemRow("DATA107","Quick Charge II","Speeds the other gems up by "," turns.","Quick Charge II","Speeds the other gems up by "," turns."));
+		Rows.Add(new TextGemItemRow("DATA108","Quick Charge III","Speeds the other gems up by "," turns.","Quick Charge III","Speeds the other gems up by "," turns."));
+		Rows.Add(new TextGemItemRow("DATA109","Quick Charge IV","Speeds the other gems up by "," turns.","Quick Charge IV","Speeds the other gems up by "," turns."));
+		Rows.Add(new TextGemItemRow("DATA110","Quick Charge V","Speeds the other gems up by "," turns.","Quick Charge V","Speeds the other gems up by "," turns."));
+		Rows.Add(new TextGemItemRow("DATA111","EXP Up I","EXP +","% for 12 s.","EXP Up I","EXP +","% for 12 s."));
+		Rows.Add(new TextGemItemRow("DATA112","EXP Up II","EXP +","% for 14 s.","EXP Up II","EXP +","% for 14 s."));
+		Rows.Add(new TextGemItemRow("DATA113","EXP Up III","EXP +","% for 16 s.","EXP Up III","EXP +","% for 16 s."));
+		Rows.Add(new TextGemItemRow("DATA114","EXP Up IV","EXP +","% for 18 s.","EXP Up IV","EXP +","% for 18 s."));
+		Rows.Add(new TextGemItemRow("DATA115","EXP Up V","EXP +","% for 20 s.","EXP Up V","EXP +","% for 20 s."));
+		Rows.Add(new TextGemItemRow("DATA116","Cross Slash","Hits a cross for ","% of ATK.","Cross Slash","Hits a cross for ","% of ATK."));
+	}
+	
+	private class NestedTextGemItem
+	{
+		static NestedTextGemItem() { }
+		internal static readonly TextGemItem instance = new TextGemItem();
+	}
+	
+	public static TextGemItem Instance
+	{
+		get
+		{
+			return NestedTextGemItem.instance;
+		}
+	}
+	
+	#region Get By Enumeration
+	
+	public IGoogle2uRow GetGenRow(string in_RowString)
+	{
+		IGoogle2uRow RowData = null;
+		try {
+			rowIds in_RowID = (rowIds)Enum.Parse(typeof(rowIds), in_RowString);
+			RowData = (IGoogle2uRow)Rows[(int)in_RowID];
+		} catch (System.ArgumentException) {
+			Debug.LogError(in_RowString + " is not a member of the rowIds enumeration.");
+		}
+		return RowData;
+	}
+	
+	public IGoogle2uRow GetGenRow(rowIds in_RowID)
+	{
+		IGoogle2uRow RowData = null;
+		try {
+			RowData = (IGoogle2uRow)Rows[(int)in_RowID];
+		} catch (KeyNotFoundException ex) {
+			Debug.LogError(in_RowID + " not found: " + ex.Message);
+		}
+		return RowData;
+	}
+
+	public TextGemItemRow GetRow(rowIds in_RowID)
+	{
+		TextGemItemRow RowData = null;
+		try {
+			RowData = Rows[(int)in_RowID];
+		} catch (KeyNotFoundException ex) {
+			Debug.LogError(in_RowID + " not found: " + ex.Message);
+		}
+		return RowData;
+	}
+	
+	public TextGemItemRow GetRow(string in_RowString)
+	{
+		TextGemItemRow RowData = null;
+		try {
+			rowIds in_RowID = (rowIds)Enum.Parse(typeof(rowIds), in_RowString);
+			RowData = Rows[(int)in_RowID];
+		} catch (System.ArgumentException) {
+			Debug.LogError(in_RowString + " is not a member of the rowIds enumeration.");
+		}
+		return RowData;
+	}
+
+	#endregion
+}
+
+} // namespace

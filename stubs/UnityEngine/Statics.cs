@@ -1,0 +1,181 @@
+// Stand-in for UnityEngine.Time, Random, Debug, Screen and Input (Unity engine): Time is advanced by
+// EngineLoop's frame step; Random is seedable; Debug writes to the console; nothing is pressed unless the
+// host presses it (Input.Press).
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+	public static class Time
+	{
+		public static float deltaTime { get; private set; }
+		public static float unscaledDeltaTime { get; private set; }
+		public static float time { get; private set; }
+		public static float unscaledTime { get; private set; }
+		public static float realtimeSinceStartup { get; private set; }
+		public static float timeSinceLevelLoad { get { return time - levelLoadTime; } }
+		public static int frameCount { get; private set; }
+		public static float timeScale { get; set; } = 1f;
+		public static float fixedDeltaTime { get; set; } = 0.02f;
+		public static float smoothDeltaTime { get { return deltaTime; } }
+		static float levelLoadTime;
+
+		internal static void Advance(float dt)
+		{
+			frameCount++;
+			unscaledDeltaTime = dt;
+			deltaTime = dt * timeScale;
+			time += deltaTime;
+			unscaledTime += dt;
+			realtimeSinceStartup += dt;
+		}
+
+		internal static void LevelLoaded() { levelLoadTime = time; }
+
+		internal static void ResetClock()
+		{
+			deltaTime = unscaledDeltaTime = time = unscaledTime = realtimeSinceStartup = levelLoadTime = 0f;
+			frameCount = 0;
+			timeScale = 1f;
+		}
+	}
+
+	public static class Random
+	{
+		static System.Random rng = new System.Random();
+		static int seedValue;
+
+		public static void InitState(int seed)
+		{
+			seedValue = seed;
+			rng = new System.Random(seed);
+		}
+
+		public static int seed { get { return seedValue; } set { InitState(value); } }
+
+		public static float value { get { return (float)rng.NextDouble(); } }
+
+		// max is exclusive; an empty range gives min.
+		public static int Range(int min, int max) { return max <= min ? min : rng.Next(min, max); }
+
+		// Both ends inclusive.
+		public static float Range(float min, float max) { return min + (float)rng.NextDouble() * (max - min); }
+
+		public static Vector2 insideUnitCircle {
+			get {
+				float a = Range(0f, 2f * Mathf.PI), r = Mathf.Sqrt(value);
+				return new Vector2(Mathf.Cos(a) * r, Mathf.Sin(a) * r);
+			}
+		}
+
+		public static Vector3 onUnitSphere {
+			get {
+				float z = Range(-1f, 1f), a = Range(0f, 2f * Mathf.PI), r = Mathf.Sqrt(1f - z * z);
+				return new Vector3(Mathf.Cos(a) * r, Mathf.Sin(a) * r, z);
+			}
+		}
+
+		public static Vector3 insideUnitSphere { get { return onUnitSphere * Mathf.Pow(value, 1f / 3f); } }
+
+		public static Quaternion rotation { get { return Quaternion.Euler(Range(0f, 360f), Range(0f, 360f), Range(0f, 360f)); } }
+	}
+
+	public static class Debug
+	{
+		public static bool isDebugBuild { get { return true; } }
+
+		public static void Log(object message) { Console.WriteLine(message); }
+		public static void Log(object message, Object context) { Log(message); }
+		public static void LogFormat(string format, params object[] args) { Log(string.Format(format, args)); }
+		public static void LogWarning(object message) { Console.WriteLine("Warning: " + message); }
+		public static void LogWarning(object message, Object context) { LogWarning(message); }
+		public static void LogWarningFormat(string format, params object[] args) { LogWarning(string.Format(format, args)); }
+		public static void LogError(object message) { Console.Error.WriteLine("Error: " + message); }
+		public static void LogError(object message, Object context) { LogError(message); }
+		public static void LogErrorFormat(string format, params object[] args) { LogError(string.Format(format, args)); }
+		public static void LogException(Exception exception) { Console.Error.WriteLine("Exception: " + exception); }
+		public static void LogException(Exception exception, Object context) { LogException(exception); }
+		public static void DrawLine(Vector3 start, Vector3 end) { }
+		public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration = 0f) { }
+		public static void DrawRay(Vector3 start, Vector3 dir) { }
+		public static void DrawRay(Vector3 start, Vector3 dir, Color color, float duration = 0f) { }
+		public static void Break() { }
+	}
+
+	public static class Screen
+	{
+		public static int width { get; internal set; } = 720;
+		public static int height { get; internal set; } = 1280;
+		public static bool fullScreen { get; set; }
+		public static float dpi { get { return 160f; } }
+		public static ScreenOrientation orientation { get; set; } = ScreenOrientation.Portrait;
+		public static int sleepTimeout { get; set; }
+
+		public static void SetResolution(int width, int height, bool fullscreen)
+		{
+			Screen.width = width;
+			Screen.height = height;
+			fullScreen = fullscreen;
+		}
+
+		public static void SetResolution(int width, int height, bool fullscreen, int preferredRefreshRate) { SetResolution(width, height, fullscreen); }
+	}
+
+	public struct Touch
+	{
+		public int fingerId { get; set; }
+		public Vector2 position { get; set; }
+		public Vector2 deltaPosition { get; set; }
+		public TouchPhase phase { get; set; }
+		public int tapCount { get; set; }
+	}
+
+	public static class Input
+	{
+		static readonly HashSet<KeyCode> pressed = new HashSet<KeyCode>(), down = new HashSet<KeyCode>();
+
+		// Host and tests: the key counts as pressed (GetKey, GetKeyDown) for the next frame only.
+		public static void Press(KeyCode key) { pressed.Add(key); }
+
+		internal static void BeginFrame()
+		{
+			down.Clear();
+			down.UnionWith(pressed);
+			pressed.Clear();
+		}
+
+		internal static void Clear()
+		{
+			pressed.Clear();
+			down.Clear();
+		}
+
+		public static bool GetKey(KeyCode key) { return down.Contains(key); }
+		public static bool GetKeyDown(KeyCode key) { return down.Contains(key); }
+		public static bool GetKeyUp(KeyCode key) { return false; }
+		public static bool GetMouseButton(int button) { return down.Contains(KeyCode.Mouse0 + button); }
+		public static bool GetMouseButtonDown(int button) { return down.Contains(KeyCode.Mouse0 + button); }
+		public static bool GetMouseButtonUp(int button) { return false; }
+		public static bool GetButton(string buttonName) { return false; }
+		public static bool GetButtonDown(string buttonName) { return false; }
+		public static float GetAxis(string axisName) { return 0f; }
+		public static bool anyKey { get { return down.Count > 0; } }
+		public static bool anyKeyDown { get { return down.Count > 0; } }
+		public static Vector3 mousePosition { get; internal set; }
+		public static Touch[] touches { get { return new Touch[0]; } }
+		public static int touchCount { get { return 0; } }
+		public static Touch GetTouch(int index) { return touches[index]; }
+		public static bool multiTouchEnabled { get; set; } = true;
+	}
+
+	public enum KeyCode
+	{
+		None = 0, Backspace = 8, Tab = 9, Clear = 12, Return = 13, Pause = 19, Escape = 27, Space = 32,
+		Alpha0 = 48, Alpha1, Alpha2, Alpha3, Alpha4, Alpha5, Alpha6, Alpha7, Alpha8, Alpha9,
+		A = 97, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z,
+		Delete = 127, UpArrow = 273, DownArrow, RightArrow, LeftArrow, Insert, Home, End, PageUp, PageDown,
+		F1 = 282, F2, F3, F4, F5, F6, F7, F8, F9, F10, F11, F12,
+		RightShift = 303, LeftShift, RightControl, LeftControl, RightAlt, LeftAlt, Menu = 319,
+		Mouse0 = 323, Mouse1, Mouse2
+	}
+}
