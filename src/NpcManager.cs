@@ -40,12 +40,7 @@ public class NpcManager {
 	static readonly string[] resultEvents = { "GREAT_SUCCESS_EVENT", "SUCCESS_EVENT", "FAILED_EVENT" };
 
 	// Personality names for PersonalityData rows 1..3, in BRAVE, MORAL, ABNORMAL order.
-	static readonly string[][] personalityTextsJP = {
-		new string[]{ "勇敢", "豪傑", "勇者" },
-		new string[]{ "親切", "善人", "聖人" },
-		new string[]{ "変わり者", "奇人", "狂人" },
-	};
-	static readonly string[][] personalityTextsEN = {
+	static readonly string[][] personalityTexts = {
 		new string[]{ "Brave", "Valiant", "Hero" },
 		new string[]{ "Kind", "Virtuous", "Saint" },
 		new string[]{ "Odd", "Eccentric", "Lunatic" },
@@ -218,11 +213,10 @@ public class NpcManager {
 				rank = i;
 			}
 		}
-		bool isJP = GameData.GetLangueage () == SystemLanguage.Japanese;
 		if (rank == 0) {
-			return isJP ? "凡人" : "Ordinary";
+			return "Ordinary";
 		}
-		return isJP ? personalityTextsJP [type] [rank - 1] : personalityTextsEN [type] [rank - 1];
+		return personalityTexts [type] [rank - 1];
 	}
 
 	// NPCs met this run.

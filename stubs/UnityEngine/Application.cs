@@ -19,8 +19,6 @@ namespace UnityEngine
 
 		public static bool isEditor { get { return false; } }
 
-		public static bool isPlaying { get { return true; } }
-
 		public static SystemLanguage systemLanguage {
 			get {
 				string s = Environment.GetEnvironmentVariable("SYSTEM_LANGUAGE");
@@ -40,14 +38,6 @@ namespace UnityEngine
 		}
 
 		public static string dataPath { get { return Path.Combine(AppContext.BaseDirectory, "Data"); } }
-
-		public static string temporaryCachePath { get { return Path.GetTempPath(); } }
-
-		public static string version { get { return "1.0"; } }
-
-		public static int targetFrameRate { get; set; } = -1;
-
-		public static bool runInBackground { get; set; }
 
 		public static string loadedLevelName { get { return EngineLoop.activeScene; } }
 
@@ -199,15 +189,9 @@ namespace UnityEngine
 
 		public static ResourceRequest LoadAsync(string path) { return LoadAsync(path, typeof(Object)); }
 
-		public static ResourceRequest LoadAsync<T>(string path) where T : Object { return LoadAsync(path, typeof(T)); }
-
 		public static ResourceRequest LoadAsync(string path, Type type)
 		{
 			return new ResourceRequest { asset = Load(path, type), isDone = true };
 		}
-
-		public static void UnloadAsset(Object assetToUnload) { }
-
-		public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation { isDone = true }; }
 	}
 }

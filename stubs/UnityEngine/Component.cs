@@ -24,13 +24,9 @@ namespace UnityEngine
 
 		public Component GetComponent(Type type) { return go.GetComponent(type); }
 
-		public Component GetComponent(string type) { return go.GetComponent(type); }
-
 		public T[] GetComponents<T>() { return go.GetComponents<T>(); }
 
 		public Component[] GetComponents(Type type) { return go.GetComponents(type); }
-
-		public void GetComponents<T>(List<T> results) { go.GetComponents(results); }
 
 		public T GetComponentInChildren<T>() { return go.GetComponentInChildren<T>(); }
 
@@ -45,10 +41,6 @@ namespace UnityEngine
 		public T[] GetComponentsInChildren<T>(bool includeInactive) { return go.GetComponentsInChildren<T>(includeInactive); }
 
 		public Component[] GetComponentsInChildren(Type t, bool includeInactive = false) { return go.GetComponentsInChildren(t, includeInactive); }
-
-		public void GetComponentsInChildren<T>(List<T> results) { go.GetComponentsInChildren(results); }
-
-		public void GetComponentsInChildren<T>(bool includeInactive, List<T> results) { go.GetComponentsInChildren(includeInactive, results); }
 
 		public T GetComponentInParent<T>() { return go.GetComponentInParent<T>(); }
 
@@ -116,8 +108,6 @@ namespace UnityEngine
 		internal bool awoken, started, live;
 		internal Action update, lateUpdate;
 
-		public bool useGUILayout { get; set; } = true;
-
 		internal void Created() { EngineLoop.Register(this); }
 
 		internal override void Activate()
@@ -156,7 +146,7 @@ namespace UnityEngine
 				Debug.LogError("Coroutine couldn't be started because the the game object '" + name + "' is inactive!");
 				return null;
 			}
-			return EngineLoop.StartRoutine(this, routine, null);
+			return EngineLoop.StartRoutine(this, routine);
 		}
 
 		public void StopCoroutine(IEnumerator routine) { EngineLoop.StopRoutines(this, c => c.routine == routine); }

@@ -13,10 +13,6 @@ namespace UnityEngine
 		public float nearClipPlane { get; set; } = 0.3f;
 		public float farClipPlane { get; set; } = 1000f;
 		public Rect rect { get; set; } = new Rect(0, 0, 1, 1);
-		public bool orthographic { get; set; }
-		public float orthographicSize { get; set; } = 5f;
-		public Color backgroundColor { get; set; }
-		public float depth { get; set; }
 
 		public static Camera main { get { return GameObject.FindGameObjectWithTag("MainCamera")?.GetComponent<Camera>(); } }
 
@@ -36,7 +32,6 @@ namespace UnityEngine
 	{
 		public float intensity { get; set; } = 1f;
 		public Color color { get; set; } = Color.white;
-		public float range { get; set; } = 10f;
 	}
 
 	public sealed class AudioSource : Behaviour
@@ -46,14 +41,11 @@ namespace UnityEngine
 		public float pitch { get; set; } = 1f;
 		public bool mute { get; set; }
 		public bool loop { get; set; }
-		public bool playOnAwake { get; set; } = true;
 		public float time { get; set; }
 		public bool isPlaying { get; private set; }
 
 		public void Play() { isPlaying = clip != null; time = 0f; }
-		public void Play(ulong delay) { Play(); }
 		public void Stop() { isPlaying = false; }
-		public void Pause() { isPlaying = false; }
 		public void PlayOneShot(AudioClip clip) { }
 		public void PlayOneShot(AudioClip clip, float volumeScale) { }
 	}
@@ -69,11 +61,8 @@ namespace UnityEngine
 		public void Play(string stateName, int layer) { Play(stateName, layer, 0f); }
 		public void Play(string stateName, int layer, float normalizedTime) { playedState = stateName; }
 		public void SetTrigger(string name) { parameters[name] = true; }
-		public void ResetTrigger(string name) { parameters.Remove(name); }
 		public void SetBool(string name, bool value) { parameters[name] = value; }
 		public bool GetBool(string name) { return parameters.TryGetValue(name, out object v) && v is bool b && b; }
-		public void SetInteger(string name, int value) { parameters[name] = value; }
-		public int GetInteger(string name) { return parameters.TryGetValue(name, out object v) && v is int i ? i : 0; }
 		public void SetFloat(string name, float value) { parameters[name] = value; }
 		public float GetFloat(string name) { return parameters.TryGetValue(name, out object v) && v is float f ? f : 0f; }
 	}
@@ -98,7 +87,6 @@ namespace UnityEngine
 		}
 
 		public Material sharedMaterial { get { return mat; } set { mat = value; ownMaterial = false; } }
-		public int sortingOrder { get; set; }
 	}
 
 	public sealed class MeshRenderer : Renderer { }
@@ -125,7 +113,6 @@ namespace UnityEngine
 
 		public void SetVertexCount(int count) { positionCount = count; }
 		public void SetPosition(int index, Vector3 position) { points[index] = position; }
-		public Vector3 GetPosition(int index) { return points[index]; }
 	}
 
 	public sealed class Rigidbody : Component
@@ -134,7 +121,6 @@ namespace UnityEngine
 		public bool isKinematic { get; set; }
 		public Vector3 velocity { get; set; }
 		public Vector3 angularVelocity { get; set; }
-		public float mass { get; set; } = 1f;
 		public bool sleeping { get; private set; }
 
 		public void AddForce(Vector3 force) { AddForce(force, ForceMode.Force); }
@@ -142,10 +128,9 @@ namespace UnityEngine
 		{
 			sleeping = false;
 			if (mode == ForceMode.Impulse || mode == ForceMode.VelocityChange)
-				velocity += mode == ForceMode.Impulse ? force / mass : force;
+				velocity += force;
 		}
 		public void Sleep() { sleeping = true; velocity = angularVelocity = Vector3.zero; }
-		public void WakeUp() { sleeping = false; }
 	}
 
 	public class Collider : Component
@@ -154,11 +139,7 @@ namespace UnityEngine
 		public bool isTrigger { get; set; }
 	}
 
-	public sealed class BoxCollider : Collider
-	{
-		public Vector3 center { get; set; }
-		public Vector3 size { get; set; } = Vector3.one;
-	}
+	public sealed class BoxCollider : Collider { }
 
 	public class GUIElement : Behaviour { }
 
@@ -179,16 +160,12 @@ namespace UnityEngine
 	{
 		public static Material skybox { get; set; } = new Material { name = "Default-Skybox" };
 		public static float reflectionIntensity { get; set; } = 1f;
-		public static Color ambientLight { get; set; }
-		public static bool fog { get; set; }
 	}
 
 	public struct RaycastHit
 	{
 		public Transform transform { get { return collider?.transform; } }
 		public Collider collider { get; set; }
-		public Vector3 point { get; set; }
-		public float distance { get; set; }
 	}
 
 	// No physics world here: rays hit nothing.
@@ -222,11 +199,6 @@ namespace UnityEngine
 			return 8 + user.IndexOf(layerName);
 		}
 
-		public static string LayerToName(int layer)
-		{
-			return layer < names.Length ? names[layer] : layer - 8 < user.Count ? user[layer - 8] : "";
-		}
-
 		public static implicit operator int(LayerMask mask) { return mask.value; }
 		public static implicit operator LayerMask(int v) { return new LayerMask { value = v }; }
 	}
@@ -239,14 +211,11 @@ namespace UnityEngine
 			worldPoint = new Vector3(screenPoint.x, screenPoint.y, rect != null ? rect.position.z : 0f);
 			return true;
 		}
-
-		public static bool RectangleContainsScreenPoint(RectTransform rect, Vector2 screenPoint) { return false; }
 	}
 
 	public static class GUI
 	{
 		public static bool enabled { get; set; } = true;
-		public static Color color { get; set; } = Color.white;
 	}
 
 	// No Java here: calls are written to the console and do nothing.

@@ -24,7 +24,6 @@ namespace UnityEngine
 		static string pendingScene;
 		static AsyncOperation pendingOp;
 		internal static string activeScene = "";
-		internal static bool inEndOfFrame;
 
 		// ---- the driver
 
@@ -165,7 +164,7 @@ namespace UnityEngine
 				return;
 			}
 			if (result is IEnumerator routine && c is MonoBehaviour mb && !mb.destroyed && mb.gameObject.activeInHierarchy)
-				StartRoutine(mb, routine, null);
+				StartRoutine(mb, routine);
 		}
 
 		static void Guard(Action a)
@@ -212,7 +211,7 @@ namespace UnityEngine
 
 		// ---- coroutines
 
-		internal static Coroutine StartRoutine(MonoBehaviour owner, IEnumerator routine, Coroutine parent)
+		internal static Coroutine StartRoutine(MonoBehaviour owner, IEnumerator routine)
 		{
 			var c = new Coroutine { owner = owner, routine = routine };
 			routines.Add(c);
@@ -242,8 +241,7 @@ namespace UnityEngine
 				if (y is WaitForSeconds ws)
 					c.until = Time.time + ws.seconds;
 				else if (y is IEnumerator nested && !(y is CustomYieldInstruction)) {
-					c.child = StartRoutine(c.owner, nested, c);
-					c.wait = c.child;
+					c.wait = StartRoutine(c.owner, nested);
 				}
 				if (c.wait is Coroutine child && child.done)
 					continue;
@@ -286,7 +284,6 @@ namespace UnityEngine
 
 		static void RunRoutines(bool endOfFrame)
 		{
-			inEndOfFrame = endOfFrame;
 			foreach (Coroutine c in routines.ToArray()) {
 				if (c.done || c.stopped)
 					continue;
@@ -298,7 +295,6 @@ namespace UnityEngine
 				if (Ready(c, endOfFrame))
 					Advance(c);
 			}
-			inEndOfFrame = false;
 		}
 
 		internal static void StopRoutines(MonoBehaviour owner, Func<Coroutine, bool> which)
@@ -348,7 +344,6 @@ namespace UnityEngine
 					go.DestroyNow();
 			destroys.RemoveAll(d => d.obj.destroyed);
 			activeScene = name;
-			Time.LevelLoaded();
 			op.isDone = true;
 			SceneLoaded?.Invoke(name);
 		}
@@ -359,7 +354,6 @@ namespace UnityEngine
 		internal MonoBehaviour owner;
 		internal IEnumerator routine;
 		internal object wait;
-		internal Coroutine child;
 		internal float until;
 		internal int frame;
 		internal bool done, stopped;

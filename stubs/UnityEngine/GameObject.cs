@@ -37,8 +37,6 @@ namespace UnityEngine
 
 		public int layer { get; set; }
 
-		public bool isStatic { get; set; }
-
 		public bool activeSelf { get { return active; } }
 
 		public bool activeInHierarchy {
@@ -76,7 +74,7 @@ namespace UnityEngine
 			if (destroyed)
 				return null;
 			foreach (RequireComponent req in componentType.GetCustomAttributes(typeof(RequireComponent), true))
-				foreach (Type need in new[] { req.m_Type0, req.m_Type1, req.m_Type2 })
+				foreach (Type need in new[] { req.m_Type0, req.m_Type1 })
 					if (need != null && GetComponent(need) == null)
 						AddComponent(need);
 			if (typeof(Transform).IsAssignableFrom(componentType)) {
@@ -116,22 +114,11 @@ namespace UnityEngine
 			return null;
 		}
 
-		public Component GetComponent(string type)
-		{
-			return components.FirstOrDefault(c => !c.destroyed && c.GetType().Name == type);
-		}
-
 		public T[] GetComponents<T>() { return GetComponents(typeof(T)).Cast<T>().ToArray(); }
 
 		public Component[] GetComponents(Type type)
 		{
 			return components.Where(c => !c.destroyed && type.IsInstanceOfType(c)).ToArray();
-		}
-
-		public void GetComponents<T>(List<T> results)
-		{
-			results.Clear();
-			results.AddRange(GetComponents<T>());
 		}
 
 		public T GetComponentInChildren<T>() { return GetComponentInChildren<T>(false); }
@@ -150,14 +137,6 @@ namespace UnityEngine
 		public T[] GetComponentsInChildren<T>(bool includeInactive) { return CollectInChildren(typeof(T), includeInactive, false).Cast<T>().ToArray(); }
 
 		public Component[] GetComponentsInChildren(Type type, bool includeInactive = false) { return CollectInChildren(type, includeInactive, false).ToArray(); }
-
-		public void GetComponentsInChildren<T>(bool includeInactive, List<T> results)
-		{
-			results.Clear();
-			results.AddRange(GetComponentsInChildren<T>(includeInactive));
-		}
-
-		public void GetComponentsInChildren<T>(List<T> results) { GetComponentsInChildren(false, results); }
 
 		List<Component> CollectInChildren(Type type, bool includeInactive, bool firstOnly)
 		{
@@ -256,8 +235,6 @@ namespace UnityEngine
 		}
 
 		public static GameObject FindGameObjectWithTag(string tag) { return FindGameObjectsWithTag(tag).FirstOrDefault(); }
-
-		public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
 
 		public static GameObject[] FindGameObjectsWithTag(string tag)
 		{

@@ -49,7 +49,6 @@ namespace UnityEngine.SceneManagement
 	public struct Scene
 	{
 		public string name { get; internal set; }
-		public bool isLoaded { get { return true; } }
 	}
 
 	public static class SceneManager
@@ -57,8 +56,6 @@ namespace UnityEngine.SceneManagement
 		public static Scene GetActiveScene() { return new Scene { name = EngineLoop.activeScene }; }
 
 		public static void LoadScene(string sceneName) { EngineLoop.RequestScene(sceneName); }
-
-		public static AsyncOperation LoadSceneAsync(string sceneName) { return EngineLoop.RequestScene(sceneName); }
 	}
 }
 
@@ -74,7 +71,6 @@ namespace UnityEngine.SocialPlatforms
 	public interface ILocalUser
 	{
 		bool authenticated { get; }
-		string userName { get; }
 		void Authenticate(Action<bool> callback);
 	}
 }
@@ -87,7 +83,6 @@ namespace UnityEngine
 		sealed class LocalUser : ILocalUser
 		{
 			public bool authenticated { get { return false; } }
-			public string userName { get { return ""; } }
 			public void Authenticate(Action<bool> callback) { callback?.Invoke(false); }
 		}
 

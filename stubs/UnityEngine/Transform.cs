@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine.Transform and RectTransform (Unity engine): a real hierarchy (parent, children,
-// Find by name or "a/b" path, SetParent, sibling order) with local values kept as plain values and world
+// Find by name or "a/b" path, SetParent) with local values kept as plain values and world
 // values worked out through the parent chain.
 using System;
 using System.Collections;
@@ -17,8 +17,6 @@ namespace UnityEngine
 		public Quaternion localRotation { get; set; } = Quaternion.identity;
 
 		public Vector3 localScale { get; set; } = Vector3.one;
-
-		public bool hasChanged { get; set; }
 
 		// ---- hierarchy
 
@@ -69,20 +67,6 @@ namespace UnityEngine
 			parentTr = null;
 		}
 
-		public void DetachChildren()
-		{
-			foreach (Transform c in children.ToArray())
-				c.SetParent(null);
-		}
-
-		public bool IsChildOf(Transform p)
-		{
-			for (Transform t = this; t != null; t = t.parentTr)
-				if (t == p)
-					return true;
-			return false;
-		}
-
 		public Transform Find(string n)
 		{
 			Transform t = this;
@@ -102,20 +86,6 @@ namespace UnityEngine
 
 		public Transform FindChild(string n) { return Find(n); }
 
-		public int GetSiblingIndex() { return parentTr != null ? parentTr.children.IndexOf(this) : 0; }
-
-		public void SetSiblingIndex(int index)
-		{
-			if (parentTr == null)
-				return;
-			parentTr.children.Remove(this);
-			parentTr.children.Insert(Mathf.Clamp(index, 0, parentTr.children.Count), this);
-		}
-
-		public void SetAsFirstSibling() { SetSiblingIndex(0); }
-
-		public void SetAsLastSibling() { SetSiblingIndex(int.MaxValue); }
-
 		// ---- placement
 
 		public Vector3 position {
@@ -129,8 +99,6 @@ namespace UnityEngine
 		}
 
 		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
-
-		public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
 
 		public Vector3 lossyScale { get { return parentTr == null ? localScale : Vector3.Scale(parentTr.lossyScale, localScale); } }
 
@@ -148,32 +116,6 @@ namespace UnityEngine
 			Vector3 s = lossyScale;
 			return new Vector3(Div(v.x, s.x), Div(v.y, s.y), Div(v.z, s.z));
 		}
-
-		public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
-
-		public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
-
-		public void Translate(Vector3 translation) { Translate(translation, Space.Self); }
-
-		public void Translate(Vector3 translation, Space relativeTo)
-		{
-			position += relativeTo == Space.World ? translation : TransformDirection(translation);
-		}
-
-		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z)); }
-
-		public void Rotate(Vector3 eulers) { Rotate(eulers, Space.Self); }
-
-		public void Rotate(Vector3 eulers, Space relativeTo)
-		{
-			Quaternion q = Quaternion.Euler(eulers);
-			if (relativeTo == Space.Self)
-				localRotation = localRotation * q;
-			else
-				rotation = q * rotation;
-		}
-
-		public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z)); }
 
 		public void RotateAround(Vector3 point, Vector3 axis, float angle)
 		{
@@ -234,8 +176,6 @@ namespace UnityEngine
 			set { localPosition = new Vector3(value.x, value.y, localPosition.z); }
 		}
 
-		public Vector3 anchoredPosition3D { get { return localPosition; } set { localPosition = value; } }
-
 		public Vector2 offsetMin {
 			get { return anchoredPosition - Vector2.Scale(sizeDelta, pivot); }
 			set {
@@ -266,26 +206,6 @@ namespace UnityEngine
 			}
 		}
 
-		public void SetSizeWithCurrentAnchors(RectTransform.Axis axis, float size)
-		{
-			Vector2 s = sizeDelta;
-			Rect r = rect;
-			if (axis == Axis.Horizontal)
-				s.x += size - r.width;
-			else
-				s.y += size - r.height;
-			sizeDelta = s;
-		}
-
-		public void GetWorldCorners(Vector3[] fourCornersArray)
-		{
-			Rect r = rect;
-			fourCornersArray[0] = TransformPoint(new Vector3(r.xMin, r.yMin));
-			fourCornersArray[1] = TransformPoint(new Vector3(r.xMin, r.yMax));
-			fourCornersArray[2] = TransformPoint(new Vector3(r.xMax, r.yMax));
-			fourCornersArray[3] = TransformPoint(new Vector3(r.xMax, r.yMin));
-		}
-
 		internal override void CopyLocalValues(Transform src)
 		{
 			base.CopyLocalValues(src);
@@ -296,9 +216,5 @@ namespace UnityEngine
 				sizeDelta = r.sizeDelta;
 			}
 		}
-
-		public enum Axis { Horizontal, Vertical }
-
-		public enum Edge { Left, Right, Top, Bottom }
 	}
 }

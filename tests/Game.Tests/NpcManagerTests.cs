@@ -136,17 +136,14 @@ public class NpcManagerTests : IDisposable
 	[Fact]
 	public void PersonalityTextNamesTheStrongestByThePersonalityDataThresholds()
 	{
-		GameData.SetLanguage(SystemLanguage.English);
 		Assert.Equal("Ordinary", NpcManager.GetPersonalityText(14, 0, -3));
 		Assert.Equal("Brave", NpcManager.GetPersonalityText(15, 0, 0));
 		Assert.Equal("Virtuous", NpcManager.GetPersonalityText(20, 35, 0));
 		Assert.Equal("Lunatic", NpcManager.GetPersonalityText(0, 69, 70));
 		// A tie goes to brave.
 		Assert.Equal("Valiant", NpcManager.GetPersonalityText(40, 40, 0));
-
-		GameData.SetLanguage(SystemLanguage.Japanese);
-		Assert.Equal("勇者", NpcManager.GetPersonalityText(70, 0, 0));
+		Assert.Equal("Hero", NpcManager.GetPersonalityText(70, 0, 0));
 		// The instance text reads the run's values in the same brave, moral, abnormal order.
-		Assert.Equal("凡人", new NpcManager().GetPersonalityText());
+		Assert.Equal("Ordinary", new NpcManager().GetPersonalityText());
 	}
 }

@@ -1,0 +1,155 @@
+// Tests of the start (shared/jobs.md 1) through the host's boot, and of the ranking jobs (6-8) through
+// GlobalManager.SendRankingCoroutine and the ranking actions against the ranking server's stand-in.
+using System;
+using System.Collections;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using CodeStage.AntiCheat.ObscuredTypes;
+using HutongGames.PlayMaker;
+using HutongGames.PlayMaker.Actions;
+using UnityEngine;
+using Xunit;
+
+[Collection("Engine")]
+public class HostAndRankingTests : IDisposable
+{
+	readonly string dataPath = Path.Combine(Path.GetTempPath(), "host-ranking-tests-" + Guid.NewGuid().ToString("N"));
+
+	public HostAndRankingTests()
+	{
+		Environment.SetEnvironmentVariable("PERSISTENT_DATA_PATH", dataPath);
+		EngineLoop.Reset();
+	}
+
+	public void Dispose()
+	{
+		EngineLoop.Reset();
+		Environment.SetEnvironmentVariable("RANKING_SERVER", null);
+		if (Directory.Exists(dataPath))
+			Directory.Delete(dataPath, true);
+	}
+
+	[Fact]
+	public void Boot_NewPlayer_EndsInTitleWithGlobalAndFadeManagerAlive()
+	{
+		Assert.Equal("Title", Host.Boot());
+		Assert.NotNull(UnityEngine.Object.FindObjectOfType<GlobalManager>());
+		Assert.NotNull(UnityEngine.Object.FindObjectOfType<FadeManager>());
+		Assert.Null(UnityEngine.Object.FindObjectOfType<SceneStart>());
+	}
+
+	[Fact]
+	public void Boot_SaveHoldsBreak_EndsInMain()
+	{
+		ObscuredPrefs.SetString("break", "{}");
+		Assert.Equal("Main", Host.Boot());
+	}
+
+	[Fact]
+	public void Ranking_TwoPlayersUpload_DownloadSortedWithOwnRankSaved()
+	{
+		using (RankingServer server = StartServer())
+		{
+			Host.Boot();
+			Player("bob", "Bob", 50, 900);
+			Assert.Equal("{\"new_league\":\"gold\"}", SendRanking());
+			Player("amy", "Amy", 70, 400);
+			SendRanking();
+
+			var owner = new GameObject("Fsm");
+			Assert.True(ActionRunner.Run(new DownloadRankingHigh { leagueID = 2 }, owner));
+			IList board = Ranking("GetCache", "HIGH", "gold");
+			Assert.Equal(new[] { "Bob", "Amy" }, board.Cast<IDictionary>().Select(r => (string)r["name"]));
+			Assert.Equal(new[] { 1, 2 }, board.Cast<IDictionary>().Select(r => (int)r["rank"]));
+			var rank = new GetRankingRankHigh { storeResult = new FsmInt() };
+			var league = new GetLeagueID { storeResult = new FsmInt() };
+			ActionRunner.Run(rank, owner);
+			ActionRunner.Run(league, owner);
+			Assert.Equal(2, rank.storeResult.Value);
+			Assert.Equal(2, league.storeResult.Value);
+
+			// The total board is sorted by the running total: Amy leads there.
+			Ranking("CoDownloadRanking", "TOTAL", "master");
+			Assert.Equal(1, ObscuredPrefs.GetInt("total_rank"));
+
+			ActionRunner.Run(new InitPlayerWindow { gameObject = new FsmOwnerDefault() }, owner);
+			Assert.Equal(ObscuredPrefs.GetString("ranking_data_high"), ObscuredPrefs.GetString("view_data"));
+			Assert.Equal(-1, ObscuredPrefs.GetInt("view_rank"));
+		}
+	}
+
+	[Fact]
+	public void SendRanking_NoHighScoreRecord_UploadsTotalOnly()
+	{
+		using (RankingServer server = StartServer())
+		{
+			Host.Boot();
+			Player("cal", "Cal", 30, 0);
+			ObscuredPrefs.DeleteKey("ranking_data_high");
+			Assert.Null(SendRanking());
+			Assert.Single(Ranking("CoDownloadRanking", "TOTAL", "master"));
+			Assert.Empty(Ranking("CoDownloadRanking", "HIGH", "gold"));
+		}
+	}
+
+	// The stand-in on a free loopback port, with RANKING_SERVER pointing the game at it.
+	static RankingServer StartServer()
+	{
+		var probe = new TcpListener(IPAddress.Loopback, 0);
+		probe.Start();
+		int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+		probe.Stop();
+		Environment.SetEnvironmentVariable("RANKING_SERVER", "http://127.0.0.1:" + port);
+		return new RankingServer(port);
+	}
+
+	// The saved profile of one player in the gold league, the high-score record as GameManager stores it.
+	static void Player(string uuid, string name, int total, int high)
+	{
+		ObscuredPrefs.SetString("uuid", uuid);
+		ObscuredPrefs.SetString("name", Base64.ToBase64(name));
+		ObscuredPrefs.SetInt("total_score", total);
+		ObscuredPrefs.SetString("league", "gold");
+		ObscuredPrefs.SetString("ranking_data_high", "{\"cid\":\"" + uuid + "\",\"name\":\"" + name + "\",\"score\":" + high
+			+ ",\"lang\":2,\"lv\":3,\"rank\":0,\"equip_gems\":\"\",\"status\":[3,10,10,5,5,5,20],\"ranks\":[0,1,2,3,4],"
+			+ "\"equips\":[1,2,3,4],\"personalities\":[0,1,2]}");
+	}
+
+	// Runs GlobalManager.SendRankingCoroutine to its end; its last value is the high-score reply (or null).
+	static object SendRanking()
+	{
+		IEnumerator routine = GlobalManager.Instance.SendRankingCoroutine();
+		RunToEnd(GlobalManager.Instance, routine);
+		return routine.Current;
+	}
+
+	// Ranking is internal to the game's assembly, so its download (run to its end) and cache are reached by
+	// name; both give the node and league's list.
+	static IList Ranking(string method, string node, string league)
+	{
+		Type ranking = typeof(GlobalManager).Assembly.GetType("Ranking");
+		var instance = (MonoBehaviour)ranking.BaseType.GetProperty("Instance").GetValue(null);
+		object type = Enum.Parse(ranking.GetNestedType("NodeType"), node);
+		object result = ranking.GetMethod(method).Invoke(instance, new[] { type, league });
+		if (result is IEnumerator routine) {
+			RunToEnd(instance, routine);
+			result = routine.Current;
+		}
+		return (IList)result;
+	}
+
+	static void RunToEnd(MonoBehaviour on, IEnumerator routine)
+	{
+		bool done = false;
+		on.StartCoroutine(Then(on, routine, () => done = true));
+		Assert.True(EngineLoop.RunUntil(() => done, 3000));
+	}
+
+	static IEnumerator Then(MonoBehaviour on, IEnumerator routine, Action end)
+	{
+		yield return on.StartCoroutine(routine);
+		end();
+	}
+}
