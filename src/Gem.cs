@@ -315,7 +315,6 @@ public static class Gem
 	/// </summary>
 	public static void Sell(int inventoryID)
 	{
-		Load();
 		IList data = inventory[inventoryID] as IList;
 		int sell = GetData()._SELL_PRICE;
 		// お金を売ったぶんだけ貯める

@@ -227,6 +227,8 @@ public class GemAndSaveActionsTests : IDisposable
 	{
 		GameData.SaveDataInit();
 		SaveInventory("[[116,0,1,[3,110],[]],[1,2,0,[1,120],[3]],[6,1,0,[1,60],[]]]");
+		// The shop lists the gems first (Sell itself does not load them).
+		Assert.Equal(3, Run(new GetGemInventoryCount { storeResult = 0 }).storeResult.Value);
 
 		Run(new SellGem { inventoryID = 1 });
 		Restart();

@@ -192,7 +192,7 @@ public class ServicesAndUiTests : IDisposable
 		Assert.Equal(0, plate.GetComponent<PlayMakerFSM>().FsmVariables.GetFsmInt("INVENTORY_ID").Value);
 		Assert.Equal("Heal I", PlateText(plate, 0));
 		// Prefix, ability value, suffix (the table's prefix loses its trailing space to the row's Trim).
-		Assert.Matches("^Heals HP by ?150% of HEAL\\.$", PlateText(plate, 2, 0));
+		Assert.Equal("Heals HP (150% HEAL).", PlateText(plate, 2, 0));
 		Assert.Equal("attack force: 3% UP", PlateText(plate, 3, 0));
 		Assert.Equal("Empty slot", PlateText(plate, 4, 0));
 		Assert.False(plate.transform.GetChild(0).GetChild(5).gameObject.activeSelf);
