@@ -252,11 +252,12 @@ namespace UnityEngine
 				foreach (Component c in components.ToArray())
 					if (c is Behaviour b)
 						b.Deactivate(true);
-			foreach (Transform child in tr.children.ToArray())
-				child.gameObject.DestroyNow();
+			// The parent's OnDestroy runs first, so children it moves out survive.
 			foreach (Component c in components.ToArray())
 				if (!(c is Transform))
 					c.DestroyNow();
+			foreach (Transform child in tr.children.ToArray())
+				child.gameObject.DestroyNow();
 			tr.DetachFromParent();
 			tr.destroyed = true;
 			destroyed = true;

@@ -480,7 +480,7 @@ public class ResultAndTitleTests : IDisposable
 		Assert.Equal("Neo", Base64.FromBase64(ObscuredPrefs.GetString("name")));
 		var next = new Title(false);
 		next.WaitForTheBoard();
-		Assert.Equal("Neo", ((IDictionary)next.scene.rankingTotal.Cast<IDictionary>().Single(r => (string)r["cid"] == "me"))["name"]);
+		Assert.Equal("Neo", next.scene.rankingTotal.Cast<IDictionary>().Single(r => (string)r["cid"] == "me")["name"]);
 	}
 
 	[Fact]
@@ -502,7 +502,8 @@ public class ResultAndTitleTests : IDisposable
 
 		ObscuredPrefs.SetInt("retry_life", need);
 		title.scene.PushStart();
-		Assert.True(EngineLoop.RunUntil(() => Application.loadedLevelName == "Main", 600));
+		FadeManager fade = SingletonMonoBehaviour<FadeManager>.Instance;
+		Assert.True(EngineLoop.RunUntil(() => Application.loadedLevelName == "Main" && !fade.isFading, 600));
 
 		new Title(false).scene.PushShop();
 		Assert.True(EngineLoop.RunUntil(() => Application.loadedLevelName == "Shop", 600));
