@@ -1,7 +1,7 @@
 // The start: plays Unity's part (the first scene with SceneStart, the frame loop, and in every scene it enters an
 // AudioManager with blank clips named as its own name tables name them) and PlayMaker's part (one action at a
 // time) for the game's scripts, then runs each command given, in order, and prints the result:
-//   ActionName field=value …             the PlayMaker action, run until it finishes; prints its Fsm fields and events
+//   ActionName field=value …             the PlayMaker action, run until it finishes; prints its fields and events
 //   +Component[,Other…] field=value …    that behaviour (fields set before Awake) on a new GameObject with the others;
 //                                        prints the texts and buttons on it and its children
 // A GameObject or owner field given as +Text,Button is a new GameObject with those components.
@@ -100,7 +100,7 @@ public static class Host
 		var owner = new GameObject(command[0]);
 		bool finished = ActionRunner.Run(action, owner, MaxFrames);
 		var text = new StringBuilder(command[0] + (finished ? " finished" : " did not finish") + "\n");
-		foreach (FieldInfo field in FsmFields(type))
+		foreach (FieldInfo field in type.GetFields(BindingFlags.Public | BindingFlags.Instance))
 			text.Append("  " + field.Name + " = " + field.GetValue(action) + "\n");
 		text.Append("  events: " + string.Join(", ", owner.GetComponent<PlayMakerFSM>().SentEvents) + "\n");
 		return text.ToString();

@@ -2,46 +2,17 @@
 // GameData and Gem, then the rules they rest on.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using CodeStage.AntiCheat.ObscuredTypes;
-using HutongGames.PlayMaker;
 using HutongGames.PlayMaker.Actions;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-[Collection("Engine")]
-public class GemAndSaveActionsTests : IDisposable
+public class GemAndSaveActionsTests : EngineTest
 {
-	readonly string dataPath = Path.Combine(Path.GetTempPath(), "gem-save-tests-" + Guid.NewGuid().ToString("N"));
-	GameObject owner;
-
 	public GemAndSaveActionsTests()
 	{
-		Environment.SetEnvironmentVariable("PERSISTENT_DATA_PATH", dataPath);
 		Environment.SetEnvironmentVariable("SYSTEM_LANGUAGE", null);
-		EngineLoop.Reset();
-		Gem.Clean();
-	}
-
-	public void Dispose()
-	{
-		EngineLoop.Reset();
-		Gem.Clean();
-		if (Directory.Exists(dataPath))
-			Directory.Delete(dataPath, true);
-	}
-
-	// Runs the action on an FSM owner the way the host does and checks that it finished.
-	T Run<T>(T action, GameObject on = null) where T : FsmStateAction
-	{
-		if (on == null) {
-			if (owner == null)
-				owner = new GameObject("Fsm");
-			on = owner;
-		}
-		Assert.True(ActionRunner.Run(action, on));
-		return action;
 	}
 
 	// A restart: the gem cache and the prefs cache are dropped and read again from the save file.
@@ -49,13 +20,6 @@ public class GemAndSaveActionsTests : IDisposable
 	{
 		Gem.Clean();
 		EngineLoop.Reset();
-	}
-
-	// A save prepared by hand: entries are [item id, slots, state, [type, value], [enhance ids]].
-	static void SaveInventory(string json)
-	{
-		ObscuredPrefs.SetString("inventory", json);
-		Gem.Clean();
 	}
 
 	static string Stamp(DateTime time)
@@ -344,7 +308,7 @@ public class GemAndSaveActionsTests : IDisposable
 
 		Assert.False(gacha.storeResult.Value);
 		Assert.Equal(-1, gacha.outInventoryID.Value);
-		Assert.Empty(owner.GetComponent<PlayMakerFSM>().SentEvents);
+		Assert.Empty(FsmOwner().GetComponent<PlayMakerFSM>().SentEvents);
 		Assert.Equal(9, GameData.GetGold());
 		Assert.Equal(before, ObscuredPrefs.GetString("inventory"));
 		Assert.Equal(1, Gem.Count());

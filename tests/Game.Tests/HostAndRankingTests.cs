@@ -2,35 +2,15 @@
 // GlobalManager.SendRankingCoroutine and the ranking actions against the ranking server's stand-in.
 using System;
 using System.Collections;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using CodeStage.AntiCheat.ObscuredTypes;
 using HutongGames.PlayMaker;
 using HutongGames.PlayMaker.Actions;
 using UnityEngine;
 using Xunit;
 
-[Collection("Engine")]
-public class HostAndRankingTests : IDisposable
+public class HostAndRankingTests : EngineTest
 {
-	readonly string dataPath = Path.Combine(Path.GetTempPath(), "host-ranking-tests-" + Guid.NewGuid().ToString("N"));
-
-	public HostAndRankingTests()
-	{
-		Environment.SetEnvironmentVariable("PERSISTENT_DATA_PATH", dataPath);
-		EngineLoop.Reset();
-	}
-
-	public void Dispose()
-	{
-		EngineLoop.Reset();
-		Environment.SetEnvironmentVariable("RANKING_SERVER", null);
-		if (Directory.Exists(dataPath))
-			Directory.Delete(dataPath, true);
-	}
-
 	[Fact]
 	public void Boot_NewPlayer_EndsInTitleWithGlobalAndFadeManagerAlive()
 	{
@@ -94,17 +74,6 @@ public class HostAndRankingTests : IDisposable
 		}
 	}
 
-	// The stand-in on a free loopback port, with RANKING_SERVER pointing the game at it.
-	static RankingServer StartServer()
-	{
-		var probe = new TcpListener(IPAddress.Loopback, 0);
-		probe.Start();
-		int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-		probe.Stop();
-		Environment.SetEnvironmentVariable("RANKING_SERVER", "http://127.0.0.1:" + port);
-		return new RankingServer(port);
-	}
-
 	// The saved profile of one player in the gold league, the high-score record as GameManager stores it.
 	static void Player(string uuid, string name, int total, int high)
 	{
@@ -138,18 +107,5 @@ public class HostAndRankingTests : IDisposable
 			result = routine.Current;
 		}
 		return (IList)result;
-	}
-
-	static void RunToEnd(MonoBehaviour on, IEnumerator routine)
-	{
-		bool done = false;
-		on.StartCoroutine(Then(on, routine, () => done = true));
-		Assert.True(EngineLoop.RunUntil(() => done, 3000));
-	}
-
-	static IEnumerator Then(MonoBehaviour on, IEnumerator routine, Action end)
-	{
-		yield return on.StartCoroutine(routine);
-		end();
 	}
 }

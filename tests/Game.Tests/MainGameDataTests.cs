@@ -1,31 +1,14 @@
 // Tests of the rules that MainGameData and MissionData decide: lives to start a run, their refill over
 // time, the gold cap, and the result missions with their rewards.
 using System;
-using System.IO;
 using CodeStage.AntiCheat.ObscuredTypes;
 using Google2u;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-[Collection("Engine")]
-public class MainGameDataTests : IDisposable
+public class MainGameDataTests : EngineTest
 {
-	readonly string dataPath = Path.Combine(Path.GetTempPath(), "maingamedata-tests-" + Guid.NewGuid().ToString("N"));
-
-	public MainGameDataTests()
-	{
-		Environment.SetEnvironmentVariable("PERSISTENT_DATA_PATH", dataPath);
-		EngineLoop.Reset();
-	}
-
-	public void Dispose()
-	{
-		EngineLoop.Reset();
-		if (Directory.Exists(dataPath))
-			Directory.Delete(dataPath, true);
-	}
-
 	static MainGameDataRow Row(GameData.DATA_ID id)
 	{
 		return MainGameData.Instance.Rows[(int)id];

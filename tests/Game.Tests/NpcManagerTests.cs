@@ -1,30 +1,13 @@
 // Tests of NpcManager: the NPC meeting, its run save and the personality text.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using Google2u;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-[Collection("Engine")]
-public class NpcManagerTests : IDisposable
+public class NpcManagerTests : EngineTest
 {
-	readonly string dataPath = Path.Combine(Path.GetTempPath(), "npc-tests-" + Guid.NewGuid().ToString("N"));
-
-	public NpcManagerTests()
-	{
-		Environment.SetEnvironmentVariable("PERSISTENT_DATA_PATH", dataPath);
-		EngineLoop.Reset();
-	}
-
-	public void Dispose()
-	{
-		EngineLoop.Reset();
-		if (Directory.Exists(dataPath))
-			Directory.Delete(dataPath, true);
-	}
-
 	static Text AddText(Transform parent, string name)
 	{
 		GameObject go = new GameObject(name);

@@ -1,6 +1,4 @@
 // Tests of the project's own classes written from their callers: FadeManager, AdManager, SE_ID, ItemControllerLimited.
-using System;
-using System.IO;
 using System.Linq;
 using CodeStage.AntiCheat.ObscuredTypes;
 using HutongGames.PlayMaker;
@@ -10,26 +8,8 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
 
-[Collection("Engine")]
-public class ProjectClassesTests : IDisposable
+public class ProjectClassesTests : EngineTest
 {
-	readonly string dataPath = Path.Combine(Path.GetTempPath(), "classes-tests-" + Guid.NewGuid().ToString("N"));
-
-	public ProjectClassesTests()
-	{
-		Environment.SetEnvironmentVariable("PERSISTENT_DATA_PATH", dataPath);
-		EngineLoop.Reset();
-		Gem.Clean();
-	}
-
-	public void Dispose()
-	{
-		EngineLoop.Reset();
-		Gem.Clean();
-		if (Directory.Exists(dataPath))
-			Directory.Delete(dataPath, true);
-	}
-
 	// A list row that keeps the id it was last given.
 	public class RowItem : UIBehaviour, IItem
 	{

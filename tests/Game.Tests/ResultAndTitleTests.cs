@@ -4,48 +4,30 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using CodeStage.AntiCheat.ObscuredTypes;
 using Google2u;
-using HutongGames.PlayMaker;
 using HutongGames.PlayMaker.Actions;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-[Collection("Engine")]
-public class ResultAndTitleTests : IDisposable
+public class ResultAndTitleTests : EngineTest
 {
-	readonly string dataPath = Path.Combine(Path.GetTempPath(), "result-title-tests-" + Guid.NewGuid().ToString("N"));
 	readonly RankingServer server;
 
 	public ResultAndTitleTests()
 	{
-		Environment.SetEnvironmentVariable("PERSISTENT_DATA_PATH", dataPath);
-		EngineLoop.Reset();
-		Gem.Clean();
 		// Every ranking address the code calls goes to the stand-in on a free loopback port.
-		var probe = new TcpListener(IPAddress.Loopback, 0);
-		probe.Start();
-		int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-		probe.Stop();
-		Environment.SetEnvironmentVariable("RANKING_SERVER", "http://127.0.0.1:" + port);
-		server = new RankingServer(port);
+		server = StartServer();
 	}
 
-	public void Dispose()
+	public override void Dispose()
 	{
-		EngineLoop.Reset();
+		base.Dispose();
 		EngineLoop.SceneLoaded = null;
-		Gem.Clean();
 		server.Dispose();
-		Environment.SetEnvironmentVariable("RANKING_SERVER", null);
-		if (Directory.Exists(dataPath))
-			Directory.Delete(dataPath, true);
 	}
 
 	// ---- scene parts the classes look up
@@ -144,12 +126,6 @@ public class ResultAndTitleTests : IDisposable
 			.SetValue(null, manager);
 	}
 
-	static void Run(FsmStateAction action)
-	{
-		GameObject owner = GameObject.Find("Fsm") ?? new GameObject("Fsm");
-		Assert.True(ActionRunner.Run(action, owner));
-	}
-
 	// ---- ranking boards
 
 	// One player's profile, sent as GlobalManager sends it after a run: the total, then (with a high
@@ -185,19 +161,6 @@ public class ResultAndTitleTests : IDisposable
 		Upload("cal", "Cal", 300, 300);
 		NewPlayer();
 		Run(new DownloadRankingHigh { leagueID = 0 });
-	}
-
-	static void RunToEnd(MonoBehaviour on, IEnumerator routine)
-	{
-		bool done = false;
-		on.StartCoroutine(Then(on, routine, () => done = true));
-		Assert.True(EngineLoop.RunUntil(() => done, 3000));
-	}
-
-	static IEnumerator Then(MonoBehaviour on, IEnumerator routine, Action end)
-	{
-		yield return on.StartCoroutine(routine);
-		end();
 	}
 
 	// ---- job 34: result score, new record, level

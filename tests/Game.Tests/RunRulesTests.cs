@@ -17,10 +17,8 @@ using UnityEngine.UI;
 using UnityStandardAssets.ImageEffects;
 using Xunit;
 
-[Collection("Engine")]
-public class RunRulesTests : IDisposable
+public class RunRulesTests : EngineTest
 {
-	readonly string dataPath = Path.Combine(Path.GetTempPath(), "run-tests-" + Guid.NewGuid().ToString("N"));
 	GameManager gm;
 	ActorManager am;
 	FieldManager fm;
@@ -29,24 +27,17 @@ public class RunRulesTests : IDisposable
 
 	public RunRulesTests()
 	{
-		Environment.SetEnvironmentVariable("PERSISTENT_DATA_PATH", dataPath);
 		// GameManager.Start downloads a ranking board: a missing file answers at once, no network.
 		Environment.SetEnvironmentVariable("RANKING_SERVER", "file://" + Path.Combine(dataPath, "none"));
-		EngineLoop.Reset();
-		Gem.Clean();
 		UnityEngine.Random.InitState(3);
 	}
 
-	public void Dispose()
+	public override void Dispose()
 	{
 		if (gm != null)
 			Call(gm, "ResetFinger");
-		EngineLoop.Reset();
-		Gem.Clean();
+		base.Dispose();
 		Music.SetVolume(1f);
-		Environment.SetEnvironmentVariable("RANKING_SERVER", null);
-		if (Directory.Exists(dataPath))
-			Directory.Delete(dataPath, true);
 	}
 
 	// ---- reflection on the few private members a test reads or a missing physics hit sets

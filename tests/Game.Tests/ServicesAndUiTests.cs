@@ -12,26 +12,8 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-[Collection("Engine")]
-public class ServicesAndUiTests : IDisposable
+public class ServicesAndUiTests : EngineTest
 {
-	readonly string dataPath = Path.Combine(Path.GetTempPath(), "services-ui-tests-" + Guid.NewGuid().ToString("N"));
-
-	public ServicesAndUiTests()
-	{
-		Environment.SetEnvironmentVariable("PERSISTENT_DATA_PATH", dataPath);
-		EngineLoop.Reset();
-		Gem.Clean();
-	}
-
-	public void Dispose()
-	{
-		EngineLoop.Reset();
-		Gem.Clean();
-		if (Directory.Exists(dataPath))
-			Directory.Delete(dataPath, true);
-	}
-
 	static FsmOwnerDefault Owner() { return new FsmOwnerDefault(); }
 
 	static FsmFloat None() { return new FsmFloat { IsNone = true }; }
@@ -99,13 +81,6 @@ public class ServicesAndUiTests : IDisposable
 		foreach (int i in path)
 			t = t.GetChild(i);
 		return t.GetComponent<Text>().text;
-	}
-
-	// Gem entries: [item id, slots, state, [type, value], [enhance ids]].
-	static void SaveInventory(string json)
-	{
-		ObscuredPrefs.SetString("inventory", json);
-		Gem.Clean();
 	}
 
 	// ---- one test per job

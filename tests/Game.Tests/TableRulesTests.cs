@@ -1,32 +1,12 @@
 // Rules the data tables decide, checked through GameData and Gem: the language picks the text
 // column, a new save equips the starting gem, the gem draw only gives drawable gems.
-using System;
-using System.IO;
 using System.Linq;
 using Google2u;
 using UnityEngine;
 using Xunit;
 
-[Collection("Engine")]
-public class TableRulesTests : IDisposable
+public class TableRulesTests : EngineTest
 {
-	readonly string dataPath = Path.Combine(Path.GetTempPath(), "table-tests-" + Guid.NewGuid().ToString("N"));
-
-	public TableRulesTests()
-	{
-		Environment.SetEnvironmentVariable("PERSISTENT_DATA_PATH", dataPath);
-		EngineLoop.Reset();
-		Gem.Clean();
-	}
-
-	public void Dispose()
-	{
-		EngineLoop.Reset();
-		Gem.Clean();
-		if (Directory.Exists(dataPath))
-			Directory.Delete(dataPath, true);
-	}
-
 	[Fact]
 	public void GetMessageReadsTheColumnOfTheSavedLanguage()
 	{
