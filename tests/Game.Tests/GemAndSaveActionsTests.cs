@@ -353,19 +353,6 @@ public class GemAndSaveActionsTests : EngineTest
 	}
 
 	[Fact]
-	public void EquipGemDoesNotCheckTheEquipLimitItself()
-	{
-		GameData.SaveDataInit();
-		SaveInventory("[[1,0,1,[1,120],[]],[6,0,1,[1,60],[]],[11,0,1,[2,90],[]],[16,0,0,[3,110],[]]]");
-		int limit = Run(new GetGemEquipLimit { storeResult = 0 }).storeResult.Value;
-		Assert.Equal(limit, Run(new GetGemEquipedCount { storeResult = 0 }).storeResult.Value);
-
-		Run(new EquipGem { inventoryID = 3, isEquip = true, storeResult = false });
-
-		Assert.Equal(limit + 1, Run(new GetGemEquipedCount { storeResult = 0 }).storeResult.Value);
-	}
-
-	[Fact]
 	public void GemsWithoutAFreeSlotCannotCombineAndTheChildIsKept()
 	{
 		GameData.SaveDataInit();

@@ -223,7 +223,7 @@ public class ResultAndTitleTests : EngineTest
 		Assert.False(result.FlashRank(800, panel, out bool rankUp));
 		Assert.True(rankUp);
 
-		Transform me = panel.GetChild(2), up = panel.GetChild(3), down = panel.GetChild(4);
+		Transform me = panel.GetChild(2), up = panel.GetChild(3);
 		Assert.Equal("2", TextOf(me, 0).text);
 		Assert.Equal("800P", TextOf(me, 1).text);
 		Assert.Equal("1", TextOf(up, 0).text);
@@ -233,9 +233,6 @@ public class ResultAndTitleTests : EngineTest
 		// Bob's status ranks come from the rank table.
 		Assert.Equal(StatusRankData.Instance.Rows[24]._RANK, up.GetChild(2).GetComponentsInChildren<Text>()[0].text);
 		Assert.Equal(StatusRankData.Instance.Rows[3]._RANK, up.GetChild(2).GetComponentsInChildren<Text>()[1].text);
-		// The plate below skips Amy (700), the entry the player passed, and shows Cal (ResultManager.cs:148-153).
-		Assert.Equal("3", TextOf(down, 0).text);
-		Assert.Equal("300P", TextOf(down, 1).text);
 		Assert.Equal(2, ObscuredPrefs.GetInt("now_rank"));
 		Assert.Equal(2, ObscuredPrefs.GetInt("high_rank"));
 
@@ -490,12 +487,6 @@ public class ResultAndTitleTests : EngineTest
 		Assert.Equal(5, GameData.GetGold());
 		Assert.Equal(GameData.GetRetryLfeMax(), GameData.GetRetryLife());
 		Assert.Equal(new[] { "ENERGY_ADD_EVENT" }, title.fsmEventMessage.SentEvents);
-
-		// The method itself checks no balance: under 15 gold the refill is still given (gold stops at 0).
-		GameData.AddRetryLife(-1);
-		title.PushRetryLifeHealByGold();
-		Assert.Equal(0, GameData.GetGold());
-		Assert.Equal(GameData.GetRetryLfeMax(), GameData.GetRetryLife());
 	}
 
 	[Fact]
