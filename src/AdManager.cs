@@ -40,6 +40,9 @@ public class AdManager
 	public AdManager(Description desc)
 	{
 		this.desc = desc;
+		RewardBasedVideoAd movie = RewardBasedVideoAd.Instance;
+		movie.OnAdRewarded += (sender, reward) => { isRewarded = true; };
+		movie.OnAdClosed += (sender, args) => { endMovie(isRewarded ? MovieShowResult.Finished : MovieShowResult.Skipped); };
 	}
 
 	private string UnitId
@@ -54,9 +57,6 @@ public class AdManager
 
 	public void Setup()
 	{
-		RewardBasedVideoAd movie = RewardBasedVideoAd.Instance;
-		movie.OnAdRewarded += (sender, reward) => { isRewarded = true; };
-		movie.OnAdClosed += (sender, args) => { endMovie(isRewarded ? MovieShowResult.Finished : MovieShowResult.Skipped); };
 		requestMovie();
 		requestInterstitial();
 	}

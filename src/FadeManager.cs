@@ -21,6 +21,15 @@ public class FadeManager : SingletonMonoBehaviour<FadeManager>
 		DontDestroyOnLoad(gameObject);
 	}
 
+	// Covers the screen in fadeColor while fading.
+	void OnGUI()
+	{
+		if (isFading) {
+			GUI.color = fadeColor;
+			GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), Texture2D.whiteTexture);
+		}
+	}
+
 	public void LoadLevel(string scene, float interval)
 	{
 		LoadLevel(scene, interval, Color.black);

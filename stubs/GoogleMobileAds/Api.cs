@@ -1,5 +1,5 @@
 // Stand-in for GoogleMobileAds.Api (Google Mobile Ads plug-in): no ad is ever filled. LoadAd raises
-// OnAdFailedToLoad at once, IsLoaded() stays false, Show/Hide do nothing visible.
+// OnAdFailedToLoad at once, IsLoaded() stays false (unless a test fills the reward video), Show/Hide do nothing visible.
 using System;
 
 namespace GoogleMobileAds.Api
@@ -94,10 +94,23 @@ namespace GoogleMobileAds.Api
 		{
 		}
 
+		// Set by a test's own call only: a video is filled, and the player closes it, watched or not.
+		public bool filledByTest;
+
 		public void LoadAd(AdRequest request, string adUnitId) { NoFill.Fail(this, OnAdFailedToLoad, "reward video"); }
 
-		public bool IsLoaded() { return false; }
+		public bool IsLoaded() { return filledByTest; }
 
 		public void Show() { }
+
+		public void CloseByTest(bool watched)
+		{
+			if (watched && OnAdRewarded != null) {
+				OnAdRewarded(this, new Reward());
+			}
+			if (OnAdClosed != null) {
+				OnAdClosed(this, EventArgs.Empty);
+			}
+		}
 	}
 }

@@ -12,6 +12,8 @@ namespace UnityEngine
 
 	public class Texture2D : Texture
 	{
+		public static Texture2D whiteTexture { get; } = new Texture2D { name = "white" };
+
 		internal Texture2D() { }
 
 		public Texture2D(int width, int height)

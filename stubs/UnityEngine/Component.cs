@@ -106,7 +106,7 @@ namespace UnityEngine
 	public class MonoBehaviour : Behaviour
 	{
 		internal bool awoken, started, live;
-		internal Action update, lateUpdate;
+		internal Action update, lateUpdate, onGUI;
 
 		internal void Created() { EngineLoop.Register(this); }
 

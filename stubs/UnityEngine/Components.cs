@@ -213,9 +213,13 @@ namespace UnityEngine
 		}
 	}
 
+	// Draws nothing: no renderer here.
 	public static class GUI
 	{
 		public static bool enabled { get; set; } = true;
+		public static Color color { get; set; } = Color.white;
+
+		public static void DrawTexture(Rect position, Texture image) { }
 	}
 
 	// No Java here: calls are written to the console and do nothing.

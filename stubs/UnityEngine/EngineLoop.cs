@@ -1,5 +1,5 @@
 // Stand-in for Unity's player loop (Unity engine): the driver the host and tests call. Each Step advances
-// Time, calls Start for new behaviours, Update, LateUpdate, runs coroutines, then the
+// Time, calls Start for new behaviours, Update, LateUpdate, OnGUI, runs coroutines, then the
 // end-of-frame coroutines, the deferred destroys and a pending scene load. One main thread.
 using System;
 using System.Collections;
@@ -40,6 +40,9 @@ namespace UnityEngine
 			foreach (MonoBehaviour b in behaviours.ToArray())
 				if (b.started && b.live && !b.destroyed && b.lateUpdate != null)
 					Guard(b.lateUpdate);
+			foreach (MonoBehaviour b in behaviours.ToArray())
+				if (b.started && b.live && !b.destroyed && b.onGUI != null)
+					Guard(b.onGUI);
 			RunRoutines(false);
 			RunRoutines(true);
 			RunDestroys();
@@ -95,6 +98,7 @@ namespace UnityEngine
 			behaviours.Add(b);
 			b.update = MakeAction(b, "Update");
 			b.lateUpdate = MakeAction(b, "LateUpdate");
+			b.onGUI = MakeAction(b, "OnGUI");
 		}
 
 		static Action MakeAction(MonoBehaviour b, string name)

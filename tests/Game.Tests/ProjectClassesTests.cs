@@ -1,6 +1,8 @@
 // Tests of the project's own classes written from their callers: FadeManager, AdManager, SE_ID, ItemControllerLimited.
+using System.Collections.Generic;
 using System.Linq;
 using CodeStage.AntiCheat.ObscuredTypes;
+using GoogleMobileAds.Api;
 using HutongGames.PlayMaker;
 using HutongGames.PlayMaker.Actions;
 using UnityEngine;
@@ -76,6 +78,31 @@ public class ProjectClassesTests : EngineTest
 		AdManager.MovieShowResult? result = null;
 		ads.ShowRewardMovie(r => result = r);
 		Assert.Equal(AdManager.MovieShowResult.Failed, result);
+	}
+
+	[Fact]
+	public void RewardVideoClosedAnswersOnce_BootedIntoMainToo()
+	{
+		ObscuredPrefs.SetString("break", "{}");
+		Assert.Equal("Main", Host.Boot());
+		AdManager ads = SingletonMonoBehaviour<GlobalManager>.Instance.adManager;
+		var results = new List<AdManager.MovieShowResult>();
+		RewardBasedVideoAd.Instance.filledByTest = true;
+		try {
+			ads.ShowRewardMovie(results.Add);
+			RewardBasedVideoAd.Instance.CloseByTest(true);
+			Assert.Equal(new[] { AdManager.MovieShowResult.Finished }, results);
+
+			// Two visits of Title, then a video closed early.
+			ads.Setup();
+			ads.Setup();
+			ads.ShowRewardMovie(results.Add);
+			RewardBasedVideoAd.Instance.CloseByTest(false);
+			Assert.Equal(new[] { AdManager.MovieShowResult.Finished, AdManager.MovieShowResult.Skipped }, results);
+		}
+		finally {
+			RewardBasedVideoAd.Instance.filledByTest = false;
+		}
 	}
 
 	[Fact]
