@@ -4,6 +4,9 @@
 //   ActionName field=value …             the PlayMaker action, run until it finishes; prints its fields and events
 //   +Component[,Other…] field=value …    that behaviour (fields set before Awake) on a new GameObject with the others;
 //                                        prints the texts and buttons on it and its children
+//   Component.Method field.member=value … a button press: the fields set on the live behaviour, then its public method;
+//                                        runs frames until what it started is done; prints as +Component, and events
+//   KeyCode.Name                         that key pressed for one frame; prints the events sent
 // A GameObject or owner field given as +Text,Button is a new GameObject with those components.
 using System;
 using System.Collections;
@@ -27,7 +30,9 @@ public static class Host
 		{
 			Console.WriteLine("scene: " + Boot());
 			foreach (string[] command in Commands(args))
-				Console.Write(command[0].StartsWith("+") ? AddComponent(command) : RunAction(command));
+				Console.Write(command[0].StartsWith("+") ? AddComponent(command)
+					: command[0].StartsWith("KeyCode.") ? PressKey(command[0])
+					: command[0].Contains('.') ? Press(command) : RunAction(command));
 			return 0;
 		}
 		catch (Exception e)
@@ -37,7 +42,7 @@ public static class Host
 		}
 	}
 
-	// Makes the first scene and runs frames until the scene SceneStart loads is active; returns its name.
+	// Makes the first scene and runs frames until the scene SceneStart loads is shown; returns its name.
 	public static string Boot()
 	{
 		EngineLoop.Reset();
@@ -45,7 +50,8 @@ public static class Host
 		EngineLoop.SceneLoaded = name => { PlaceAudioManager(); entered = name; };
 		PlaceAudioManager();
 		new GameObject("SceneStart", typeof(SceneStart));
-		if (!EngineLoop.RunUntil(() => entered != null, MaxFrames))
+		// The scene is entered, and its fade-in has ended as a player would see it.
+		if (!EngineLoop.RunUntil(() => entered != null && !SingletonMonoBehaviour<FadeManager>.Instance.isFading, MaxFrames))
 			throw new InvalidOperationException("SceneStart loaded no scene");
 		return Application.loadedLevelName;
 	}
@@ -102,7 +108,7 @@ public static class Host
 		var text = new StringBuilder(command[0] + (finished ? " finished" : " did not finish") + "\n");
 		foreach (FieldInfo field in type.GetFields(BindingFlags.Public | BindingFlags.Instance))
 			text.Append("  " + field.Name + " = " + field.GetValue(action) + "\n");
-		text.Append("  events: " + string.Join(", ", owner.GetComponent<PlayMakerFSM>().SentEvents) + "\n");
+		text.Append("  events: " + string.Join(", ", action.Fsm.SentEvents) + "\n");
 		return text.ToString();
 	}
 
@@ -115,12 +121,55 @@ public static class Host
 	{
 		GameObject go = NewObject(command[0], null, command);
 		EngineLoop.RunFrames(10);
-		var text = new StringBuilder(command[0] + "\n");
+		return Describe(command[0], go);
+	}
+
+	static string Describe(string title, GameObject go)
+	{
+		var text = new StringBuilder(title + "\n");
+		if (go == null)
+			return text.ToString();
 		foreach (Text label in go.GetComponentsInChildren<Text>(true))
 			text.Append("  " + label.name + ": text = \"" + label.text + "\"\n");
 		foreach (Button button in go.GetComponentsInChildren<Button>(true))
 			text.Append("  " + button.name + ": button interactable = " + button.interactable + "\n");
 		return text.ToString();
+	}
+
+	// A button's onClick: "Component.Method" on the newest live behaviour of that type, after the given values
+	// are set on it as typing would; then frames until the coroutines the press started have ended.
+	public static string Press(params string[] command)
+	{
+		string[] name = command[0].Split('.', 2);
+		var behaviour = (MonoBehaviour)UnityEngine.Object.FindObjectsOfType(ComponentType(name[0])).LastOrDefault()
+			?? throw new ArgumentException("no live " + name[0]);
+		SetFields(behaviour, command, behaviour.transform);
+		MethodInfo method = behaviour.GetType().GetMethod(name[1], Type.EmptyTypes) ?? throw new ArgumentException(name[0] + " has no method " + name[1]);
+		string scene = Application.loadedLevelName;
+		string sent = Sent(() => {
+			List<Coroutine> before = EngineLoop.Running.ToList();
+			method.Invoke(behaviour, null);
+			EngineLoop.RunUntil(() => EngineLoop.Running.All(before.Contains), MaxFrames);
+		});
+		return Describe(command[0], behaviour ? behaviour.gameObject : null) + sent
+			+ (scene == Application.loadedLevelName ? "" : "  scene: " + Application.loadedLevelName + "\n");
+	}
+
+	// The key counts as pressed for one frame (GlobalManager reads the back key so on Android).
+	public static string PressKey(string key)
+	{
+		Input.Press(Enum.Parse<KeyCode>(key.Substring("KeyCode.".Length)));
+		return key + "\n" + Sent(() => EngineLoop.Step());
+	}
+
+	// Runs the step; returns the PlayMaker events it sent, each with the FSM's object.
+	static string Sent(Action step)
+	{
+		var before = UnityEngine.Object.FindObjectsOfType<PlayMakerFSM>().ToDictionary(fsm => fsm, fsm => fsm.SentEvents.Count);
+		step();
+		var sent = UnityEngine.Object.FindObjectsOfType<PlayMakerFSM>()
+			.SelectMany(fsm => fsm.SentEvents.Skip(before.GetValueOrDefault(fsm)).Select(e => e + " to " + fsm.name));
+		return "  events: " + string.Join(", ", sent) + "\n";
 	}
 
 	// "+A,B": a new GameObject with components A and B; the command's field values go to A before Awake.
@@ -145,12 +194,24 @@ public static class Host
 
 	static void SetFields(object target, string[] command, Transform parent)
 	{
+		const BindingFlags members = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 		foreach (string arg in command.Skip(1))
 		{
 			string[] pair = arg.Split('=', 2);
-			FieldInfo field = target.GetType().GetField(pair[0], BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)
-				?? throw new ArgumentException(target.GetType().Name + " has no field " + pair[0]);
-			field.SetValue(target, Value(field.FieldType, pair[1], parent));
+			// "inputField.text": the member of the object in the field, a property too.
+			string[] path = pair[0].Split('.');
+			object owner = target;
+			for (int i = 0; i < path.Length - 1; i++)
+				owner = (owner.GetType().GetField(path[i], members) ?? throw new ArgumentException(owner.GetType().Name + " has no field " + path[i])).GetValue(owner);
+			string name = path[path.Length - 1];
+			FieldInfo field = owner.GetType().GetField(name, members);
+			PropertyInfo property = field == null ? owner.GetType().GetProperty(name, members) : null;
+			if (field != null)
+				field.SetValue(owner, Value(field.FieldType, pair[1], parent));
+			else if (property != null)
+				property.SetValue(owner, Value(property.PropertyType, pair[1], parent));
+			else
+				throw new ArgumentException(owner.GetType().Name + " has no field " + name);
 		}
 	}
 
@@ -158,6 +219,8 @@ public static class Host
 	{
 		if (type == typeof(GameObject))
 			return text.StartsWith("+") ? NewObject(text, parent) : GameObject.Find(text);
+		if (typeof(Component).IsAssignableFrom(type))
+			return ((GameObject)Value(typeof(GameObject), text, parent)).GetComponent(type);
 		if (type == typeof(FsmOwnerDefault))
 			return new FsmOwnerDefault { OwnerOption = OwnerDefaultOption.SpecifyGameObject, GameObject = (GameObject)Value(typeof(GameObject), text, parent) };
 		if (type == typeof(FsmEvent))

@@ -1,6 +1,7 @@
 // Stand-in for UnityEngine.Application, PlayerPrefs and Resources (Unity engine): a non-mobile player whose
-// language comes from SYSTEM_LANGUAGE; PlayerPrefs kept in PlayerPrefs.txt under persistentDataPath
-// (PERSISTENT_DATA_PATH), one "key<TAB>type<TAB>value" a line; Resources hands out blank art placeholders.
+// platform comes from PLATFORM (default LinuxPlayer) and language from SYSTEM_LANGUAGE; PlayerPrefs kept in
+// PlayerPrefs.txt under persistentDataPath (PERSISTENT_DATA_PATH), one "key<TAB>type<TAB>value" a line;
+// Resources hands out blank art placeholders.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -13,7 +14,12 @@ namespace UnityEngine
 	{
 		internal static bool quitRequested;
 
-		public static RuntimePlatform platform { get { return RuntimePlatform.LinuxPlayer; } }
+		public static RuntimePlatform platform {
+			get {
+				string s = Environment.GetEnvironmentVariable("PLATFORM");
+				return !string.IsNullOrEmpty(s) && Enum.TryParse(s, true, out RuntimePlatform p) ? p : RuntimePlatform.LinuxPlayer;
+			}
+		}
 
 		public static bool isMobilePlatform { get { return false; } }
 

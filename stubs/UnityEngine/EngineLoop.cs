@@ -67,6 +67,9 @@ namespace UnityEngine
 			return cond();
 		}
 
+		// The coroutines running now (the host waits for the ones a button press started).
+		public static IEnumerable<Coroutine> Running { get { return routines; } }
+
 		// For tests: destroys everything (kept objects too) at once, clears pending work, resets Time and the
 		// active scene's name, and drops the PlayerPrefs cache.
 		public static void Reset()

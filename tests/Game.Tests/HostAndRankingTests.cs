@@ -32,11 +32,16 @@ public class HostAndRankingTests : EngineTest
 	{
 		using (RankingServer server = StartServer())
 		{
+			// Title's name change, pressed as a player would, saves the typed name and uploads both records.
 			Host.Boot();
 			Player("bob", "Bob", 50, 900);
-			Assert.Equal("{\"new_league\":\"gold\"}", SendRanking());
+			Host.AddComponent("+SceneTitle", "inputField=+InputField", "dairyBonusRoot=+Image");
+			Host.Press("SceneTitle.PushNameChangeOK", "inputField.text=Rob");
 			Player("amy", "Amy", 70, 400);
-			SendRanking();
+			Host.Press("SceneTitle.PushNameChangeOK", "inputField.text=Amy");
+			// Cancel puts the saved name back in the field.
+			Host.Press("SceneTitle.PushNameChangeNG", "inputField.text=Typo");
+			Assert.Equal("Amy", UnityEngine.Object.FindObjectOfType<SceneTitle>().inputField.text);
 
 			var owner = new GameObject("Fsm");
 			Assert.True(ActionRunner.Run(new DownloadRankingHigh { leagueID = 2 }, owner));
@@ -50,8 +55,9 @@ public class HostAndRankingTests : EngineTest
 			Assert.Equal(2, rank.storeResult.Value);
 			Assert.Equal(2, league.storeResult.Value);
 
-			// The total board is sorted by the running total: Amy leads there.
-			Ranking("CoDownloadRanking", "TOTAL", "master");
+			// The total board holds the typed names, sorted by the running total: Amy leads there.
+			IList total = Ranking("CoDownloadRanking", "TOTAL", "master");
+			Assert.Equal(new[] { "Amy", "Rob" }, total.Cast<IDictionary>().Select(r => (string)r["name"]));
 			Assert.Equal(1, ObscuredPrefs.GetInt("total_rank"));
 
 			ActionRunner.Run(new InitPlayerWindow { gameObject = new FsmOwnerDefault() }, owner);

@@ -422,28 +422,6 @@ public class ResultAndTitleTests : EngineTest
 	}
 
 	[Fact]
-	public void NameChangeIsSavedAndSentAndCancelRestoresTheSavedName()
-	{
-		Host.Boot();
-		Upload("me", "Me", 250);
-		var title = new Title(false);
-		title.WaitForTheBoard();
-		Assert.Equal("Me", title.scene.inputField.text);
-
-		title.scene.inputField.text = "Neo";
-		title.scene.PushNameChangeOK();
-		EngineLoop.RunFrames(60);
-		title.scene.inputField.text = "Typo";
-		title.scene.PushNameChangeNG();
-
-		Assert.Equal("Neo", title.scene.inputField.text);
-		Assert.Equal("Neo", Base64.FromBase64(ObscuredPrefs.GetString("name")));
-		var next = new Title(false);
-		next.WaitForTheBoard();
-		Assert.Equal("Neo", next.scene.rankingTotal.Cast<IDictionary>().Single(r => (string)r["cid"] == "me")["name"]);
-	}
-
-	[Fact]
 	public void StartNeedsEnoughLivesOrOpensTheEnergyWindowAndShopLoadsTheShop()
 	{
 		Host.Boot();

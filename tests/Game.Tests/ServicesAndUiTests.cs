@@ -86,25 +86,26 @@ public class ServicesAndUiTests : EngineTest
 	// ---- one test per job
 
 	[Fact]
-	public void Job5_DialogsStackAndTheLoopKeepsPortrait()
+	public void Job5_BackKeyClosesTheTopDialogElseOpensTheQuitDialogOnTitle()
 	{
-		GameObject shop = new GameObject("ShopDialog");
-		GameObject confirm = new GameObject("ConfirmDialog");
-
-		Assert.True(ActionRunner.Run(new PushDialog { gameObject = Owner() }, shop));
-		Assert.True(ActionRunner.Run(new PushDialog { gameObject = Owner() }, confirm));
+		Host.Boot();
+		Host.RunAction("PushDialog");
+		Host.RunAction("PushDialog");
 		List<GameObject> stack = SingletonMonoBehaviour<GlobalManager>.Instance.stackDialogs;
-		Assert.Equal(new[] { shop, confirm }, stack);
 
-		Assert.True(ActionRunner.Run(new PopDialog(), shop));
-		Assert.Equal(new[] { shop }, stack);
-
-		// The back key is read on Android only; this player is not one, so the top dialog gets no CLOSE_EVENT.
+		// The back key is read on Android only; the loop keeps portrait on every player.
 		Screen.orientation = ScreenOrientation.LandscapeLeft;
-		Input.Press(KeyCode.Escape);
-		EngineLoop.Step();
+		Assert.Equal("KeyCode.Escape\n  events: \n", Host.PressKey("KeyCode.Escape"));
 		Assert.Equal(ScreenOrientation.Portrait, Screen.orientation);
-		Assert.DoesNotContain("CLOSE_EVENT", shop.GetComponent<PlayMakerFSM>().SentEvents);
+
+		Environment.SetEnvironmentVariable("PLATFORM", "Android");
+		Assert.Equal("KeyCode.Escape\n  events: CLOSE_EVENT to PushDialog\n", Host.PressKey("KeyCode.Escape"));
+		Assert.Equal(new[] { "CLOSE_EVENT" }, stack[1].GetComponent<PlayMakerFSM>().SentEvents);
+		Assert.Empty(stack[0].GetComponent<PlayMakerFSM>().SentEvents);
+
+		Host.RunAction("PopDialog");
+		Host.RunAction("PopDialog");
+		Assert.Contains("[MobileNativeDialog] Check: ", Printed(() => Host.PressKey("KeyCode.Escape")));
 	}
 
 	[Fact]

@@ -30,6 +30,7 @@ public abstract class EngineTest : IDisposable
 		EngineLoop.Reset();
 		Gem.Clean();
 		Environment.SetEnvironmentVariable("RANKING_SERVER", null);
+		Environment.SetEnvironmentVariable("PLATFORM", null);
 		if (Directory.Exists(dataPath))
 			Directory.Delete(dataPath, true);
 	}
