@@ -7,7 +7,7 @@ namespace Google2u
 
 	#region IGoogle2uDB
 	/// <summary>
-	/// Singleton table of equipment names for 37 tiers. Each row holds seven Japanese and seven
+	/// Singleton table of equipment names for 43 tiers. Each row holds seven Japanese and seven
 	/// English texts: weapon, armour, three rings and two pendants.
 	/// </summary>
 	public sealed class TextListEquip : IGoogle2uDB
@@ -54,14 +54,20 @@ namespace Google2u
 			DATA33,
 			DATA34,
 			DATA35,
-			DATA36
+			DATA36,
+			DATA37,
+			DATA38,
+			DATA39,
+			DATA40,
+			DATA41,
+			DATA42
 		}
 		
 		/// <summary>
 		/// Parallel to rowIds and Rows, so rowNames[i] is the id string of Rows[i]. Any row added
 		/// or removed must be changed in all three places.
 		/// </summary>
-		public string[] rowNames = {"DATA0", "DATA1", "DATA2", "DATA3", "DATA4", "DATA5", "DATA6", "DATA7", "DATA8", "DATA9", "DATA10", "DATA11", "DATA12", "DATA13", "DATA14", "DATA15", "DATA16", "DATA17", "DATA18", "DATA19", "DATA20", "DATA21", "DATA22", "DATA23", "DATA24", "DATA25", "DATA26", "DATA27", "DATA28", "DATA29", "DATA30", "DATA31", "DATA32", "DATA33", "DATA34", "DATA35", "DATA36"};
+		public string[] rowNames = {"DATA0", "DATA1", "DATA2", "DATA3", "DATA4", "DATA5", "DATA6", "DATA7", "DATA8", "DATA9", "DATA10", "DATA11", "DATA12", "DATA13", "DATA14", "DATA15", "DATA16", "DATA17", "DATA18", "DATA19", "DATA20", "DATA21", "DATA22", "DATA23", "DATA24", "DATA25", "DATA26", "DATA27", "DATA28", "DATA29", "DATA30", "DATA31", "DATA32", "DATA33", "DATA34", "DATA35", "DATA36", "DATA37", "DATA38", "DATA39", "DATA40", "DATA41", "DATA42"};
 		/// <summary>
 		/// Lookups index this list by position, so its order is the only link between an id and its
 		/// texts.
@@ -104,7 +110,7 @@ namespace Google2u
 			Rows.Add( new TextListEquipRow("DATA25","プラチナナイフ","プラチナマント","プラチナリング[力]","プラチナリング[拳]","プラチナリング[守]","プラチナペンダント[力]","プラチナペンダント[守]","Platinum knife","Platinum cloak","Platinum ring [ATK]","Platinum ring [fist]","Platinum ring [DEF]","Platinum pendant [ATK]","Platinum pendant [DEF]")); 
 			Rows.Add( new TextListEquipRow("DATA26","プラチナソード","プラチナローブ","プラチナリング[力]","プラチナリング[拳]","プラチナリング[守]","プラチナペンダント[力]","プラチナペンダント[守]","Platinum Sword","Platinum Robe","Platinum ring [ATK]","Platinum ring [fist]","Platinum ring [DEF]","Platinum pendant [ATK]","Platinum pendant [DEF]")); 
 			Rows.Add( new TextListEquipRow("DATA27","プラチナアックス","プラチナアーマー","プラチナリング[力]","プラチナリング[拳]","プラチナリング[守]","プラチナペンダント[力]","プラチナペンダント[守]","Platinum Axe","Platinum Armor","Platinum ring [ATK]","Platinum ring [fist]","Platinum ring [DEF]","Platinum pendant [ATK]","Platinum pendant [DEF]")); 
-			// DATA28 to DATA36 repeat the same three SP texts three times. They are still separate
+			// DATA28 to DATA42 repeat the same three SP texts five times. They are still separate
 			// rows, so a lookup by id returns a distinct object even when the texts match.
 			Rows.Add( new TextListEquipRow("DATA28","SPナイフ","SPマント","SPリング[力]","SPリング[拳]","SPリング[守]","SPペンダント[力]","SPペンダント[守]","SP knife","SP cloak","SP ring [ATK]","SP ring [fist]","SP ring [DEF]","SP pendant [ATK]","SP pendant [DEF]")); 
 			Rows.Add( new TextListEquipRow("DATA29","SPソード","SPローブ","SPリング[力]","SPリング[拳]","SPリング[守]","SPペンダント[力]","SPペンダント[守]","SP Sword","SP Robe","SP ring [ATK]","SP ring [fist]","SP ring [DEF]","SP pendant [ATK]","SP pendant [DEF]")); 
@@ -115,6 +121,12 @@ namespace Google2u
 			Rows.Add( new TextListEquipRow("DATA34","SPナイフ","SPマント","SPリング[力]","SPリング[拳]","SPリング[守]","SPペンダント[力]","SPペンダント[守]","SP knife","SP cloak","SP ring [ATK]","SP ring [fist]","SP ring [DEF]","SP pendant [ATK]","SP pendant [DEF]")); 
 			Rows.Add( new TextListEquipRow("DATA35","SPソード","SPローブ","SPリング[力]","SPリング[拳]","SPリング[守]","SPペンダント[力]","SPペンダント[守]","SP Sword","SP Robe","SP ring [ATK]","SP ring [fist]","SP ring [DEF]","SP pendant [ATK]","SP pendant [DEF]")); 
 			Rows.Add( new TextListEquipRow("DATA36","SPアックス","SPアーマー","SPリング[力]","SPリング[拳]","SPリング[守]","SPペンダント[力]","SPペンダント[守]","SP Axe","SP Armor","SP ring [ATK]","SP ring [fist]","SP ring [DEF]","SP pendant [ATK]","SP pendant [DEF]")); 
+			Rows.Add( new TextListEquipRow("DATA37","SPナイフ","SPマント","SPリング[力]","SPリング[拳]","SPリング[守]","SPペンダント[力]","SPペンダント[守]","SP knife","SP cloak","SP ring [ATK]","SP ring [fist]","SP ring [DEF]","SP pendant [ATK]","SP pendant [DEF]")); 
+			Rows.Add( new TextListEquipRow("DATA38","SPソード","SPローブ","SPリング[力]","SPリング[拳]","SPリング[守]","SPペンダント[力]","SPペンダント[守]","SP Sword","SP Robe","SP ring [ATK]","SP ring [fist]","SP ring [DEF]","SP pendant [ATK]","SP pendant [DEF]")); 
+			Rows.Add( new TextListEquipRow("DATA39","SPアックス","SPアーマー","SPリング[力]","SPリング[拳]","SPリング[守]","SPペンダント[力]","SPペンダント[守]","SP Axe","SP Armor","SP ring [ATK]","SP ring [fist]","SP ring [DEF]","SP pendant [ATK]","SP pendant [DEF]")); 
+			Rows.Add( new TextListEquipRow("DATA40","SPナイフ","SPマント","SPリング[力]","SPリング[拳]","SPリング[守]","SPペンダント[力]","SPペンダント[守]","SP knife","SP cloak","SP ring [ATK]","SP ring [fist]","SP ring [DEF]","SP pendant [ATK]","SP pendant [DEF]")); 
+			Rows.Add( new TextListEquipRow("DATA41","SPソード","SPローブ","SPリング[力]","SPリング[拳]","SPリング[守]","SPペンダント[力]","SPペンダント[守]","SP Sword","SP Robe","SP ring [ATK]","SP ring [fist]","SP ring [DEF]","SP pendant [ATK]","SP pendant [DEF]")); 
+			Rows.Add( new TextListEquipRow("DATA42","SPアックス","SPアーマー","SPリング[力]","SPリング[拳]","SPリング[守]","SPペンダント[力]","SPペンダント[守]","SP Axe","SP Armor","SP ring [ATK]","SP ring [fist]","SP ring [DEF]","SP pendant [ATK]","SP pendant [DEF]")); 
 		}
 
         /// <summary>

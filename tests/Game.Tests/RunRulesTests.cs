@@ -448,10 +448,12 @@ public class RunRulesTests : EngineTest
 		Assert.Contains("DAMAGE_EVENT", main.GetComponent<PlayMakerFSM>().SentEvents);
 	}
 
-	void OpenTreasure()
+	void OpenTreasure(int fieldLevel = 0)
 	{
 		StartRun(null, false, Square(Actor.Type.TREASURE));
 		Assert.Equal("ITEM_WAIT", State);
+		if (fieldLevel > 0)
+			Set(fm, "field_level", fieldLevel);
 		TapItem();
 		Assert.True(EngineLoop.RunUntil(() => main.FindChild("Treasure_Window").gameObject.activeSelf, 600));
 	}
@@ -480,6 +482,20 @@ public class RunRulesTests : EngineTest
 		Assert.Same(drop, Call(gm, "GetEquip", drop.type, false));
 		Assert.Contains("CHANGE_EVENT", window.GetComponent<PlayMakerFSM>().SentEvents);
 		Assert.True(EngineLoop.RunUntil(() => State == "STEP", 600));
+	}
+
+	// Treasure: deep in a run (field level 42 draws ids 37-42) the item has its name and taking it walks on;
+	// every EquipData id has a name.
+	[Fact]
+	public void DeepTreasureHasItsNameAndTheRunGoesOn()
+	{
+		OpenTreasure(42);
+		Equip drop = Get<Equip>(gm, "drop_equip");
+		Assert.InRange(drop.id, 37, 42);
+		Assert.Equal(drop.name + (drop.plus > 0 ? "+" + drop.plus : ""), main.FindChild("Treasure_Window").FindChild("Treasure_Panel_R").FindChild("Name_Text").GetComponent<Text>().text);
+		gm.PushTreasureR();
+		Assert.True(EngineLoop.RunUntil(() => State == "STEP", 600));
+		Assert.All(Enumerable.Range(0, EquipData.Instance.Rows.Count), id => Assert.NotEmpty(new Equip(Equip.Type.WEAPON, id, 0, false).name));
 	}
 
 	// Job 30: each slash or tap counts an equipped gem's recast down and readies it at 0; using it shows the cut-in.
