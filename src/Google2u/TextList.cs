@@ -11,8 +11,9 @@ namespace Google2u
 /// <summary>
 /// Common texts. GameData.GetMessage and LocalizeText read _TEXT_JP/_TEXT_US by id, FieldManager
 /// reads _FIELD_TEXT_* of rows 0-9 (field names). 120-124 league names, 145-149 rate dialog,
-/// 306-307 ending area/field name, 233 and 298-309 the ending fairy texts (EndingData). The project
-/// holds no Japanese for these, so the JP columns carry the English text.
+/// 306-307 ending area/field name, 233 and 298-309 the ending fairy texts (EndingData), 280-287
+/// the tutorial fairy texts (TutorialData). The project holds no Japanese for these, so the JP
+/// columns carry the English text.
 /// </summary>
 public sealed class TextList : IGoogle2uDB
 {
@@ -616,14 +617,14 @@ public sealed class TextList : IGoogle2uDB
 		Rows.Add(new TextListRow("DATA277","","","",""));
 		Rows.Add(new TextListRow("DATA278","","","",""));
 		Rows.Add(new TextListRow("DATA279","","","",""));
-		Rows.Add(new TextListRow("DATA280","","","",""));
-		Rows.Add(new TextListRow("DATA281","","","",""));
-		Rows.Add(new TextListRow("DATA282","","","",""));
-		Rows.Add(new TextListRow("DATA283","","","",""));
-		Rows.Add(new TextListRow("DATA284","","","",""));
-		Rows.Add(new TextListRow("DATA285","","","",""));
-		Rows.Add(new TextListRow("DATA286","","","",""));
-		Rows.Add(new TextListRow("DATA287","","","",""));
+		Rows.Add(new TextListRow("DATA280","Here comes an enemy! Swipe across it to slash.","Here comes an enemy! Swipe across it to slash.","",""));
+		Rows.Add(new TextListRow("DATA281","Tap an enemy to stab it.","Tap an enemy to stab it.","",""));
+		Rows.Add(new TextListRow("DATA282","A treasure chest! Tap it, then take the new gear or keep yours.","A treasure chest! Tap it, then take the new gear or keep yours.","",""));
+		Rows.Add(new TextListRow("DATA283","Arrows fly at you! Slash one just before it hits.","Arrows fly at you! Slash one just before it hits.","",""));
+		Rows.Add(new TextListRow("DATA284","This one guards! Slash it where it has no shield.","This one guards! Slash it where it has no shield.","",""));
+		Rows.Add(new TextListRow("DATA285","Beaten foes can drop food. It gives points to raise your stats!","Beaten foes can drop food. It gives points to raise your stats!","",""));
+		Rows.Add(new TextListRow("DATA286","A potion! Tap it to heal.","A potion! Tap it to heal.","",""));
+		Rows.Add(new TextListRow("DATA287","Well done! Now your real journey begins.","Well done! Now your real journey begins.","",""));
 		Rows.Add(new TextListRow("DATA288","","","",""));
 		Rows.Add(new TextListRow("DATA289","","","",""));
 		Rows.Add(new TextListRow("DATA290","","","",""));

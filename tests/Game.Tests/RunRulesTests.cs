@@ -611,6 +611,10 @@ public class RunRulesTests : EngineTest
 		Assert.False(ObscuredPrefs.HasKey("break"));
 		Assert.Equal(TutorialData.Instance.Rows.Sum(r => r._EVENT_LEN) - 4, am.SaveQueue().Count);
 		Assert.Equal(ActorManager.Command.TUTORIAL_END, am.SaveQueue().Last(q => q.command != ActorManager.Command.NONE).command);
+		// The first block's fairy line is sent at the start.
+		PlayMakerFSM fairy = Fsm("fairyRoot");
+		Assert.Contains("TUTORIAL_EVENT", fairy.SentEvents);
+		Assert.Equal("Here comes an enemy! Swipe across it to slash.", GameData.GetMessage(fairy.FsmVariables.GetFsmInt("TEXT_ID").Value));
 	}
 
 	// Resume: StartEnding saves the run; the next Awake resumes it as the ending with EndingData and its music.
