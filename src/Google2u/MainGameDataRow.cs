@@ -1,15 +1,11 @@
-// This is an automatically generated class by Google2u. Do not modify this file
-// as it will be overwritten with the next export. If you need to extend this class
-// you should consider creating a partial class and adding your extensions there.
+// This row class was written for the project in Google2u's layout.
 
 using UnityEngine;
-using System;
-using System.Collections.Generic;
 using System.Globalization;
 
 namespace Google2u {
 [System.Serializable]
-public class MainGameDataRow : IGoogle2uRow
+public class MainGameDataRow
 {
 	public int _DATA_VALUE_INT;
 	public float _DATA_VALUE_FLOAT;
@@ -29,39 +25,6 @@ public class MainGameDataRow : IGoogle2uRow
 			Debug.LogError("Failed To Convert _DATA_VALUE_FLOAT string: " + __DATA_VALUE_FLOAT + " to float");
 		}
 	}
-	
-	public int Length { get { return 2; } }
-	public string this[int i] { get { return GetStringDataByIndex(i); } }
-	
-	public string GetStringDataByIndex(int index)
-	{
-		string KeyName = String.Empty;
-		switch(index) {
-		case 0: KeyName = _DATA_VALUE_INT.ToString(); break;
-		case 1: KeyName = _DATA_VALUE_FLOAT.ToString(); break;
-		}
-		return KeyName;
-	}
-	
-	public string GetStringData(string colID)
-	{
-		string KeyName = String.Empty;
-		switch (colID)
-		{
-		case "DATA_VALUE_INT":  KeyName = _DATA_VALUE_INT.ToString(); break;
-		case "DATA_VALUE_FLOAT":  KeyName = _DATA_VALUE_FLOAT.ToString(); break;
-		}
-		return KeyName;
-	}
-
-	public override string ToString()
-	{
-		string strValue = string.Empty;
-		strValue += "{DATA_VALUE_INT : " + _DATA_VALUE_INT.ToString() + "} ";
-		strValue += "{DATA_VALUE_FLOAT : " + _DATA_VALUE_FLOAT.ToString() + "} ";
-		return strValue;
-	}
-
 }
 
 } // namespace

@@ -1,9 +1,5 @@
-// This is an automatically generated class by Google2u. Do not modify this file
-// as it will be overwritten with the next export. If you need to extend this class
-// you should consider creating a partial class and adding your extensions there.
+// This table was written for the project in Google2u's layout.
 
-using UnityEngine;
-using System;
 using System.Collections.Generic;
 
 namespace Google2u
@@ -12,62 +8,10 @@ namespace Google2u
 /// Result-screen missions, one per TextListMission row (MISSION_ID). CONDITION_TYPE and
 /// MISSION_TYPE follow ResultManager.FlashMission; REWARD_TYPE 1 gold, 2 exp, 3 retry life.
 /// </summary>
-public sealed class MissionData : IGoogle2uDB
+public sealed class MissionData
 {
-	public string[] rowNames = {"DATA0","DATA1","DATA2","DATA3","DATA4","DATA5","DATA6","DATA7","DATA8","DATA9","DATA10","DATA11","DATA12","DATA13","DATA14","DATA15","DATA16","DATA17","DATA18","DATA19","DATA20","DATA21","DATA22","DATA23","DATA24","DATA25","DATA26","DATA27","DATA28","DATA29","DATA30","DATA31","DATA32","DATA33","DATA34","DATA35","DATA36","DATA37","DATA38","DATA39","DATA40","DATA41","DATA42","DATA43","DATA44","DATA45",};
-
 	public List<MissionDataRow> Rows = new List<MissionDataRow>();
 
-	public enum rowIds
-	{
-		DATA0 = 0,
-		DATA1 = 1,
-		DATA2 = 2,
-		DATA3 = 3,
-		DATA4 = 4,
-		DATA5 = 5,
-		DATA6 = 6,
-		DATA7 = 7,
-		DATA8 = 8,
-		DATA9 = 9,
-		DATA10 = 10,
-		DATA11 = 11,
-		DATA12 = 12,
-		DATA13 = 13,
-		DATA14 = 14,
-		DATA15 = 15,
-		DATA16 = 16,
-		DATA17 = 17,
-		DATA18 = 18,
-		DATA19 = 19,
-		DATA20 = 20,
-		DATA21 = 21,
-		DATA22 = 22,
-		DATA23 = 23,
-		DATA24 = 24,
-		DATA25 = 25,
-		DATA26 = 26,
-		DATA27 = 27,
-		DATA28 = 28,
-		DATA29 = 29,
-		DATA30 = 30,
-		DATA31 = 31,
-		DATA32 = 32,
-		DATA33 = 33,
-		DATA34 = 34,
-		DATA35 = 35,
-		DATA36 = 36,
-		DATA37 = 37,
-		DATA38 = 38,
-		DATA39 = 39,
-		DATA40 = 40,
-		DATA41 = 41,
-		DATA42 = 42,
-		DATA43 = 43,
-		DATA44 = 44,
-		DATA45 = 45,
-	}
-	
 	private MissionData()
 	{
 		Rows.Add(new MissionDataRow("DATA0","0","1","1","20","0","1","15"));
@@ -131,56 +75,6 @@ public sealed class MissionData : IGoogle2uDB
 			return NestedMissionData.instance;
 		}
 	}
-	
-	#region Get By Enumeration
-	
-	public IGoogle2uRow GetGenRow(string in_RowString)
-	{
-		IGoogle2uRow RowData = null;
-		try {
-			rowIds in_RowID = (rowIds)Enum.Parse(typeof(rowIds), in_RowString);
-			RowData = (IGoogle2uRow)Rows[(int)in_RowID];
-		} catch (System.ArgumentException) {
-			Debug.LogError(in_RowString + " is not a member of the rowIds enumeration.");
-		}
-		return RowData;
-	}
-	
-	public IGoogle2uRow GetGenRow(rowIds in_RowID)
-	{
-		IGoogle2uRow RowData = null;
-		try {
-			RowData = (IGoogle2uRow)Rows[(int)in_RowID];
-		} catch (KeyNotFoundException ex) {
-			Debug.LogError(in_RowID + " not found: " + ex.Message);
-		}
-		return RowData;
-	}
-
-	public MissionDataRow GetRow(rowIds in_RowID)
-	{
-		MissionDataRow RowData = null;
-		try {
-			RowData = Rows[(int)in_RowID];
-		} catch (KeyNotFoundException ex) {
-			Debug.LogError(in_RowID + " not found: " + ex.Message);
-		}
-		return RowData;
-	}
-	
-	public MissionDataRow GetRow(string in_RowString)
-	{
-		MissionDataRow RowData = null;
-		try {
-			rowIds in_RowID = (rowIds)Enum.Parse(typeof(rowIds), in_RowString);
-			RowData = Rows[(int)in_RowID];
-		} catch (System.ArgumentException) {
-			Debug.LogError(in_RowString + " is not a member of the rowIds enumeration.");
-		}
-		return RowData;
-	}
-
-	#endregion
 }
 
 } // namespace

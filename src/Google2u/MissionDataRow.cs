@@ -1,15 +1,11 @@
-// This is an automatically generated class by Google2u. Do not modify this file
-// as it will be overwritten with the next export. If you need to extend this class
-// you should consider creating a partial class and adding your extensions there.
+// This row class was written for the project in Google2u's layout.
 
 using UnityEngine;
-using System;
-using System.Collections.Generic;
 using System.Globalization;
 
 namespace Google2u {
 [System.Serializable]
-public class MissionDataRow : IGoogle2uRow
+public class MissionDataRow
 {
 	public int _CONDITION_TYPE;
 	public int _MISSION_TYPE;
@@ -64,54 +60,6 @@ public class MissionDataRow : IGoogle2uRow
 			Debug.LogError("Failed To Convert _REWARD_VALUE string: " + __REWARD_VALUE + " to int");
 		}
 	}
-	
-	public int Length { get { return 7; } }
-	public string this[int i] { get { return GetStringDataByIndex(i); } }
-	
-	public string GetStringDataByIndex(int index)
-	{
-		string KeyName = String.Empty;
-		switch(index) {
-		case 0: KeyName = _CONDITION_TYPE.ToString(); break;
-		case 1: KeyName = _MISSION_TYPE.ToString(); break;
-		case 2: KeyName = _MISSION_RATE.ToString(); break;
-		case 3: KeyName = _PRIORITY.ToString(); break;
-		case 4: KeyName = _MISSION_ID.ToString(); break;
-		case 5: KeyName = _REWARD_TYPE.ToString(); break;
-		case 6: KeyName = _REWARD_VALUE.ToString(); break;
-		}
-		return KeyName;
-	}
-	
-	public string GetStringData(string colID)
-	{
-		string KeyName = String.Empty;
-		switch (colID)
-		{
-		case "CONDITION_TYPE":  KeyName = _CONDITION_TYPE.ToString(); break;
-		case "MISSION_TYPE":  KeyName = _MISSION_TYPE.ToString(); break;
-		case "MISSION_RATE":  KeyName = _MISSION_RATE.ToString(); break;
-		case "PRIORITY":  KeyName = _PRIORITY.ToString(); break;
-		case "MISSION_ID":  KeyName = _MISSION_ID.ToString(); break;
-		case "REWARD_TYPE":  KeyName = _REWARD_TYPE.ToString(); break;
-		case "REWARD_VALUE":  KeyName = _REWARD_VALUE.ToString(); break;
-		}
-		return KeyName;
-	}
-
-	public override string ToString()
-	{
-		string strValue = string.Empty;
-		strValue += "{CONDITION_TYPE : " + _CONDITION_TYPE.ToString() + "} ";
-		strValue += "{MISSION_TYPE : " + _MISSION_TYPE.ToString() + "} ";
-		strValue += "{MISSION_RATE : " + _MISSION_RATE.ToString() + "} ";
-		strValue += "{PRIORITY : " + _PRIORITY.ToString() + "} ";
-		strValue += "{MISSION_ID : " + _MISSION_ID.ToString() + "} ";
-		strValue += "{REWARD_TYPE : " + _REWARD_TYPE.ToString() + "} ";
-		strValue += "{REWARD_VALUE : " + _REWARD_VALUE.ToString() + "} ";
-		return strValue;
-	}
-
 }
 
 } // namespace

@@ -1,9 +1,5 @@
-// This is an automatically generated class by Google2u. Do not modify this file
-// as it will be overwritten with the next export. If you need to extend this class
-// you should consider creating a partial class and adding your extensions there.
+// This table was written for the project in Google2u's layout.
 
-using UnityEngine;
-using System;
 using System.Collections.Generic;
 
 namespace Google2u
@@ -16,115 +12,10 @@ namespace Google2u
 /// one value per outcome (GET_*: UniqueEquipData id), _PERSONALITY_TYPEn is NpcManager.PersonalityType
 /// raised by _PERSONALITY_VALUEn, _END_FLAGn ends the episode (the meeting is not kept).
 /// </summary>
-public sealed class NpcData : IGoogle2uDB
+public sealed class NpcData
 {
-	public string[] rowNames = {"DATA0","DATA1","DATA2","DATA3","DATA4","DATA5","DATA6","DATA7","DATA8","DATA9","DATA10","DATA11","DATA12","DATA13","DATA14","DATA15","DATA16","DATA17","DATA18","DATA19","DATA20","DATA21","DATA22","DATA23","DATA24","DATA25","DATA26","DATA27","DATA28","DATA29","DATA30","DATA31","DATA32","DATA33","DATA34","DATA35","DATA36","DATA37","DATA38","DATA39","DATA40","DATA41","DATA42","DATA43","DATA44","DATA45","DATA46","DATA47","DATA48","DATA49","DATA50","DATA51","DATA52","DATA53","DATA54","DATA55","DATA56","DATA57","DATA58","DATA59","DATA60","DATA61","DATA62","DATA63","DATA64","DATA65","DATA66","DATA67","DATA68","DATA69","DATA70","DATA71","DATA72","DATA73","DATA74","DATA75","DATA76","DATA77","DATA78","DATA79","DATA80","DATA81","DATA82","DATA83","DATA84","DATA85","DATA86","DATA87","DATA88","DATA89","DATA90","DATA91","DATA92","DATA93","DATA94","DATA95","DATA96","DATA97","DATA98",};
-
 	public List<NpcDataRow> Rows = new List<NpcDataRow>();
 
-	public enum rowIds
-	{
-		DATA0 = 0,
-		DATA1 = 1,
-		DATA2 = 2,
-		DATA3 = 3,
-		DATA4 = 4,
-		DATA5 = 5,
-		DATA6 = 6,
-		DATA7 = 7,
-		DATA8 = 8,
-		DATA9 = 9,
-		DATA10 = 10,
-		DATA11 = 11,
-		DATA12 = 12,
-		DATA13 = 13,
-		DATA14 = 14,
-		DATA15 = 15,
-		DATA16 = 16,
-		DATA17 = 17,
-		DATA18 = 18,
-		DATA19 = 19,
-		DATA20 = 20,
-		DATA21 = 21,
-		DATA22 = 22,
-		DATA23 = 23,
-		DATA24 = 24,
-		DATA25 = 25,
-		DATA26 = 26,
-		DATA27 = 27,
-		DATA28 = 28,
-		DATA29 = 29,
-		DATA30 = 30,
-		DATA31 = 31,
-		DATA32 = 32,
-		DATA33 = 33,
-		DATA34 = 34,
-		DATA35 = 35,
-		DATA36 = 36,
-		DATA37 = 37,
-		DATA38 = 38,
-		DATA39 = 39,
-		DATA40 = 40,
-		DATA41 = 41,
-		DATA42 = 42,
-		DATA43 = 43,
-		DATA44 = 44,
-		DATA45 = 45,
-		DATA46 = 46,
-		DATA47 = 47,
-		DATA48 = 48,
-		DATA49 = 49,
-		DATA50 = 50,
-		DATA51 = 51,
-		DATA52 = 52,
-		DATA53 = 53,
-		DATA54 = 54,
-		DATA55 = 55,
-		DATA56 = 56,
-		DATA57 = 57,
-		DATA58 = 58,
-		DATA59 = 59,
-		DATA60 = 60,
-		DATA61 = 61,
-		DATA62 = 62,
-		DATA63 = 63,
-		DATA64 = 64,
-		DATA65 = 65,
-		DATA66 = 66,
-		DATA67 = 67,
-		DATA68 = 68,
-		DATA69 = 69,
-		DATA70 = 70,
-		DATA71 = 71,
-		DATA72 = 72,
-		DATA73 = 73,
-		DATA74 = 74,
-		DATA75 = 75,
-		DATA76 = 76,
-		DATA77 = 77,
-		DATA78 = 78,
-		DATA79 = 79,
-		DATA80 = 80,
-		DATA81 = 81,
-		DATA82 = 82,
-		DATA83 = 83,
-		DATA84 = 84,
-		DATA85 = 85,
-		DATA86 = 86,
-		DATA87 = 87,
-		DATA88 = 88,
-		DATA89 = 89,
-		DATA90 = 90,
-		DATA91 = 91,
-		DATA92 = 92,
-		DATA93 = 93,
-		DATA94 = 94,
-		DATA95 = 95,
-		DATA96 = 96,
-		DATA97 = 97,
-		DATA98 = 98,
-	}
-	
 	private NpcData()
 	{
 		Rows.Add(new NpcDataRow("DATA0","0","0","0","0","0","100","0","0","0","0","0","0","0","false","0","100","0","0","0","0","0","0","0","false","0","100","0","0","0","0","0","0","0","false"));
@@ -241,56 +132,6 @@ public sealed class NpcData : IGoogle2uDB
 			return NestedNpcData.instance;
 		}
 	}
-	
-	#region Get By Enumeration
-	
-	public IGoogle2uRow GetGenRow(string in_RowString)
-	{
-		IGoogle2uRow RowData = null;
-		try {
-			rowIds in_RowID = (rowIds)Enum.Parse(typeof(rowIds), in_RowString);
-			RowData = (IGoogle2uRow)Rows[(int)in_RowID];
-		} catch (System.ArgumentException) {
-			Debug.LogError(in_RowString + " is not a member of the rowIds enumeration.");
-		}
-		return RowData;
-	}
-	
-	public IGoogle2uRow GetGenRow(rowIds in_RowID)
-	{
-		IGoogle2uRow RowData = null;
-		try {
-			RowData = (IGoogle2uRow)Rows[(int)in_RowID];
-		} catch (KeyNotFoundException ex) {
-			Debug.LogError(in_RowID + " not found: " + ex.Message);
-		}
-		return RowData;
-	}
-
-	public NpcDataRow GetRow(rowIds in_RowID)
-	{
-		NpcDataRow RowData = null;
-		try {
-			RowData = Rows[(int)in_RowID];
-		} catch (KeyNotFoundException ex) {
-			Debug.LogError(in_RowID + " not found: " + ex.Message);
-		}
-		return RowData;
-	}
-	
-	public NpcDataRow GetRow(string in_RowString)
-	{
-		NpcDataRow RowData = null;
-		try {
-			rowIds in_RowID = (rowIds)Enum.Parse(typeof(rowIds), in_RowString);
-			RowData = Rows[(int)in_RowID];
-		} catch (System.ArgumentException) {
-			Debug.LogError(in_RowString + " is not a member of the rowIds enumeration.");
-		}
-		return RowData;
-	}
-
-	#endregion
 }
 
 } // namespace

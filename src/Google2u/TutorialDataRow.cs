@@ -1,15 +1,11 @@
-// This is an automatically generated class by Google2u. Do not modify this file
-// as it will be overwritten with the next export. If you need to extend this class
-// you should consider creating a partial class and adding your extensions there.
+// This row class was written for the project in Google2u's layout.
 
 using UnityEngine;
-using System;
-using System.Collections.Generic;
 using System.Globalization;
 
 namespace Google2u {
 [System.Serializable]
-public class TutorialDataRow : IGoogle2uRow
+public class TutorialDataRow
 {
 	public int _EVENT_ID;
 	public int _EVENT_LEN;
@@ -36,42 +32,6 @@ public class TutorialDataRow : IGoogle2uRow
 			Debug.LogError("Failed To Convert _TEXT_ID string: " + __TEXT_ID + " to int");
 		}
 	}
-	
-	public int Length { get { return 3; } }
-	public string this[int i] { get { return GetStringDataByIndex(i); } }
-	
-	public string GetStringDataByIndex(int index)
-	{
-		string KeyName = String.Empty;
-		switch(index) {
-		case 0: KeyName = _EVENT_ID.ToString(); break;
-		case 1: KeyName = _EVENT_LEN.ToString(); break;
-		case 2: KeyName = _TEXT_ID.ToString(); break;
-		}
-		return KeyName;
-	}
-	
-	public string GetStringData(string colID)
-	{
-		string KeyName = String.Empty;
-		switch (colID)
-		{
-		case "EVENT_ID":  KeyName = _EVENT_ID.ToString(); break;
-		case "EVENT_LEN":  KeyName = _EVENT_LEN.ToString(); break;
-		case "TEXT_ID":  KeyName = _TEXT_ID.ToString(); break;
-		}
-		return KeyName;
-	}
-
-	public override string ToString()
-	{
-		string strValue = string.Empty;
-		strValue += "{EVENT_ID : " + _EVENT_ID.ToString() + "} ";
-		strValue += "{EVENT_LEN : " + _EVENT_LEN.ToString() + "} ";
-		strValue += "{TEXT_ID : " + _TEXT_ID.ToString() + "} ";
-		return strValue;
-	}
-
 }
 
 } // namespace
