@@ -1,9 +1,5 @@
-// This is an automatically generated class by Google2u. Do not modify this file
-// as it will be overwritten with the next export. If you need to extend this class
-// you should consider creating a partial class and adding your extensions there.
+// This table was written for the project in Google2u's layout.
 
-using UnityEngine;
-using System;
 using System.Collections.Generic;
 
 namespace Google2u
@@ -11,329 +7,14 @@ namespace Google2u
 /// <summary>
 /// Common texts. GameData.GetMessage and LocalizeText read _TEXT_JP/_TEXT_US by id, FieldManager
 /// reads _FIELD_TEXT_* of rows 0-9 (field names). 120-124 league names, 145-149 rate dialog,
-/// 306-307 ending area/field name, 233 and 298-309 the ending fairy texts (EndingData). The project
-/// holds no Japanese for these, so the JP columns carry the English text.
+/// 306-307 ending area/field name, 233 and 298-309 the ending fairy texts (EndingData), 280-287
+/// the tutorial fairy texts (TutorialData). The project holds no Japanese for these, so the JP
+/// columns carry the English text.
 /// </summary>
-public sealed class TextList : IGoogle2uDB
+public sealed class TextList
 {
-	public string[] rowNames = {"DATA0","DATA1","DATA2","DATA3","DATA4","DATA5","DATA6","DATA7","DATA8","DATA9","DATA10","DATA11","DATA12","DATA13","DATA14","DATA15","DATA16","DATA17","DATA18","DATA19","DATA20","DATA21","DATA22","DATA23","DATA24","DATA25","DATA26","DATA27","DATA28","DATA29","DATA30","DATA31","DATA32","DATA33","DATA34","DATA35","DATA36","DATA37","DATA38","DATA39","DATA40","DATA41","DATA42","DATA43","DATA44","DATA45","DATA46","DATA47","DATA48","DATA49","DATA50","DATA51","DATA52","DATA53","DATA54","DATA55","DATA56","DATA57","DATA58","DATA59","DATA60","DATA61","DATA62","DATA63","DATA64","DATA65","DATA66","DATA67","DATA68","DATA69","DATA70","DATA71","DATA72","DATA73","DATA74","DATA75","DATA76","DATA77","DATA78","DATA79","DATA80","DATA81","DATA82","DATA83","DATA84","DATA85","DATA86","DATA87","DATA88","DATA89","DATA90","DATA91","DATA92","DATA93","DATA94","DATA95","DATA96","DATA97","DATA98","DATA99","DATA100","DATA101","DATA102","DATA103","DATA104","DATA105","DATA106","DATA107","DATA108","DATA109","DATA110","DATA111","DATA112","DATA113","DATA114","DATA115","DATA116","DATA117","DATA118","DATA119","DATA120","DATA121","DATA122","DATA123","DATA124","DATA125","DATA126","DATA127","DATA128","DATA129","DATA130","DATA131","DATA132","DATA133","DATA134","DATA135","DATA136","DATA137","DATA138","DATA139","DATA140","DATA141","DATA142","DATA143","DATA144","DATA145","DATA146","DATA147","DATA148","DATA149","DATA150","DATA151","DATA152","DATA153","DATA154","DATA155","DATA156","DATA157","DATA158","DATA159","DATA160","DATA161","DATA162","DATA163","DATA164","DATA165","DATA166","DATA167","DATA168","DATA169","DATA170","DATA171","DATA172","DATA173","DATA174","DATA175","DATA176","DATA177","DATA178","DATA179","DATA180","DATA181","DATA182","DATA183","DATA184","DATA185","DATA186","DATA187","DATA188","DATA189","DATA190","DATA191","DATA192","DATA193","DATA194","DATA195","DATA196","DATA197","DATA198","DATA199","DATA200","DATA201","DATA202","DATA203","DATA204","DATA205","DATA206","DATA207","DATA208","DATA209","DATA210","DATA211","DATA212","DATA213","DATA214","DATA215","DATA216","DATA217","DATA218","DATA219","DATA220","DATA221","DATA222","DATA223","DATA224","DATA225","DATA226","DATA227","DATA228","DATA229","DATA230","DATA231","DATA232","DATA233","DATA234","DATA235","DATA236","DATA237","DATA238","DATA239","DATA240","DATA241","DATA242","DATA243","DATA244","DATA245","DATA246","DATA247","DATA248","DATA249","DATA250","DATA251","DATA252","DATA253","DATA254","DATA255","DATA256","DATA257","DATA258","DATA259","DATA260","DATA261","DATA262","DATA263","DATA264","DATA265","DATA266","DATA267","DATA268","DATA269","DATA270","DATA271","DATA272","DATA273","DATA274","DATA275","DATA276","DATA277","DATA278","DATA279","DATA280","DATA281","DATA282","DATA283","DATA284","DATA285","DATA286","DATA287","DATA288","DATA289","DATA290","DATA291","DATA292","DATA293","DATA294","DATA295","DATA296","DATA297","DATA298","DATA299","DATA300","DATA301","DATA302","DATA303","DATA304","DATA305","DATA306","DATA307","DATA308","DATA309",};
-
 	public List<TextListRow> Rows = new List<TextListRow>();
 
-	public enum rowIds
-	{
-		DATA0 = 0,
-		DATA1 = 1,
-		DATA2 = 2,
-		DATA3 = 3,
-		DATA4 = 4,
-		DATA5 = 5,
-		DATA6 = 6,
-		DATA7 = 7,
-		DATA8 = 8,
-		DATA9 = 9,
-		DATA10 = 10,
-		DATA11 = 11,
-		DATA12 = 12,
-		DATA13 = 13,
-		DATA14 = 14,
-		DATA15 = 15,
-		DATA16 = 16,
-		DATA17 = 17,
-		DATA18 = 18,
-		DATA19 = 19,
-		DATA20 = 20,
-		DATA21 = 21,
-		DATA22 = 22,
-		DATA23 = 23,
-		DATA24 = 24,
-		DATA25 = 25,
-		DATA26 = 26,
-		DATA27 = 27,
-		DATA28 = 28,
-		DATA29 = 29,
-		DATA30 = 30,
-		DATA31 = 31,
-		DATA32 = 32,
-		DATA33 = 33,
-		DATA34 = 34,
-		DATA35 = 35,
-		DATA36 = 36,
-		DATA37 = 37,
-		DATA38 = 38,
-		DATA39 = 39,
-		DATA40 = 40,
-		DATA41 = 41,
-		DATA42 = 42,
-		DATA43 = 43,
-		DATA44 = 44,
-		DATA45 = 45,
-		DATA46 = 46,
-		DATA47 = 47,
-		DATA48 = 48,
-		DATA49 = 49,
-		DATA50 = 50,
-		DATA51 = 51,
-		DATA52 = 52,
-		DATA53 = 53,
-		DATA54 = 54,
-		DATA55 = 55,
-		DATA56 = 56,
-		DATA57 = 57,
-		DATA58 = 58,
-		DATA59 = 59,
-		DATA60 = 60,
-		DATA61 = 61,
-		DATA62 = 62,
-		DATA63 = 63,
-		DATA64 = 64,
-		DATA65 = 65,
-		DATA66 = 66,
-		DATA67 = 67,
-		DATA68 = 68,
-		DATA69 = 69,
-		DATA70 = 70,
-		DATA71 = 71,
-		DATA72 = 72,
-		DATA73 = 73,
-		DATA74 = 74,
-		DATA75 = 75,
-		DATA76 = 76,
-		DATA77 = 77,
-		DATA78 = 78,
-		DATA79 = 79,
-		DATA80 = 80,
-		DATA81 = 81,
-		DATA82 = 82,
-		DATA83 = 83,
-		DATA84 = 84,
-		DATA85 = 85,
-		DATA86 = 86,
-		DATA87 = 87,
-		DATA88 = 88,
-		DATA89 = 89,
-		DATA90 = 90,
-		DATA91 = 91,
-		DATA92 = 92,
-		DATA93 = 93,
-		DATA94 = 94,
-		DATA95 = 95,
-		DATA96 = 96,
-		DATA97 = 97,
-		DATA98 = 98,
-		DATA99 = 99,
-		DATA100 = 100,
-		DATA101 = 101,
-		DATA102 = 102,
-		DATA103 = 103,
-		DATA104 = 104,
-		DATA105 = 105,
-		DATA106 = 106,
-		DATA107 = 107,
-		DATA108 = 108,
-		DATA109 = 109,
-		DATA110 = 110,
-		DATA111 = 111,
-		DATA112 = 112,
-		DATA113 = 113,
-		DATA114 = 114,
-		DATA115 = 115,
-		DATA116 = 116,
-		DATA117 = 117,
-		DATA118 = 118,
-		DATA119 = 119,
-		DATA120 = 120,
-		DATA121 = 121,
-		DATA122 = 122,
-		DATA123 = 123,
-		DATA124 = 124,
-		DATA125 = 125,
-		DATA126 = 126,
-		DATA127 = 127,
-		DATA128 = 128,
-		DATA129 = 129,
-		DATA130 = 130,
-		DATA131 = 131,
-		DATA132 = 132,
-		DATA133 = 133,
-		DATA134 = 134,
-		DATA135 = 135,
-		DATA136 = 136,
-		DATA137 = 137,
-		DATA138 = 138,
-		DATA139 = 139,
-		DATA140 = 140,
-		DATA141 = 141,
-		DATA142 = 142,
-		DATA143 = 143,
-		DATA144 = 144,
-		DATA145 = 145,
-		DATA146 = 146,
-		DATA147 = 147,
-		DATA148 = 148,
-		DATA149 = 149,
-		DATA150 = 150,
-		DATA151 = 151,
-		DATA152 = 152,
-		DATA153 = 153,
-		DATA154 = 154,
-		DATA155 = 155,
-		DATA156 = 156,
-		DATA157 = 157,
-		DATA158 = 158,
-		DATA159 = 159,
-		DATA160 = 160,
-		DATA161 = 161,
-		DATA162 = 162,
-		DATA163 = 163,
-		DATA164 = 164,
-		DATA165 = 165,
-		DATA166 = 166,
-		DATA167 = 167,
-		DATA168 = 168,
-		DATA169 = 169,
-		DATA170 = 170,
-		DATA171 = 171,
-		DATA172 = 172,
-		DATA173 = 173,
-		DATA174 = 174,
-		DATA175 = 175,
-		DATA176 = 176,
-		DATA177 = 177,
-		DATA178 = 178,
-		DATA179 = 179,
-		DATA180 = 180,
-		DATA181 = 181,
-		DATA182 = 182,
-		DATA183 = 183,
-		DATA184 = 184,
-		DATA185 = 185,
-		DATA186 = 186,
-		DATA187 = 187,
-		DATA188 = 188,
-		DATA189 = 189,
-		DATA190 = 190,
-		DATA191 = 191,
-		DATA192 = 192,
-		DATA193 = 193,
-		DATA194 = 194,
-		DATA195 = 195,
-		DATA196 = 196,
-		DATA197 = 197,
-		DATA198 = 198,
-		DATA199 = 199,
-		DATA200 = 200,
-		DATA201 = 201,
-		DATA202 = 202,
-		DATA203 = 203,
-		DATA204 = 204,
-		DATA205 = 205,
-		DATA206 = 206,
-		DATA207 = 207,
-		DATA208 = 208,
-		DATA209 = 209,
-		DATA210 = 210,
-		DATA211 = 211,
-		DATA212 = 212,
-		DATA213 = 213,
-		DATA214 = 214,
-		DATA215 = 215,
-		DATA216 = 216,
-		DATA217 = 217,
-		DATA218 = 218,
-		DATA219 = 219,
-		DATA220 = 220,
-		DATA221 = 221,
-		DATA222 = 222,
-		DATA223 = 223,
-		DATA224 = 224,
-		DATA225 = 225,
-		DATA226 = 226,
-		DATA227 = 227,
-		DATA228 = 228,
-		DATA229 = 229,
-		DATA230 = 230,
-		DATA231 = 231,
-		DATA232 = 232,
-		DATA233 = 233,
-		DATA234 = 234,
-		DATA235 = 235,
-		DATA236 = 236,
-		DATA237 = 237,
-		DATA238 = 238,
-		DATA239 = 239,
-		DATA240 = 240,
-		DATA241 = 241,
-		DATA242 = 242,
-		DATA243 = 243,
-		DATA244 = 244,
-		DATA245 = 245,
-		DATA246 = 246,
-		DATA247 = 247,
-		DATA248 = 248,
-		DATA249 = 249,
-		DATA250 = 250,
-		DATA251 = 251,
-		DATA252 = 252,
-		DATA253 = 253,
-		DATA254 = 254,
-		DATA255 = 255,
-		DATA256 = 256,
-		DATA257 = 257,
-		DATA258 = 258,
-		DATA259 = 259,
-		DATA260 = 260,
-		DATA261 = 261,
-		DATA262 = 262,
-		DATA263 = 263,
-		DATA264 = 264,
-		DATA265 = 265,
-		DATA266 = 266,
-		DATA267 = 267,
-		DATA268 = 268,
-		DATA269 = 269,
-		DATA270 = 270,
-		DATA271 = 271,
-		DATA272 = 272,
-		DATA273 = 273,
-		DATA274 = 274,
-		DATA275 = 275,
-		DATA276 = 276,
-		DATA277 = 277,
-		DATA278 = 278,
-		DATA279 = 279,
-		DATA280 = 280,
-		DATA281 = 281,
-		DATA282 = 282,
-		DATA283 = 283,
-		DATA284 = 284,
-		DATA285 = 285,
-		DATA286 = 286,
-		DATA287 = 287,
-		DATA288 = 288,
-		DATA289 = 289,
-		DATA290 = 290,
-		DATA291 = 291,
-		DATA292 = 292,
-		DATA293 = 293,
-		DATA294 = 294,
-		DATA295 = 295,
-		DATA296 = 296,
-		DATA297 = 297,
-		DATA298 = 298,
-		DATA299 = 299,
-		DATA300 = 300,
-		DATA301 = 301,
-		DATA302 = 302,
-		DATA303 = 303,
-		DATA304 = 304,
-		DATA305 = 305,
-		DATA306 = 306,
-		DATA307 = 307,
-		DATA308 = 308,
-		DATA309 = 309,
-	}
-	
 	private TextList()
 	{
 		Rows.Add(new TextListRow("DATA0","","","Plains","Plains"));
@@ -616,14 +297,14 @@ public sealed class TextList : IGoogle2uDB
 		Rows.Add(new TextListRow("DATA277","","","",""));
 		Rows.Add(new TextListRow("DATA278","","","",""));
 		Rows.Add(new TextListRow("DATA279","","","",""));
-		Rows.Add(new TextListRow("DATA280","","","",""));
-		Rows.Add(new TextListRow("DATA281","","","",""));
-		Rows.Add(new TextListRow("DATA282","","","",""));
-		Rows.Add(new TextListRow("DATA283","","","",""));
-		Rows.Add(new TextListRow("DATA284","","","",""));
-		Rows.Add(new TextListRow("DATA285","","","",""));
-		Rows.Add(new TextListRow("DATA286","","","",""));
-		Rows.Add(new TextListRow("DATA287","","","",""));
+		Rows.Add(new TextListRow("DATA280","Here comes an enemy! Swipe across it to slash.","Here comes an enemy! Swipe across it to slash.","",""));
+		Rows.Add(new TextListRow("DATA281","Tap an enemy to stab it.","Tap an enemy to stab it.","",""));
+		Rows.Add(new TextListRow("DATA282","A treasure chest! Tap it, then take the new gear or keep yours.","A treasure chest! Tap it, then take the new gear or keep yours.","",""));
+		Rows.Add(new TextListRow("DATA283","Arrows fly at you! Slash one just before it hits.","Arrows fly at you! Slash one just before it hits.","",""));
+		Rows.Add(new TextListRow("DATA284","This one guards! Slash it where it has no shield.","This one guards! Slash it where it has no shield.","",""));
+		Rows.Add(new TextListRow("DATA285","Beaten foes can drop food. It gives points to raise your stats!","Beaten foes can drop food. It gives points to raise your stats!","",""));
+		Rows.Add(new TextListRow("DATA286","A potion! Tap it to heal.","A potion! Tap it to heal.","",""));
+		Rows.Add(new TextListRow("DATA287","Well done! Now your real journey begins.","Well done! Now your real journey begins.","",""));
 		Rows.Add(new TextListRow("DATA288","","","",""));
 		Rows.Add(new TextListRow("DATA289","","","",""));
 		Rows.Add(new TextListRow("DATA290","","","",""));
@@ -661,56 +342,6 @@ public sealed class TextList : IGoogle2uDB
 			return NestedTextList.instance;
 		}
 	}
-	
-	#region Get By Enumeration
-	
-	public IGoogle2uRow GetGenRow(string in_RowString)
-	{
-		IGoogle2uRow RowData = null;
-		try {
-			rowIds in_RowID = (rowIds)Enum.Parse(typeof(rowIds), in_RowString);
-			RowData = (IGoogle2uRow)Rows[(int)in_RowID];
-		} catch (System.ArgumentException) {
-			Debug.LogError(in_RowString + " is not a member of the rowIds enumeration.");
-		}
-		return RowData;
-	}
-	
-	public IGoogle2uRow GetGenRow(rowIds in_RowID)
-	{
-		IGoogle2uRow RowData = null;
-		try {
-			RowData = (IGoogle2uRow)Rows[(int)in_RowID];
-		} catch (KeyNotFoundException ex) {
-			Debug.LogError(in_RowID + " not found: " + ex.Message);
-		}
-		return RowData;
-	}
-
-	public TextListRow GetRow(rowIds in_RowID)
-	{
-		TextListRow RowData = null;
-		try {
-			RowData = Rows[(int)in_RowID];
-		} catch (KeyNotFoundException ex) {
-			Debug.LogError(in_RowID + " not found: " + ex.Message);
-		}
-		return RowData;
-	}
-	
-	public TextListRow GetRow(string in_RowString)
-	{
-		TextListRow RowData = null;
-		try {
-			rowIds in_RowID = (rowIds)Enum.Parse(typeof(rowIds), in_RowString);
-			RowData = Rows[(int)in_RowID];
-		} catch (System.ArgumentException) {
-			Debug.LogError(in_RowString + " is not a member of the rowIds enumeration.");
-		}
-		return RowData;
-	}
-
-	#endregion
 }
 
 } // namespace

@@ -448,10 +448,12 @@ public class RunRulesTests : EngineTest
 		Assert.Contains("DAMAGE_EVENT", main.GetComponent<PlayMakerFSM>().SentEvents);
 	}
 
-	void OpenTreasure()
+	void OpenTreasure(int fieldLevel = 0)
 	{
 		StartRun(null, false, Square(Actor.Type.TREASURE));
 		Assert.Equal("ITEM_WAIT", State);
+		if (fieldLevel > 0)
+			Set(fm, "field_level", fieldLevel);
 		TapItem();
 		Assert.True(EngineLoop.RunUntil(() => main.FindChild("Treasure_Window").gameObject.activeSelf, 600));
 	}
@@ -480,6 +482,20 @@ public class RunRulesTests : EngineTest
 		Assert.Same(drop, Call(gm, "GetEquip", drop.type, false));
 		Assert.Contains("CHANGE_EVENT", window.GetComponent<PlayMakerFSM>().SentEvents);
 		Assert.True(EngineLoop.RunUntil(() => State == "STEP", 600));
+	}
+
+	// Treasure: deep in a run (field level 42 draws ids 37-42) the item has its name and taking it walks on;
+	// every EquipData id has a name.
+	[Fact]
+	public void DeepTreasureHasItsNameAndTheRunGoesOn()
+	{
+		OpenTreasure(42);
+		Equip drop = Get<Equip>(gm, "drop_equip");
+		Assert.InRange(drop.id, 37, 42);
+		Assert.Equal(drop.name + (drop.plus > 0 ? "+" + drop.plus : ""), main.FindChild("Treasure_Window").FindChild("Treasure_Panel_R").FindChild("Name_Text").GetComponent<Text>().text);
+		gm.PushTreasureR();
+		Assert.True(EngineLoop.RunUntil(() => State == "STEP", 600));
+		Assert.All(Enumerable.Range(0, EquipData.Instance.Rows.Count), id => Assert.NotEmpty(new Equip(Equip.Type.WEAPON, id, 0, false).name));
 	}
 
 	// Job 30: each slash or tap counts an equipped gem's recast down and readies it at 0; using it shows the cut-in.
@@ -595,6 +611,10 @@ public class RunRulesTests : EngineTest
 		Assert.False(ObscuredPrefs.HasKey("break"));
 		Assert.Equal(TutorialData.Instance.Rows.Sum(r => r._EVENT_LEN) - 4, am.SaveQueue().Count);
 		Assert.Equal(ActorManager.Command.TUTORIAL_END, am.SaveQueue().Last(q => q.command != ActorManager.Command.NONE).command);
+		// The first block's fairy line is sent at the start.
+		PlayMakerFSM fairy = Fsm("fairyRoot");
+		Assert.Contains("TUTORIAL_EVENT", fairy.SentEvents);
+		Assert.Equal("Here comes an enemy! Swipe across it to slash.", GameData.GetMessage(fairy.FsmVariables.GetFsmInt("TEXT_ID").Value));
 	}
 
 	// Resume: StartEnding saves the run; the next Awake resumes it as the ending with EndingData and its music.
