@@ -51,7 +51,7 @@ public static class Host
 	}
 
 	// The scene's AudioManager, its clip lists filled before Awake (as the scene file would).
-	static void PlaceAudioManager()
+	public static void PlaceAudioManager()
 	{
 		var go = new GameObject("AudioManager");
 		go.SetActive(false);

@@ -113,6 +113,7 @@ namespace UnityEngine
 
 		public void SetVertexCount(int count) { positionCount = count; }
 		public void SetPosition(int index, Vector3 position) { points[index] = position; }
+		public Vector3 GetPosition(int index) { return points[index]; }
 	}
 
 	public sealed class Rigidbody : Component

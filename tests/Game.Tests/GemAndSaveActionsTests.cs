@@ -1,5 +1,6 @@
-// Tests of the save data and gem jobs (shared/jobs.md 11-23) through their PlayMaker actions on the real
-// GameData and Gem, then the rules they rest on.
+// Tests of the save data (new save, gold and bonus, retry life, language, flags, character, skill levels) and the
+// gems (draw, sell, equip, combine, their data, bought slots) through their PlayMaker actions on the real GameData
+// and Gem, then the rules they rest on.
 using System;
 using System.Collections.Generic;
 using CodeStage.AntiCheat.ObscuredTypes;
@@ -47,6 +48,12 @@ public class GemAndSaveActionsTests : EngineTest
 		Assert.StartsWith("NAME", Base64.FromBase64(ObscuredPrefs.GetString("name")));
 		Assert.Equal(2, Run(new GetLangage { storeResult = 0 }).storeResult.Value);
 		Assert.Equal(1, Run(new GetGemInventoryCount { storeResult = 0 }).storeResult.Value);
+		// The starting gem (116) is equipped, without slots, its value drawn in its row's range.
+		var gem = Assert.Single(Gem.GetEquipList());
+		Google2u.GemItemDataRow row = Google2u.GemItemData.Instance.Rows[116];
+		Assert.Equal(116, (int)gem[0]);
+		Assert.Equal(0, Gem.GetGemDataSlotNum(0));
+		Assert.InRange((int)gem[1], Mathf.RoundToInt(row._TYPE_DATA_MIN * 100), Mathf.RoundToInt(row._TYPE_DATA_MAX * 100));
 		Assert.True(Guid.TryParse(ObscuredPrefs.GetString("uuid"), out _));
 		Assert.Equal("bronze", ObscuredPrefs.GetString("league"));
 		foreach (string key in new[] { "retry_life_time", "bonus_get_time" })

@@ -1,4 +1,4 @@
-// Tests of the start (shared/jobs.md 1) through the host's boot, and of the ranking jobs (6-8) through
+// Tests of the start through the host's boot, and of the ranking upload, download and own rank through
 // GlobalManager.SendRankingCoroutine and the ranking actions against the ranking server's stand-in.
 using System;
 using System.Collections;

@@ -1,10 +1,8 @@
-// Tests of the rules that MainGameData and MissionData decide: lives to start a run, their refill over
-// time, the gold cap, and the result missions with their rewards.
+// Tests of the rules that MainGameData decides: lives to start a run, their refill over time and the
+// gold cap.
 using System;
 using CodeStage.AntiCheat.ObscuredTypes;
 using Google2u;
-using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 public class MainGameDataTests : EngineTest
@@ -51,57 +49,5 @@ public class MainGameDataTests : EngineTest
 		GameData.AddGold(max + 100);
 
 		Assert.Equal(max, GameData.GetGold());
-	}
-
-	static Transform AddChild(Transform parent, string name)
-	{
-		Transform child = new GameObject(name).transform;
-		child.SetParent(parent, false);
-		return child;
-	}
-
-	static void AddText(Transform parent, string name)
-	{
-		AddChild(parent, name).gameObject.AddComponent<Text>();
-	}
-
-	// A result mission button: name, mission and reward texts, then the icon.
-	static Transform MissionButton(Transform root, string name)
-	{
-		Transform button = AddChild(root, name);
-		AddText(button, "Name");
-		AddText(button, "Mission");
-		AddText(button, "Reward");
-		AddChild(button, "Icon").gameObject.AddComponent<Image>();
-		return button;
-	}
-
-	[Fact]
-	public void FirstClearOffersTheFirstClearMissionAndPaysItsGold()
-	{
-		UnityEngine.Random.InitState(1);
-		GameData.AddGameClearCount();
-		Transform root = new GameObject("Mission_Root").transform;
-		Transform first = MissionButton(root, "Button0");
-		MissionButton(root, "Button1");
-		MissionButton(root, "Button2");
-		Transform content = new GameObject("MissionContent_Window").transform;
-		AddText(AddChild(content, "MissionContent_Plate"), "Reward_Text");
-		Transform reward = new GameObject("MissionReward_Root").transform;
-		AddText(AddChild(reward, "Reward_Bg"), "Reward_Text");
-		reward.gameObject.SetActive(false);
-		ResultManager result = new ResultManager();
-
-		result.FlashMission(root, content, reward, 1, true);
-
-		TextListMissionRow text = TextListMission.Instance.Rows[39];
-		Assert.Equal(text._TEXT_MISSION_US, first.GetChild(1).GetComponent<Text>().text);
-		Assert.Equal(0, GameData.GetGold());
-
-		result.PushMissionButton(0);
-
-		Assert.Equal(50, GameData.GetGold());
-		Assert.True(reward.gameObject.activeSelf);
-		Assert.False(first.gameObject.activeSelf);
 	}
 }

@@ -1,5 +1,5 @@
-// Tests of NpcManager: the NPC meeting, its run save and the personality text.
-using System;
+// Rules of NpcManager that the run's NPC test (RunRulesTests) does not reach: the run save with the episode
+// order, and the personality text.
 using System.Collections.Generic;
 using Google2u;
 using UnityEngine;
@@ -15,62 +15,6 @@ public class NpcManagerTests : EngineTest
 		return go.AddComponent<Text>();
 	}
 
-	// A manager whose drawn NPC is `id`, as a resumed run holds it.
-	static NpcManager WithDrawnNpc(int id)
-	{
-		NpcManager npc = new NpcManager();
-		npc.Load(new List<int> { id, -1, -1, 0, 0, 0, 0 }, "");
-		npc.LotNpcType(true);
-		return npc;
-	}
-
-	[Fact]
-	public void MeetingShowsTheNpcAndAChoiceGivesItsRowsRewardAndPersonality()
-	{
-		// Npc_Window and NpcResult_Root as GameManager.Awake finds and hides them.
-		GameObject window = new GameObject("Npc_Window");
-		Text eventText = AddText(window.transform, "Event_Text");
-		Text commentText = AddText(window.transform, "Comment_Text");
-		GameObject btnRoot = new GameObject("Btn_Root");
-		btnRoot.transform.SetParent(window.transform, false);
-		var buttons = new List<Text>();
-		for (int i = 0; i < 3; i++) {
-			GameObject button = new GameObject("Button" + i);
-			button.transform.SetParent(btnRoot.transform, false);
-			buttons.Add(AddText(button.transform, "Text"));
-		}
-		window.SetActive(false);
-		PlayMakerFSM fsmResult = new GameObject("NpcResult_Root").AddComponent<PlayMakerFSM>();
-		fsmResult.gameObject.SetActive(false);
-
-		const int id = 1;
-		NpcDataRow row = NpcData.Instance.Rows[id];
-		NpcText_ENGRow texts = NpcText_ENG.Instance.Rows[id];
-		NpcManager npc = WithDrawnNpc(id);
-		Assert.Equal(row._MODEL_ID, npc.GetNpcModelID());
-
-		npc.SetupNpcWindow(window.transform);
-		Assert.True(window.activeSelf);
-		Assert.Equal(texts._EVENT_TEXT, eventText.text);
-		Assert.Equal(texts._COMMENT_TEXT, commentText.text);
-		Assert.Equal(new[] { texts._BTN1_TEXT, texts._BTN2_TEXT, texts._BTN3_TEXT }, buttons.ConvertAll(t => t.text).ToArray());
-
-		int value;
-		string text;
-		NpcManager.ActionResult result = npc.SelectAction(1, fsmResult, out value, out text);
-
-		Assert.Equal((NpcManager.ActionResult)row._REWARD_TYPE1, result);
-		Assert.Equal(NpcManager.ActionResult.HEAL_HP, result);
-		Assert.False(window.activeSelf);
-		Assert.True(fsmResult.gameObject.activeSelf);
-		string sent = Assert.Single(fsmResult.SentEvents);
-		int outcome = Array.IndexOf(new[] { "GREAT_SUCCESS_EVENT", "SUCCESS_EVENT", "FAILED_EVENT" }, sent);
-		Assert.Equal(new[] { row._GREAT_SUCCESS_VALUE1, row._SUCCESS_VALUE1, row._FAILED_VALUE1 }[outcome], value);
-		Assert.Equal(new[] { texts._COMMENT_RESULT1_TEXT, texts._COMMENT_RESULT_SUCCESS_1_TEXT, texts._COMMENT_RESULT_FAILD_1_TEXT }[outcome], text);
-		Assert.Equal(row._PERSONALITY_VALUE1, npc.GetPersonality((NpcManager.PersonalityType)row._PERSONALITY_TYPE1));
-		Assert.Equal(1, npc.GetCount());
-	}
-
 	[Fact]
 	public void SaveRoundTripKeepsTheDrawnNpcTheCountPersonalityAndEpisode()
 	{
@@ -83,7 +27,9 @@ public class NpcManagerTests : EngineTest
 		for (int i = 0; i < 3; i++)
 			AddText(btnRoot.transform, "Button" + i);
 		PlayMakerFSM fsmResult = new GameObject("NpcResult_Root").AddComponent<PlayMakerFSM>();
-		NpcManager npc = WithDrawnNpc(17);
+		NpcManager npc = new NpcManager();
+		npc.Load(new List<int> { 17, -1, -1, 0, 0, 0, 0 }, "");
+		npc.LotNpcType(true);
 		npc.SetupNpcWindow(window.transform);
 		int value;
 		string text;

@@ -1,6 +1,6 @@
-// Tests of the result and title jobs (shared/jobs.md 34-36) through the classes that carry their rules
-// (ResultManager, the mission actions, SceneTitle, InfiniteScrollItemRanking, GameData), with the few scene
-// objects they look up built here and the ranking boards served by the ranking server's stand-in.
+// Tests of the result screen (score, rank plates, missions) and the title through the classes that carry their
+// rules (ResultManager, the mission actions, SceneTitle, InfiniteScrollItemRanking, GameData), with the few
+// scene objects they look up built here and the ranking boards served by the ranking server's stand-in.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -163,7 +163,7 @@ public class ResultAndTitleTests : EngineTest
 		Run(new DownloadRankingHigh { leagueID = 0 });
 	}
 
-	// ---- job 34: result score, new record, level
+	// ---- result: score, new record, level
 
 	[Fact]
 	public void ResultScoreIsAddedToTheTotalAndOnlyAHigherScoreIsANewRecord()
@@ -207,7 +207,7 @@ public class ResultAndTitleTests : EngineTest
 		Assert.Equal(SkillUpData.Instance.Rows.Last()._ATK_ENEMY, GameData.GetAtkEnemy(SkillUpData.Instance.Rows.Count + 4));
 	}
 
-	// ---- job 35: rank plates and missions
+	// ---- result: rank plates and missions
 
 	[Fact]
 	public void ResultRunIsPlacedOnTheDownloadedBoardAndOffersItsMissions()
@@ -327,7 +327,7 @@ public class ResultAndTitleTests : EngineTest
 			Assert.DoesNotContain(MissionText(ranked), Enumerable.Range(0, 3).Select(missions.Mission));
 	}
 
-	// ---- job 36: title
+	// ---- title
 
 	class Title
 	{

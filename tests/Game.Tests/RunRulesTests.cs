@@ -1,8 +1,8 @@
-// Tests of the run (shared/jobs.md 25-33, NPC meeting 29 is in NpcManagerTests): a Main scene is built with the
-// objects GameManager.Awake, ActorManager, ActorGroup, Actor, FieldManager and SkillManager look up (tags, named
-// children, pools, group and actor prefabs), then the run is driven by its own code through the LeanTouch events,
-// the UI buttons and frames. No physics here, so a tap's hit on an item or enemy is stood in for by the state it
-// sets or by Actor.DamageStab, which the tap calls.
+// Tests of the run (start and resume, slashes, enemies, items, NPCs, gem skills, fields, damage, equipment): a Main
+// scene is built with the objects GameManager.Awake, ActorManager, ActorGroup, Actor, FieldManager and SkillManager
+// look up (tags, named children, pools, group and actor prefabs), then the run is driven by its own code through the
+// LeanTouch events, the UI buttons and frames. No physics here, so a tap's hit on an item or enemy is stood in
+// for by the state it sets or by Actor.DamageStab, which the tap calls.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -120,24 +120,13 @@ public class RunRulesTests : EngineTest
 		}
 	}
 
-	static List<AudioClip> Clips(AudioManager audio, string table)
-	{
-		var names = (System.Collections.IDictionary)Field(typeof(AudioManager), table).GetValue(audio);
-		return names.Values.Cast<string>().Select(n => Resources.Load<AudioClip>(n)).ToList();
-	}
-
 	// Builds the scene and wakes GameManager. A normal run unless tutorial; queue is put before the run's own
 	// first squares (ActorManager's serialized queue).
 	void StartRun(Action<GameManager> setup = null, bool tutorial = false, params ActorManager.QueueData[] queue)
 	{
 		if (!tutorial)
 			GameData.SetTutorialEnd(true);
-		GameObject sound = new GameObject("AudioManager");
-		sound.SetActive(false);
-		AudioManager audio = sound.AddComponent<AudioManager>();
-		audio.BGMList = Clips(audio, "bgm_names");
-		audio.SEList = Clips(audio, "se_names");
-		sound.SetActive(true);
+		Host.PlaceAudioManager();
 
 		// Prefabs: one actor model for every kind, a base with its 9 slots, a group per slot level.
 		Transform prefabs = new GameObject("Prefabs").transform;
@@ -246,7 +235,12 @@ public class RunRulesTests : EngineTest
 			Child(button, "Text", typeof(Text));
 		}
 		levelPoint.gameObject.SetActive(false);
-		Child(main, "Npc_Window");
+		Transform npc = Child(main, "Npc_Window");
+		Child(npc, "Event_Text", typeof(Text));
+		Child(npc, "Comment_Text", typeof(Text));
+		Transform npcButtons = Child(npc, "Btn_Root");
+		for (int i = 0; i < 3; i++)
+			Child(npcButtons, "Btn" + i, typeof(Text));
 		Child(Child(Child(main, "NpcResult_Root", typeof(PlayMakerFSM)), "CommentResult_Root"), "Text", typeof(Text));
 		Transform treasure = Child(main, "Treasure_Window", typeof(RectTransform), typeof(PlayMakerFSM));
 		TreasurePanel(Child(treasure, "Treasure_Panel_R"));
@@ -365,7 +359,7 @@ public class RunRulesTests : EngineTest
 
 	// ==== one test per job
 
-	// Job 25: the "break" save of a run, read back by the next Awake, is written again unchanged.
+	// Resume: the "break" save of a run, read back by the next Awake, is written again unchanged.
 	[Fact]
 	public void ResumedRunSavesBackTheBreakItLoaded()
 	{
@@ -400,7 +394,7 @@ public class RunRulesTests : EngineTest
 		Assert.Equal(saved, ObscuredPrefs.GetString("break"));
 	}
 
-	// Job 26: a slash hits the front enemy for the player's attack, costs stamina and counts the combo; the
+	// Slash: a slash hits the front enemy for the player's attack, costs stamina and counts the combo; the
 	// kill gives its exp and walks on, and the step costs hp.
 	[Fact]
 	public void SlashesKillTheFrontEnemyForExpAndTheStepCostsHp()
@@ -433,7 +427,7 @@ public class RunRulesTests : EngineTest
 		Assert.Equal(I(GameData.DATA_ID.INT_MOVE_DAMAGE_BASE) + fm.GetLevel() * I(GameData.DATA_ID.INT_MOVE_DAMAGE_COEF), before - Hp);
 	}
 
-	// Job 27: the front enemy attacks when its timer runs out; the hit is cut by the player's defence.
+	// Enemies: the front enemy attacks when its timer runs out; the hit is cut by the player's defence.
 	[Fact]
 	public void FrontEnemyAttacksWhenItsTimerRunsOut()
 	{
@@ -456,7 +450,7 @@ public class RunRulesTests : EngineTest
 		Assert.True(EngineLoop.RunUntil(() => main.FindChild("Treasure_Window").gameObject.activeSelf, 600));
 	}
 
-	// Job 28: a treasure square draws an item near the field level into the right panel beside the worn one;
+	// Treasure: a treasure square draws an item near the field level into the right panel beside the worn one;
 	// taking it puts it on and walks on.
 	[Fact]
 	public void TreasureShowsTheDrawnItemAndTakingItEquipsIt()
@@ -482,7 +476,51 @@ public class RunRulesTests : EngineTest
 		Assert.True(EngineLoop.RunUntil(() => State == "STEP", 600));
 	}
 
-	// Job 30: each slash or tap counts an equipped gem's recast down and readies it at 0; using it shows the cut-in.
+	// NPC: the NPC square opens the NPC window with the drawn NPC (a resumed run keeps it); a choice closes it,
+	// shows the outcome's text, pays its reward and personality, and the NPC's RequestNpcStep walks on.
+	[Fact]
+	public void NpcChoiceShowsItsOutcomePaysItsRewardThenRequestNpcStepWalksOn()
+	{
+		// Resumed with NPC 37 drawn; its choice 3 adds max hp 10/5/-5 and brave 1.
+		StartRun(null, false, Square(Actor.Type.NPC), Square(Actor.Type.BLANK));
+		var data = JsonMapper.ToObject<GameManager.SaveData>(ObscuredPrefs.GetString("break"));
+		data.npc = new List<int> { 37, -1, -1, 0, 0, 0, 0 };
+		data.add_hp = 20;
+		ObscuredPrefs.SetString("break", JsonMapper.ToJson(data));
+		Restart();
+		StartRun();
+		Assert.Equal("NPC_WAIT", State);
+		Transform window = main.FindChild("Npc_Window");
+		NpcText_ENGRow texts = NpcText_ENG.Instance.Rows[37];
+		Assert.True(window.gameObject.activeSelf);
+		Assert.Equal(new[] { texts._EVENT_TEXT, texts._COMMENT_TEXT, texts._BTN1_TEXT, texts._BTN2_TEXT, texts._BTN3_TEXT },
+			window.GetComponentsInChildren<Text>().Select(t => t.text));
+		float hpMax = (float)Call(gm, "GetHPMax");
+
+		gm.PushNpcButton3();
+
+		Transform result = main.FindChild("NpcResult_Root");
+		PlayMakerFSM fsm = result.GetComponent<PlayMakerFSM>();
+		int outcome = Array.IndexOf(new[] { "GREAT_SUCCESS_EVENT", "SUCCESS_EVENT", "FAILED_EVENT" }, fsm.SentEvents.Single());
+		NpcDataRow row = NpcData.Instance.Rows[37];
+		Assert.False(window.gameObject.activeSelf);
+		Assert.True(result.gameObject.activeSelf);
+		Assert.Equal(new[] { texts._COMMENT_RESULT3_TEXT, texts._COMMENT_RESULT_SUCCESS_3_TEXT, texts._COMMENT_RESULT_FAILD_3_TEXT }[outcome],
+			result.GetComponentInChildren<Text>().text);
+		Assert.Equal(hpMax + new[] { row._GREAT_SUCCESS_VALUE3, row._SUCCESS_VALUE3, row._FAILED_VALUE3 }[outcome], (float)Call(gm, "GetHPMax"));
+		Assert.Equal(1, gm.npcManager.GetPersonality(NpcManager.PersonalityType.BRAVE));
+		Assert.Equal(1, gm.npcManager.GetCount());
+
+		// The result closes after its wait and tells the NPC, which asks for the step.
+		Assert.True(EngineLoop.RunUntil(() => fsm.SentEvents.Contains("END_EVENT"), 600));
+		Assert.Contains("END_NPC_EVENT", am.GetCurrentActorGroup().GetComponentInChildren<Actor>().GetFsm().SentEvents);
+		EngineLoop.RunFrames(60);
+		Assert.Equal(Actor.Type.NPC, am.GetCurrentType());
+		Run(new HutongGames.PlayMaker.Actions.RequestNpcStep());
+		Assert.True(EngineLoop.RunUntil(() => am.GetCurrentType() == Actor.Type.BLANK, 600));
+	}
+
+	// Skills: each slash or tap counts an equipped gem's recast down and readies it at 0; using it shows the cut-in.
 	[Fact]
 	public void GemRecastCountsDownPerTapAndUseShowsTheCutin()
 	{
@@ -506,7 +544,7 @@ public class RunRulesTests : EngineTest
 		Assert.Contains("START_EVENT", plate.parent.GetComponent<PlayMakerFSM>().SentEvents);
 	}
 
-	// Job 31: at the field's last level the boss run is queued (potion, cut-in, boss music, boss, field change);
+	// Fields: at the field's last level the boss run is queued (potion, cut-in, boss music, boss, field change);
 	// past the boss the CHANGE_FIELD square switches to the next field (event, music, tiles, label, story) and
 	// the run is saved there.
 	[Fact]
@@ -544,7 +582,7 @@ public class RunRulesTests : EngineTest
 		Assert.All(fm.fieldRoot.Cast<Transform>(), t => Assert.StartsWith(row._MODEL_NAME, t.name));
 	}
 
-	// Job 32: damage that takes the last hp ends the run by its source; the run's save is dropped and the
+	// Damage: damage that takes the last hp ends the run by its source; the run's save is dropped and the
 	// field's retry life is paid.
 	[Fact]
 	public void LethalDamageEndsTheRunAndPaysTheRetryLife()
@@ -563,7 +601,7 @@ public class RunRulesTests : EngineTest
 		Assert.Equal("-" + Scaled(99999), GameObject.FindGameObjectWithTag("damagePoint").GetComponent<Text>().text);
 	}
 
-	// Job 33: an item's uid keeps id, plus and the unique flag; its stats, icon and name come from its tables.
+	// Equipment: an item's uid keeps id, plus and the unique flag; its stats, icon and name come from its tables.
 	[Fact]
 	public void EquipFromUidHasItsTableStatsIconAndName()
 	{

@@ -1,5 +1,6 @@
-// Tests of the back key, share and rate, achievements, gem plates, small UI parts and the generic UI
-// actions (shared/jobs.md 5, 9, 10, 24, 37, 38) through the project's own code, then the rules they rest on.
+// Tests of the back key's dialog stack, share and rate, achievements and sign-in, the gem list plates, the small
+// UI parts (gold label, buttons, talk text) and the generic UI actions through the project's own code, then the
+// rules they rest on.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -86,7 +87,7 @@ public class ServicesAndUiTests : EngineTest
 	// ---- one test per job
 
 	[Fact]
-	public void Job5_DialogsStackAndTheLoopKeepsPortrait()
+	public void DialogsStackAndTheLoopKeepsPortrait()
 	{
 		GameObject shop = new GameObject("ShopDialog");
 		GameObject confirm = new GameObject("ConfirmDialog");
@@ -108,7 +109,7 @@ public class ServicesAndUiTests : EngineTest
 	}
 
 	[Fact]
-	public void Job9_ShareTextIsBuiltFromTheSavedResultAndRateFromTheMessages()
+	public void ShareTextIsBuiltFromTheSavedResultAndRateFromTheMessages()
 	{
 		GameData.SetLanguage(SystemLanguage.English);
 		SaveLastResult();
@@ -125,7 +126,7 @@ public class ServicesAndUiTests : EngineTest
 	}
 
 	[Fact]
-	public void Job9_ShareButtonCapturesTheScreenThenSharesItWithASound()
+	public void ShareButtonCapturesTheScreenThenSharesItWithASound()
 	{
 		GameData.SetLanguage(SystemLanguage.English);
 		SaveLastResult();
@@ -143,7 +144,7 @@ public class ServicesAndUiTests : EngineTest
 	}
 
 	[Fact]
-	public void Job10_RefusedSignInIsLoggedAndARefusedAchievementIsMarkedSent()
+	public void RefusedSignInIsLoggedAndARefusedAchievementIsMarkedSent()
 	{
 		string log = Printed(() => {
 			SocialManager.Auth();
@@ -156,7 +157,7 @@ public class ServicesAndUiTests : EngineTest
 	}
 
 	[Fact]
-	public void Job24_GemPlateShowsNameStatSlotsAndClearsTheNewBadge()
+	public void GemPlateShowsNameStatSlotsAndClearsTheNewBadge()
 	{
 		GameData.SetLanguage(SystemLanguage.English);
 		SaveInventory("[[1,2,2,[1,150],[3]]]");
@@ -179,7 +180,7 @@ public class ServicesAndUiTests : EngineTest
 	}
 
 	[Fact]
-	public void Job37_GoldLabelMyDataButtonAndGoldButtonFollowTheSave()
+	public void GoldLabelMyDataButtonAndGoldButtonFollowTheSave()
 	{
 		ObscuredPrefs.SetInt("high_rank", 3);
 		GameData.AddGold(50);
@@ -211,7 +212,7 @@ public class ServicesAndUiTests : EngineTest
 	}
 
 	[Fact]
-	public void Job37_TalkTypesEachPageThenRemovesItselfAndSendsTheEndEvent()
+	public void TalkTypesEachPageThenRemovesItselfAndSendsTheEndEvent()
 	{
 		GameObject window = new GameObject("Talk");
 		Text text = window.AddComponent<Text>();
@@ -226,10 +227,10 @@ public class ServicesAndUiTests : EngineTest
 		Assert.True(window.GetComponent<TalkEvent>() == null);
 	}
 
-	// ---- job 38: one test per action family
+	// ---- the generic UI actions: one test per action family
 
 	[Fact]
-	public void Job38_TextIsSetAndReadBack()
+	public void TextIsSetAndReadBack()
 	{
 		GameObject go = new GameObject("Label");
 		go.AddComponent<Text>();
@@ -242,7 +243,7 @@ public class ServicesAndUiTests : EngineTest
 	}
 
 	[Fact]
-	public void Job38_TextMaterialIsSetFromAVariableAndClearedByAPathWithoutOne()
+	public void TextMaterialIsSetFromAVariableAndClearedByAPathWithoutOne()
 	{
 		GameObject go = new GameObject("Label");
 		Text text = go.AddComponent<Text>();
@@ -256,7 +257,7 @@ public class ServicesAndUiTests : EngineTest
 	}
 
 	[Fact]
-	public void Job38_SliderAndScrollbarValuesAreSetAndRead()
+	public void SliderAndScrollbarValuesAreSetAndRead()
 	{
 		GameObject slider = new GameObject("Slider");
 		slider.AddComponent<Slider>().maxValue = 10f;
@@ -275,7 +276,7 @@ public class ServicesAndUiTests : EngineTest
 	}
 
 	[Fact]
-	public void Job38_RectSizeEdgesAndPivot()
+	public void RectSizeEdgesAndPivot()
 	{
 		GameObject go = new GameObject("Panel", typeof(RectTransform));
 		RectTransform rt = go.GetComponent<RectTransform>();
@@ -299,7 +300,7 @@ public class ServicesAndUiTests : EngineTest
 	}
 
 	[Fact]
-	public void Job38_TextColourFadesOverTimeAndImageColourAtOnceWithChildren()
+	public void TextColourFadesOverTimeAndImageColourAtOnceWithChildren()
 	{
 		GameObject label = new GameObject("Label");
 		Text text = label.AddComponent<Text>();
@@ -329,7 +330,7 @@ public class ServicesAndUiTests : EngineTest
 	}
 
 	[Fact]
-	public void Job38_ImageSpriteComesFromAPathOrATexture()
+	public void ImageSpriteComesFromAPathOrATexture()
 	{
 		GameObject go = new GameObject("Icon");
 		Image image = go.AddComponent<Image>();
@@ -345,7 +346,7 @@ public class ServicesAndUiTests : EngineTest
 	}
 
 	[Fact]
-	public void Job38_MaterialColourPingPongsBackAndTweensCanBeCancelled()
+	public void MaterialColourPingPongsBackAndTweensCanBeCancelled()
 	{
 		GameObject go = new GameObject("Crystal");
 		Renderer renderer = go.AddComponent<MeshRenderer>();
@@ -365,7 +366,7 @@ public class ServicesAndUiTests : EngineTest
 	}
 
 	[Fact]
-	public void Job38_LineRendererGetsItsVertexCountAndPoints()
+	public void LineRendererGetsItsVertexCountAndPoints()
 	{
 		GameObject go = new GameObject("Line");
 		LineRenderer line = go.AddComponent<LineRenderer>();
@@ -374,10 +375,11 @@ public class ServicesAndUiTests : EngineTest
 		Assert.True(ActionRunner.Run(new SetLineRenderPosition { go = go, index = 2, vec = new Vector3(1, 2, 3) }, go));
 
 		Assert.Equal(3, line.positionCount);
+		Assert.Equal(new Vector3(1, 2, 3), line.GetPosition(2));
 	}
 
 	[Fact]
-	public void Job38_AnimatorPlaysTheNamedState()
+	public void AnimatorPlaysTheNamedState()
 	{
 		GameObject go = new GameObject("Fairy");
 		Animator animator = go.AddComponent<Animator>();
@@ -388,7 +390,7 @@ public class ServicesAndUiTests : EngineTest
 	}
 
 	[Fact]
-	public void Job38_ButtonInteractableAndGuiEnabledAreSet()
+	public void ButtonInteractableAndGuiEnabledAreSet()
 	{
 		GameObject go = new GameObject("Button");
 		Button button = go.AddComponent<Button>();
@@ -403,21 +405,26 @@ public class ServicesAndUiTests : EngineTest
 	}
 
 	[Fact]
-	public void Job38_ActiveCheckStoresTheStateAndSendsItsEvent()
+	public void ActiveCheckStoresTheStateAndSendsItsEvent()
 	{
 		GameObject target = new GameObject("Target");
+		GameObject child = Child(target, "Child");
 		target.SetActive(false);
 		GameObject fsm = new GameObject("Fsm");
-		FsmBool active = new FsmBool { Value = true };
+		FsmBool active = new FsmBool();
+		FsmEvent on = new FsmEvent("ON"), off = new FsmEvent("OFF");
 
-		ActionRunner.Run(new IsGameObjectActive { go = target, isActive = active, eventSuccess = new FsmEvent("ON"), eventFailed = new FsmEvent("OFF") }, fsm);
+		// It reads activeSelf: a child of a hidden parent counts as active.
+		ActionRunner.Run(new IsGameObjectActive { go = child, isActive = active, eventSuccess = on, eventFailed = off }, fsm);
+		Assert.True(active.Value);
+		ActionRunner.Run(new IsGameObjectActive { go = target, isActive = active, eventSuccess = on, eventFailed = off }, fsm);
 
 		Assert.False(active.Value);
-		Assert.Equal(new[] { "OFF" }, fsm.GetComponent<PlayMakerFSM>().SentEvents);
+		Assert.Equal(new[] { "ON", "OFF" }, fsm.GetComponent<PlayMakerFSM>().SentEvents);
 	}
 
 	[Fact]
-	public void Job38_RotateAroundAPointOnceOrEveryFrame()
+	public void RotateAroundAPointOnceOrEveryFrame()
 	{
 		GameObject go = new GameObject("Blade");
 		go.transform.position = new Vector3(1, 0, 0);
@@ -433,7 +440,7 @@ public class ServicesAndUiTests : EngineTest
 	}
 
 	[Fact]
-	public void Job38_ChartTakesTheValuesAndRedrawsACornerEach()
+	public void ChartTakesTheValuesAndRedrawsACornerEach()
 	{
 		GameObject go = new GameObject("Chart");
 		Chart chart = go.AddComponent<Chart>();
@@ -591,21 +598,5 @@ public class ServicesAndUiTests : EngineTest
 
 		Assert.True(finished);
 		Assert.Contains("Warning: " + name + ": InvokeMethod: Bare missing", log);
-	}
-
-	[Fact]
-	public void ActiveCheckReadsActiveSelfSoAChildOfAHiddenParentCountsAsActive()
-	{
-		GameObject parent = new GameObject("Parent");
-		GameObject child = Child(parent, "Child");
-		parent.SetActive(false);
-		GameObject fsm = new GameObject("Fsm");
-		FsmBool active = new FsmBool();
-
-		ActionRunner.Run(new IsGameObjectActive { go = child, isActive = active, eventSuccess = new FsmEvent("ON") }, fsm);
-
-		Assert.True(active.Value);
-		Assert.False(child.activeInHierarchy);
-		Assert.Equal(new[] { "ON" }, fsm.GetComponent<PlayMakerFSM>().SentEvents);
 	}
 }

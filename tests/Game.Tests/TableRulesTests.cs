@@ -1,38 +1,10 @@
-// Rules the data tables decide, checked through GameData and Gem: the language picks the text
-// column, a new save equips the starting gem, the gem draw only gives drawable gems.
-using System.Linq;
+// Rules the data tables decide, checked through Gem: the gem draw only gives drawable gems and any two
+// rarities can be combined.
 using Google2u;
-using UnityEngine;
 using Xunit;
 
 public class TableRulesTests : EngineTest
 {
-	[Fact]
-	public void GetMessageReadsTheColumnOfTheSavedLanguage()
-	{
-		GameData.SetLanguage(SystemLanguage.Japanese);
-		Assert.Equal(TextList.Instance.Rows[145]._TEXT_JP, GameData.GetMessage(145));
-		GameData.SetLanguage(SystemLanguage.French);
-		Assert.Equal(TextList.Instance.Rows[145]._TEXT_US, GameData.GetMessage(145));
-		// The rate dialog, the league names and the ending names all have a text.
-		foreach (int id in new[] { 120, 121, 122, 123, 124, 145, 146, 147, 148, 149, 306, 307 })
-			Assert.NotEqual(string.Empty, GameData.GetMessage(id));
-	}
-
-	[Fact]
-	public void NewSaveEquipsTheStartingGem()
-	{
-		GameData.SaveDataInit();
-
-		var equip = Gem.GetEquipList();
-		Assert.Single(equip);
-		Assert.Equal(116, (int)equip[0][0]);
-		Assert.Equal(0, Gem.GetGemDataSlotNum(0));
-		GemItemDataRow row = GemItemData.Instance.Rows[116];
-		int value = (int)equip[0][1];
-		Assert.InRange(value, Mathf.RoundToInt(row._TYPE_DATA_MIN * 100), Mathf.RoundToInt(row._TYPE_DATA_MAX * 100));
-	}
-
 	[Fact]
 	public void GemDrawGivesOnlyGemsWithAWeight()
 	{
