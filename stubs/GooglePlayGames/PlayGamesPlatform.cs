@@ -1,5 +1,5 @@
 // Stand-in for GooglePlayGames (Google Play Games plug-in): PlayGamesPlatform and
-// BasicApi.PlayGamesClientConfiguration. Setup only keeps its values; there is no Play Games
+// BasicApi.PlayGamesClientConfiguration. Setup does nothing; there is no Play Games
 // service here, so sign-in (through UnityEngine.Social) fails.
 using GooglePlayGames.BasicApi;
 
@@ -9,20 +9,9 @@ namespace GooglePlayGames
 	{
 		public static bool DebugLogEnabled { get; set; }
 
-		internal static PlayGamesClientConfiguration Configuration { get; private set; }
+		public static void InitializeInstance(PlayGamesClientConfiguration configuration) { }
 
-		internal static bool Activated { get; private set; }
-
-		public static void InitializeInstance(PlayGamesClientConfiguration configuration)
-		{
-			Configuration = configuration;
-		}
-
-		public static PlayGamesPlatform Activate()
-		{
-			Activated = true;
-			return new PlayGamesPlatform();
-		}
+		public static PlayGamesPlatform Activate() { return new PlayGamesPlatform(); }
 	}
 }
 

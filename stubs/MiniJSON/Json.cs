@@ -78,8 +78,6 @@ namespace MiniJSON
 				w.WriteStringValue(s);
 			} else if (value is bool b) {
 				w.WriteBooleanValue(b);
-			} else if (value is char c) {
-				w.WriteStringValue(c.ToString());
 			} else if (value is IDictionary dict) {
 				w.WriteStartObject();
 				foreach (DictionaryEntry entry in dict) {
@@ -96,21 +94,9 @@ namespace MiniJSON
 			} else if (value is Enum) {
 				w.WriteNumberValue(Convert.ToInt64(value, CultureInfo.InvariantCulture));
 			} else if (value is float f) {
-				if (float.IsFinite(f)) {
-					w.WriteNumberValue(f);
-				} else {
-					w.WriteStringValue(f.ToString("R", CultureInfo.InvariantCulture));
-				}
+				w.WriteNumberValue(f);
 			} else if (value is double d) {
-				if (double.IsFinite(d)) {
-					w.WriteNumberValue(d);
-				} else {
-					w.WriteStringValue(d.ToString("R", CultureInfo.InvariantCulture));
-				}
-			} else if (value is decimal m) {
-				w.WriteNumberValue(m);
-			} else if (value is ulong ul) {
-				w.WriteNumberValue(ul);
+				w.WriteNumberValue(d);
 			} else if (value is int || value is uint || value is long || value is short || value is ushort || value is byte || value is sbyte) {
 				w.WriteNumberValue(Convert.ToInt64(value, CultureInfo.InvariantCulture));
 			} else {

@@ -28,7 +28,6 @@ public class MobileNativeRateUs
 
 	string title;
 	string message;
-	string appleId;
 	string androidAppUrl;
 
 	public MobileNativeRateUs(string title, string message, string yes, string never, string later)
@@ -37,7 +36,7 @@ public class MobileNativeRateUs
 		this.message = message;
 	}
 
-	public void SetAppleId(string id) { appleId = id; }
+	public void SetAppleId(string id) { }
 
 	public void SetAndroidAppUrl(string url) { androidAppUrl = url; }
 

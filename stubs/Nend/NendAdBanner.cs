@@ -1,15 +1,13 @@
 // Stand-in for NendUnityPlugin.AD.NendAdBanner (nend ad plug-in): a banner component that is never
-// filled; Show and Hide only keep the visible flag.
+// filled; Show and Hide do nothing.
 using UnityEngine;
 
 namespace NendUnityPlugin.AD
 {
 	public class NendAdBanner : MonoBehaviour
 	{
-		internal bool shown;
+		public void Show() { }
 
-		public void Show() { shown = true; }
-
-		public void Hide() { shown = false; }
+		public void Hide() { }
 	}
 }

@@ -1,7 +1,6 @@
 // Stand-in for HutongGames.PlayMaker.Fsm and FsmVariables (PlayMaker): an FSM's owner, its named
 // variables (created on first use) and the log of events it received.
 using System.Collections.Generic;
-using System.Linq;
 using UnityEngine;
 
 namespace HutongGames.PlayMaker
@@ -46,17 +45,8 @@ namespace HutongGames.PlayMaker
 	{
 		readonly Dictionary<string, NamedVariable> variables = new Dictionary<string, NamedVariable>();
 
-		public NamedVariable[] GetAllNamedVariables() => variables.Values.ToArray();
-
 		public FsmInt GetFsmInt(string name) => Get<FsmInt>(name);
-		public FsmFloat GetFsmFloat(string name) => Get<FsmFloat>(name);
-		public FsmBool GetFsmBool(string name) => Get<FsmBool>(name);
-		public FsmString GetFsmString(string name) => Get<FsmString>(name);
 		public FsmGameObject GetFsmGameObject(string name) => Get<FsmGameObject>(name);
-		public FsmVector2 GetFsmVector2(string name) => Get<FsmVector2>(name);
-		public FsmVector3 GetFsmVector3(string name) => Get<FsmVector3>(name);
-		public FsmColor GetFsmColor(string name) => Get<FsmColor>(name);
-		public FsmMaterial GetFsmMaterial(string name) => Get<FsmMaterial>(name);
 
 		T Get<T>(string name) where T : NamedVariable, new()
 		{

@@ -1,7 +1,6 @@
 // Stand-in for the UnityEngine.UI widgets (Unity UI): Text, Image, Selectable, ColorBlock, Button,
 // Slider, Scrollbar, InputField, ScrollRect. Plain data holders with the members the scripts call;
 // the ranges are Unity's (a Scrollbar's value and an Image's fillAmount in 0..1).
-using UnityEngine.Events;
 using UnityEngine.EventSystems;
 
 namespace UnityEngine.UI
@@ -65,15 +64,6 @@ namespace UnityEngine.UI
 
 	public class Button : Selectable
 	{
-		public class ButtonClickedEvent : UnityEvent { }
-
-		[SerializeField] ButtonClickedEvent m_OnClick = new ButtonClickedEvent();
-
-		public ButtonClickedEvent onClick
-		{
-			get { return m_OnClick; }
-			set { m_OnClick = value; }
-		}
 	}
 
 	public class Slider : Selectable

@@ -126,8 +126,6 @@ namespace UnityEngine
 
 		public static void SetInt(string key, int value) { Set(key, 'i', value.ToString(CultureInfo.InvariantCulture)); }
 
-		public static void SetFloat(string key, float value) { Set(key, 'f', value.ToString("R", CultureInfo.InvariantCulture)); }
-
 		public static void SetString(string key, string value) { Set(key, 's', value ?? ""); }
 
 		public static int GetInt(string key) { return GetInt(key, 0); }
@@ -136,14 +134,6 @@ namespace UnityEngine
 		{
 			string s = Get(key, 'i');
 			return s != null && int.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out int v) ? v : defaultValue;
-		}
-
-		public static float GetFloat(string key) { return GetFloat(key, 0f); }
-
-		public static float GetFloat(string key, float defaultValue)
-		{
-			string s = Get(key, 'f');
-			return s != null && float.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out float v) ? v : defaultValue;
 		}
 
 		public static string GetString(string key) { return GetString(key, ""); }
@@ -156,12 +146,6 @@ namespace UnityEngine
 		{
 			if (Prefs.Remove(key))
 				Write();
-		}
-
-		public static void DeleteAll()
-		{
-			Prefs.Clear();
-			Write();
 		}
 
 		public static void Save() { Write(); }

@@ -70,16 +70,5 @@ namespace UnityEngine
 
 	public sealed class AudioClip : Object { }
 
-	public struct Keyframe
-	{
-		public float time, value;
-		public Keyframe(float time, float value) { this.time = time; this.value = value; }
-	}
-
-	public class AnimationCurve
-	{
-		public Keyframe[] keys;
-
-		public AnimationCurve(params Keyframe[] keys) { this.keys = keys ?? new Keyframe[0]; }
-	}
+	public class AnimationCurve { }
 }

@@ -16,47 +16,21 @@ namespace UnityEngine
 
 		public override string name { get { return go != null ? go.name : base.name; } set { if (go != null) go.name = value; else base.name = value; } }
 
-		public string tag { get { return go.tag; } set { go.tag = value; } }
-
-		public bool CompareTag(string tag) { return go.CompareTag(tag); }
-
 		public T GetComponent<T>() { return go.GetComponent<T>(); }
 
-		public Component GetComponent(Type type) { return go.GetComponent(type); }
-
 		public T[] GetComponents<T>() { return go.GetComponents<T>(); }
-
-		public Component[] GetComponents(Type type) { return go.GetComponents(type); }
 
 		public T GetComponentInChildren<T>() { return go.GetComponentInChildren<T>(); }
 
 		public T GetComponentInChildren<T>(bool includeInactive) { return go.GetComponentInChildren<T>(includeInactive); }
 
-		public Component GetComponentInChildren(Type t) { return go.GetComponentInChildren(t); }
-
-		public Component GetComponentInChildren(Type t, bool includeInactive) { return go.GetComponentInChildren(t, includeInactive); }
-
 		public T[] GetComponentsInChildren<T>() { return go.GetComponentsInChildren<T>(); }
 
 		public T[] GetComponentsInChildren<T>(bool includeInactive) { return go.GetComponentsInChildren<T>(includeInactive); }
 
-		public Component[] GetComponentsInChildren(Type t, bool includeInactive = false) { return go.GetComponentsInChildren(t, includeInactive); }
-
 		public T GetComponentInParent<T>() { return go.GetComponentInParent<T>(); }
 
-		public Component GetComponentInParent(Type t) { return go.GetComponentInParent(t); }
-
-		public T[] GetComponentsInParent<T>() { return go.GetComponentsInParent<T>(); }
-
-		public T[] GetComponentsInParent<T>(bool includeInactive) { return go.GetComponentsInParent<T>(includeInactive); }
-
-		public void SendMessage(string methodName) { go.SendMessage(methodName); }
-
 		public void SendMessage(string methodName, object value) { go.SendMessage(methodName, value); }
-
-		public void SendMessage(string methodName, SendMessageOptions options) { go.SendMessage(methodName, options); }
-
-		public void SendMessage(string methodName, object value, SendMessageOptions options) { go.SendMessage(methodName, value, options); }
 
 		internal override void DestroyNow()
 		{
@@ -93,8 +67,6 @@ namespace UnityEngine
 					Deactivate(false);
 			}
 		}
-
-		public bool isActiveAndEnabled { get { return enabledFlag && go != null && go.activeInHierarchy; } }
 
 		// The object became active in the hierarchy (or the behaviour got enabled): Awake once, then OnEnable.
 		internal virtual void Activate() { }
@@ -149,12 +121,8 @@ namespace UnityEngine
 			return EngineLoop.StartRoutine(this, routine);
 		}
 
-		public void StopCoroutine(IEnumerator routine) { EngineLoop.StopRoutines(this, c => c.routine == routine); }
-
 		public void StopCoroutine(Coroutine routine) { EngineLoop.StopRoutines(this, c => c == routine); }
 
 		public void StopAllCoroutines() { EngineLoop.StopRoutines(this, c => true); }
-
-		public static void print(object message) { Debug.Log(message); }
 	}
 }

@@ -52,19 +52,12 @@ namespace UnityEngine
 
 	public sealed class Animator : Behaviour
 	{
-		readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
-
 		public float speed { get; set; } = 1f;
 		public string playedState { get; private set; }
 
 		public void Play(string stateName) { Play(stateName, -1, 0f); }
 		public void Play(string stateName, int layer) { Play(stateName, layer, 0f); }
 		public void Play(string stateName, int layer, float normalizedTime) { playedState = stateName; }
-		public void SetTrigger(string name) { parameters[name] = true; }
-		public void SetBool(string name, bool value) { parameters[name] = value; }
-		public bool GetBool(string name) { return parameters.TryGetValue(name, out object v) && v is bool b && b; }
-		public void SetFloat(string name, float value) { parameters[name] = value; }
-		public float GetFloat(string name) { return parameters.TryGetValue(name, out object v) && v is float f ? f : 0f; }
 	}
 
 	public class Renderer : Component
@@ -85,8 +78,6 @@ namespace UnityEngine
 			}
 			set { mat = value; ownMaterial = true; }
 		}
-
-		public Material sharedMaterial { get { return mat; } set { mat = value; ownMaterial = false; } }
 	}
 
 	public sealed class MeshRenderer : Renderer { }
@@ -184,8 +175,6 @@ namespace UnityEngine
 	{
 		static readonly string[] names = { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI" };
 
-		public int value { get; set; }
-
 		// The built-in layers keep Unity's numbers; other names get the next free user layer (8 on).
 		static readonly List<string> user = new List<string>();
 
@@ -198,9 +187,6 @@ namespace UnityEngine
 				user.Add(layerName);
 			return 8 + user.IndexOf(layerName);
 		}
-
-		public static implicit operator int(LayerMask mask) { return mask.value; }
-		public static implicit operator LayerMask(int v) { return new LayerMask { value = v }; }
 	}
 
 	public static class RectTransformUtility

@@ -22,7 +22,6 @@ namespace UnityEngine
 		static readonly List<(Object obj, float due)> destroys = new List<(Object, float)>();
 		static readonly Dictionary<(Type, string), MethodInfo> messageCache = new Dictionary<(Type, string), MethodInfo>();
 		static string pendingScene;
-		static AsyncOperation pendingOp;
 		internal static string activeScene = "";
 
 		// ---- the driver
@@ -80,7 +79,6 @@ namespace UnityEngine
 			routines.Clear();
 			destroys.Clear();
 			pendingScene = null;
-			pendingOp = null;
 			activeScene = "";
 			Time.ResetClock();
 			Input.Clear();
@@ -326,25 +324,20 @@ namespace UnityEngine
 
 		// ---- scenes
 
-		internal static AsyncOperation RequestScene(string name)
+		internal static void RequestScene(string name)
 		{
 			pendingScene = name;
-			pendingOp = new AsyncOperation();
-			return pendingOp;
 		}
 
 		static void DoLoadScene()
 		{
 			string name = pendingScene;
-			AsyncOperation op = pendingOp;
 			pendingScene = null;
-			pendingOp = null;
 			foreach (GameObject go in objects.ToArray())
 				if (!go.destroyed && go.transform.parent == null && !go.keepOnLoad)
 					go.DestroyNow();
 			destroys.RemoveAll(d => d.obj.destroyed);
 			activeScene = name;
-			op.isDone = true;
 			SceneLoaded?.Invoke(name);
 		}
 	}

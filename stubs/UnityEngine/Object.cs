@@ -1,6 +1,5 @@
 // Stand-in for UnityEngine.Object (Unity engine): fake-null for destroyed objects, Destroy at the end of the
-// frame, DestroyImmediate at once, DontDestroyOnLoad, Find*, Instantiate (clones a GameObject with its
-// components' field values).
+// frame, DontDestroyOnLoad, Find*, Instantiate (clones a GameObject with its components' field values).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -49,15 +48,6 @@ namespace UnityEngine
 			EngineLoop.ScheduleDestroy(obj, t);
 		}
 
-		public static void DestroyImmediate(Object obj) { DestroyImmediate(obj, false); }
-
-		public static void DestroyImmediate(Object obj, bool allowDestroyingAssets)
-		{
-			if (IsNull(obj))
-				return;
-			obj.DestroyNow();
-		}
-
 		internal virtual void DestroyNow() { destroyed = true; }
 
 		internal virtual Object CloneAsset() { return (Object)MemberwiseClone(); }
@@ -97,27 +87,11 @@ namespace UnityEngine
 
 		// ---- cloning
 
-		public static Object Instantiate(Object original) { return CloneObject(original, null, false, null, null); }
+		public static T Instantiate<T>(T original) where T : Object { return (T)CloneObject(original, null, null); }
 
-		public static Object Instantiate(Object original, Transform parent) { return CloneObject(original, parent, false, null, null); }
+		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object { return (T)CloneObject(original, position, rotation); }
 
-		public static Object Instantiate(Object original, Transform parent, bool instantiateInWorldSpace) { return CloneObject(original, parent, instantiateInWorldSpace, null, null); }
-
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return CloneObject(original, null, false, position, rotation); }
-
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation, Transform parent) { return CloneObject(original, parent, false, position, rotation); }
-
-		public static T Instantiate<T>(T original) where T : Object { return (T)CloneObject(original, null, false, null, null); }
-
-		public static T Instantiate<T>(T original, Transform parent) where T : Object { return (T)CloneObject(original, parent, false, null, null); }
-
-		public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object { return (T)CloneObject(original, parent, worldPositionStays, null, null); }
-
-		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object { return (T)CloneObject(original, null, false, position, rotation); }
-
-		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object { return (T)CloneObject(original, parent, false, position, rotation); }
-
-		static Object CloneObject(Object original, Transform parent, bool worldStays, Vector3? position, Quaternion? rotation)
+		static Object CloneObject(Object original, Vector3? position, Quaternion? rotation)
 		{
 			if (IsNull(original))
 				throw new ArgumentException("The Object you want to instantiate is null.");
@@ -131,8 +105,6 @@ namespace UnityEngine
 			GameObject clone = GameObject.CloneHierarchy(srcGo, map);
 			clone.name = srcGo.name + "(Clone)";
 			Transform t = clone.transform;
-			if (parent != null)
-				t.SetParentSilently(parent, worldStays);
 			if (position.HasValue) {
 				t.position = position.Value;
 				t.rotation = rotation.Value;

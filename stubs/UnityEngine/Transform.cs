@@ -102,12 +102,6 @@ namespace UnityEngine
 
 		public Vector3 lossyScale { get { return parentTr == null ? localScale : Vector3.Scale(parentTr.lossyScale, localScale); } }
 
-		public Vector3 forward { get { return rotation * Vector3.forward; } set { rotation = Quaternion.LookRotation(value); } }
-
-		public Vector3 right { get { return rotation * Vector3.right; } }
-
-		public Vector3 up { get { return rotation * Vector3.up; } }
-
 		public Vector3 TransformPoint(Vector3 p) { return position + rotation * Vector3.Scale(lossyScale, p); }
 
 		public Vector3 InverseTransformPoint(Vector3 p)
@@ -191,18 +185,6 @@ namespace UnityEngine
 				Vector2 d = value - offsetMax;
 				sizeDelta += d;
 				anchoredPosition += Vector2.Scale(d, pivot);
-			}
-		}
-
-		// The size: sizeDelta plus the stretch of the anchors over the parent's rect.
-		public Rect rect {
-			get {
-				Vector2 size = sizeDelta;
-				if (parent is RectTransform p) {
-					Rect pr = p.rect;
-					size += Vector2.Scale(new Vector2(pr.width, pr.height), anchorMax - anchorMin);
-				}
-				return new Rect(-pivot.x * size.x, -pivot.y * size.y, size.x, size.y);
 			}
 		}
 
