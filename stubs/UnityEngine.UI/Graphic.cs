@@ -9,23 +9,18 @@ namespace UnityEngine.UI
 	[RequireComponent(typeof(RectTransform))]
 	public abstract class Graphic : UIBehaviour
 	{
-		[SerializeField] Color m_Color = Color.white;
-		[SerializeField] Material m_Material;
+		Color tint = Color.white;
 
 		/// <summary>The triangle stream built by the last SetVerticesDirty.</summary>
 		internal List<UIVertex> vertices = new List<UIVertex>();
 
 		public virtual Color color
 		{
-			get { return m_Color; }
-			set { m_Color = value; SetVerticesDirty(); }
+			get { return tint; }
+			set { tint = value; SetVerticesDirty(); }
 		}
 
-		public virtual Material material
-		{
-			get { return m_Material; }
-			set { m_Material = value; }
-		}
+		public virtual Material material { get; set; }
 
 		public virtual void SetVerticesDirty()
 		{

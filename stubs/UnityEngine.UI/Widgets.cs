@@ -7,59 +7,39 @@ namespace UnityEngine.UI
 {
 	public class Text : Graphic
 	{
-		[SerializeField] string m_Text = "";
+		string shown = "";
 
 		public virtual string text
 		{
-			get { return m_Text; }
-			set { m_Text = value ?? ""; }
+			get { return shown; }
+			set { shown = value ?? ""; }
 		}
 	}
 
 	public class Image : Graphic
 	{
-		[SerializeField] Sprite m_Sprite;
-		[SerializeField] float m_FillAmount = 1f;
+		float fill = 1f;
 
-		public Sprite sprite
-		{
-			get { return m_Sprite; }
-			set { m_Sprite = value; }
-		}
+		public Sprite sprite { get; set; }
 
 		public float fillAmount
 		{
-			get { return m_FillAmount; }
-			set { m_FillAmount = Mathf.Clamp01(value); }
+			get { return fill; }
+			set { fill = Mathf.Clamp01(value); }
 		}
 	}
 
 	public struct ColorBlock
 	{
 		public Color disabledColor;
-
-		public static ColorBlock defaultColorBlock
-		{
-			get { return new ColorBlock { disabledColor = new Color(200f / 255f, 200f / 255f, 200f / 255f, 128f / 255f) }; }
-		}
 	}
 
 	public class Selectable : UIBehaviour
 	{
-		[SerializeField] bool m_Interactable = true;
-		[SerializeField] ColorBlock m_Colors = ColorBlock.defaultColorBlock;
+		public bool interactable { get; set; } = true;
 
-		public bool interactable
-		{
-			get { return m_Interactable; }
-			set { m_Interactable = value; }
-		}
-
-		public ColorBlock colors
-		{
-			get { return m_Colors; }
-			set { m_Colors = value; }
-		}
+		// A disabled control is shown greyed and half clear.
+		public ColorBlock colors { get; set; } = new ColorBlock { disabledColor = new Color(0.8f, 0.8f, 0.8f, 0.5f) };
 	}
 
 	public class Button : Selectable
@@ -68,40 +48,38 @@ namespace UnityEngine.UI
 
 	public class Slider : Selectable
 	{
-		[SerializeField] float m_MinValue = 0f;
-		[SerializeField] float m_MaxValue = 1f;
-		[SerializeField] float m_Value;
+		float current;
 
-		public float minValue { get { return m_MinValue; } set { m_MinValue = value; } }
+		public float minValue { get; set; } = 0f;
 
-		public float maxValue { get { return m_MaxValue; } set { m_MaxValue = value; } }
+		public float maxValue { get; set; } = 1f;
 
 		public float value
 		{
-			get { return m_Value; }
-			set { m_Value = Mathf.Clamp(value, m_MinValue, m_MaxValue); }
+			get { return current; }
+			set { current = Mathf.Clamp(value, minValue, maxValue); }
 		}
 	}
 
 	public class Scrollbar : Selectable
 	{
-		[SerializeField] float m_Value;
+		float current;
 
 		public float value
 		{
-			get { return m_Value; }
-			set { m_Value = Mathf.Clamp01(value); }
+			get { return current; }
+			set { current = Mathf.Clamp01(value); }
 		}
 	}
 
 	public class InputField : Selectable
 	{
-		[SerializeField] string m_Text = "";
+		string typed = "";
 
 		public string text
 		{
-			get { return m_Text; }
-			set { m_Text = value ?? ""; }
+			get { return typed; }
+			set { typed = value ?? ""; }
 		}
 	}
 
@@ -114,12 +92,6 @@ namespace UnityEngine.UI
 			Clamped,
 		}
 
-		[SerializeField] MovementType m_MovementType = MovementType.Elastic;
-
-		public MovementType movementType
-		{
-			get { return m_MovementType; }
-			set { m_MovementType = value; }
-		}
+		public MovementType movementType { get; set; } = MovementType.Elastic;
 	}
 }

@@ -74,8 +74,8 @@ namespace UnityEngine
 			if (destroyed)
 				return null;
 			foreach (RequireComponent req in componentType.GetCustomAttributes(typeof(RequireComponent), true))
-				foreach (Type need in new[] { req.m_Type0, req.m_Type1 })
-					if (need != null && GetComponent(need) == null)
+				foreach (Type need in req.needs)
+					if (GetComponent(need) == null)
 						AddComponent(need);
 			if (typeof(Transform).IsAssignableFrom(componentType)) {
 				if (componentType.IsInstanceOfType(tr))
