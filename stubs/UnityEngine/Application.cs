@@ -14,22 +14,19 @@ namespace UnityEngine
 	{
 		internal static bool quitRequested;
 
-		public static RuntimePlatform platform {
-			get {
-				string s = Environment.GetEnvironmentVariable("PLATFORM");
-				return !string.IsNullOrEmpty(s) && Enum.TryParse(s, true, out RuntimePlatform p) ? p : RuntimePlatform.LinuxPlayer;
-			}
-		}
+		public static RuntimePlatform platform { get { return Setting("PLATFORM", RuntimePlatform.LinuxPlayer); } }
 
 		public static bool isMobilePlatform { get { return false; } }
 
 		public static bool isEditor { get { return false; } }
 
-		public static SystemLanguage systemLanguage {
-			get {
-				string s = Environment.GetEnvironmentVariable("SYSTEM_LANGUAGE");
-				return !string.IsNullOrEmpty(s) && Enum.TryParse(s, true, out SystemLanguage l) ? l : SystemLanguage.English;
-			}
+		public static SystemLanguage systemLanguage { get { return Setting("SYSTEM_LANGUAGE", SystemLanguage.English); } }
+
+		// An enum value named by an environment setting; unset or unknown, the default.
+		static T Setting<T>(string variable, T fallback) where T : struct, Enum
+		{
+			string s = Environment.GetEnvironmentVariable(variable);
+			return !string.IsNullOrEmpty(s) && Enum.TryParse(s, true, out T v) ? v : fallback;
 		}
 
 		public static string persistentDataPath {

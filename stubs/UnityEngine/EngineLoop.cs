@@ -33,15 +33,9 @@ namespace UnityEngine
 			Time.Advance(dt);
 			Input.BeginFrame();
 			CallStarts();
-			foreach (MonoBehaviour b in behaviours.ToArray())
-				if (b.started && b.live && !b.destroyed && b.update != null)
-					Guard(b.update);
-			foreach (MonoBehaviour b in behaviours.ToArray())
-				if (b.started && b.live && !b.destroyed && b.lateUpdate != null)
-					Guard(b.lateUpdate);
-			foreach (MonoBehaviour b in behaviours.ToArray())
-				if (b.started && b.live && !b.destroyed && b.onGUI != null)
-					Guard(b.onGUI);
+			CallEach(b => b.update);
+			CallEach(b => b.lateUpdate);
+			CallEach(b => b.onGUI);
 			RunRoutines(false);
 			RunRoutines(true);
 			RunDestroys();
@@ -110,6 +104,16 @@ namespace UnityEngine
 			if (m.ReturnType == typeof(void))
 				return (Action)Delegate.CreateDelegate(typeof(Action), b, m);
 			return () => m.Invoke(b, null);
+		}
+
+		// One per-frame message (Update, LateUpdate, OnGUI) to every started, live behaviour that has it.
+		static void CallEach(Func<MonoBehaviour, Action> message)
+		{
+			foreach (MonoBehaviour b in behaviours.ToArray()) {
+				Action a = message(b);
+				if (b.started && b.live && !b.destroyed && a != null)
+					Guard(a);
+			}
 		}
 
 		static void CallStarts()
