@@ -789,6 +789,7 @@ public class Actor : MonoBehaviour
 	public DamageResult Damage(Dir dir, float damage, out bool isCritical)
 	{
 		isCritical = false;
+		float hpBefore = hp;
 		// A CENTER hit is a stab. It ignores the position check, shields and the weak point, and
 		// always removes the actor through the group on death.
 		bool isWeakDef = (dir == Dir.CENTER);
@@ -865,7 +866,7 @@ public class Actor : MonoBehaviour
 		}
 		if(hp <= 0) {
 			// 経験値足しこみ
-			float exc = damage-hp;
+			float exc = damage-hpBefore;
 			float addExpRate = Google2u.MainGameData.Instance.Rows[19]._DATA_VALUE_FLOAT;
 			exc = Mathf.Round(exc*addExpRate);
 			int _oversec = Google2u.MainGameData.Instance.Rows[19]._DATA_VALUE_INT;

@@ -436,16 +436,15 @@ public class ActorGroup : MonoBehaviour {
                 isCritical = true;
             }
 
-            // Any STONE result marks the group DEAD. An ALIVE result after it resets the group to
-            // WAIT, so the outcome depends on list order. A DEAD actor leaves the result
-            // unchanged.
+            // Any STONE result marks the group DEAD, whatever the order of the actors. A DEAD actor
+            // leaves the result unchanged.
             switch (dret)
             {
                 case Actor.DamageResult.STONE:
                     result = DamageResult.DEAD;
                     break;
                 case Actor.DamageResult.ALIVE:
-                    result = DamageResult.WAIT;
+                    if (result != DamageResult.DEAD) result = DamageResult.WAIT;
                     break;
                 case Actor.DamageResult.DEAD:
                     deadList.Add(actor);

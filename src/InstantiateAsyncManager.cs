@@ -31,6 +31,7 @@ public class InstantiateAsyncManager : SingletonMonoBehaviour<InstantiateAsyncMa
             rect2.anchorMax = rect.anchorMax;
             rect2.anchorMin = rect.anchorMin;
             rect2.sizeDelta = rect.sizeDelta;
+            rect2.anchoredPosition = rect.anchoredPosition;
             rect2.localScale = rect.localScale;
             rect2.localRotation = rect.localRotation;
         }

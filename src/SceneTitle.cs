@@ -51,8 +51,8 @@ public class SceneTitle : MonoBehaviour
 
 		// 名前がなかったらセーブデータを初期化する
 		string name = Base64.FromBase64(ObscuredPrefs.GetString("name"));
-		// An empty saved name is treated as a first launch and wipes the save data.
-		if(name == string.Empty)
+		// No saved name at all means a first launch; an emptied name is kept.
+		if(!ObscuredPrefs.HasKey("name"))
 		{
 	        GameData.SaveDataInit();
 		}

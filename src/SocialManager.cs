@@ -122,9 +122,8 @@ public class SocialManager {
 			Social.ReportProgress(achievementID, 100.0, success =>
 			{
 				Debug.Log(success ? "アチーブメント報告は成功しました" : "アチーブメント報告は失敗しました");
-				// The flag is written in the callback for both success and failure. Later calls
-				// for this id skip the send.
-				CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.SetInt(ACHIEVEMENT_SAVE_KEY + achievementID, 1);
+				// The flag is written only on success, so a failed report is sent again later.
+				if (success) CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.SetInt(ACHIEVEMENT_SAVE_KEY + achievementID, 1);
 			});
 		}
 	}

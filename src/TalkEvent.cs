@@ -95,6 +95,7 @@ public class TalkEvent : MonoBehaviour {
 
 	void StepMessage()
 	{
+		StopAllCoroutines();
 		messageCount++;
 		if(messageCount >= messages.Length)
 		{

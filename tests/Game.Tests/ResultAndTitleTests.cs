@@ -422,6 +422,21 @@ public class ResultAndTitleTests : EngineTest
 	}
 
 	[Fact]
+	public void ClearedNameIsSavedAndTheNextTitleKeepsTheSave()
+	{
+		Host.Boot();
+		var title = new Title(false);
+		ObscuredPrefs.SetString("league", "gold");
+
+		title.scene.inputField.text = "";
+		title.scene.PushNameChangeOK();
+
+		new Title(false);
+		Assert.Equal("", Base64.FromBase64(ObscuredPrefs.GetString("name")));
+		Assert.Equal("gold", ObscuredPrefs.GetString("league"));
+	}
+
+	[Fact]
 	public void StartNeedsEnoughLivesOrOpensTheEnergyWindowAndShopLoadsTheShop()
 	{
 		Host.Boot();

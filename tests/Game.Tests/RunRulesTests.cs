@@ -427,6 +427,20 @@ public class RunRulesTests : EngineTest
 		Assert.Equal(I(GameData.DATA_ID.INT_MOVE_DAMAGE_BASE) + fm.GetLevel() * I(GameData.DATA_ID.INT_MOVE_DAMAGE_COEF), before - Hp);
 	}
 
+	// Slash: a first-hit kill adds exp only for the damage past the enemy's hp; none past it, none added.
+	[Fact]
+	public void FirstHitKillWithNoDamagePastTheHpGivesThePlainExp()
+	{
+		StartRun(g => g.debugForceEnemyType = Actor.EnemyType.NORMAL, false, Square(Actor.Type.ENEMY));
+		Actor enemy = Front().Single();
+		Set(enemy, "hp", 100f);
+
+		enemy.DamageStab(100f);
+
+		Assert.Equal(Actor.State.DEAD, enemy.GetState());
+		Assert.Equal(Get<int>(enemy, "exp"), Get<int>(gm, "totalExp"));
+	}
+
 	// Enemies: the front enemy attacks when its timer runs out; the hit is cut by the player's defence.
 	[Fact]
 	public void FrontEnemyAttacksWhenItsTimerRunsOut()

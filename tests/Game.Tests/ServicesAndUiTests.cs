@@ -145,16 +145,18 @@ public class ServicesAndUiTests : EngineTest
 	}
 
 	[Fact]
-	public void RefusedSignInIsLoggedAndARefusedAchievementIsMarkedSent()
+	public void RefusedSignInIsLoggedAndARefusedAchievementIsSentAgain()
 	{
 		string log = Printed(() => {
 			SocialManager.Auth();
+			AchievementManager.ChangeName();
 			AchievementManager.ChangeName();
 		});
 
 		Assert.Contains("Failed to authenticate", log);
 		Assert.Contains("アチーブメント報告は失敗しました", log);
-		Assert.Equal(1, ObscuredPrefs.GetInt("achievement_YOUR_ACHIEVEMENT_ID_NAMECHANGE"));
+		Assert.Equal(0, ObscuredPrefs.GetInt("achievement_YOUR_ACHIEVEMENT_ID_NAMECHANGE"));
+		Assert.Equal(2, log.Split("YOUR_ACHIEVEMENT_ID_NAMECHANGE を送信").Length - 1);
 	}
 
 	[Fact]
@@ -457,6 +459,24 @@ public class ServicesAndUiTests : EngineTest
 	// ---- rules and error paths
 
 	[Fact]
+	public void AsyncCopyOfAUiObjectKeepsItsPlaceAndChildren()
+	{
+		GameObject source = new GameObject("Window", typeof(RectTransform));
+		source.GetComponent<RectTransform>().anchoredPosition = new Vector2(30, -40);
+		Child(source, "A");
+		Child(source, "B");
+		Transform parent = new GameObject("Root").transform;
+		bool done = false;
+
+		InstantiateAsyncManager.InstantiateAsync(source, parent, () => done = true);
+
+		Assert.True(EngineLoop.RunUntil(() => done, 10));
+		RectTransform copy = parent.GetChild(0).GetComponent<RectTransform>();
+		Assert.Equal(new Vector2(30, -40), copy.anchoredPosition);
+		Assert.Equal(2, copy.childCount);
+	}
+
+	[Fact]
 	public void PushingAnOpenDialogAgainDoesNotStackItAndPopOnEmptyIsHarmless()
 	{
 		GameObject dialog = new GameObject("Dialog");
@@ -507,8 +527,8 @@ public class ServicesAndUiTests : EngineTest
 		Assert.Equal(50, ObscuredPrefs.GetInt("skill_get_num"));
 		Assert.DoesNotContain("YOUR_ACHIEVEMENT_ID_SKILLGET1 を送信", log);
 		Assert.Contains("YOUR_ACHIEVEMENT_ID_SKILLGET10 を送信", log);
-		Assert.Equal(1, ObscuredPrefs.GetInt("achievement_YOUR_ACHIEVEMENT_ID_SKILLGET50"));
-		Assert.Equal(0, ObscuredPrefs.GetInt("achievement_YOUR_ACHIEVEMENT_ID_SKILLGET100"));
+		Assert.Contains("YOUR_ACHIEVEMENT_ID_SKILLGET50 を送信", log);
+		Assert.DoesNotContain("YOUR_ACHIEVEMENT_ID_SKILLGET100", log);
 	}
 
 	[Fact]
@@ -555,7 +575,7 @@ public class ServicesAndUiTests : EngineTest
 		int ended = 0;
 		TalkEvent talk = window.AddComponent<TalkEvent>();
 
-		talk.Talk("<b>ab</b>@cdef", window, cursor, () => ended++);
+		talk.Talk("<b>ab</b>@cdef@gh", window, cursor, () => ended++);
 		Assert.Equal("<b>a</b>", text.text);
 		Assert.False(cursor.activeSelf);
 		Assert.True(EngineLoop.RunUntil(() => cursor.activeSelf, 60));
@@ -570,7 +590,11 @@ public class ServicesAndUiTests : EngineTest
 		Input.Press(KeyCode.Space);
 		EngineLoop.Step();
 		Assert.Equal("cdef", text.text);
+		// A key while the page's last wait runs goes to the next page, and only that page is typed.
+		Input.Press(KeyCode.Space);
+		EngineLoop.Step();
 		Assert.True(EngineLoop.RunUntil(() => cursor.activeSelf, 60));
+		Assert.Equal("gh", text.text);
 		Assert.Equal(0, ended);
 
 		Input.Press(KeyCode.Space);
