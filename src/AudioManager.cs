@@ -319,7 +319,7 @@ public class AudioManager : SingletonMonoBehaviour<AudioManager>
             }
             return source;
         }
-        return PlaySE(seName);
+        return PlaySE(seName, pitch);
 
     }
 

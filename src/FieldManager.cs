@@ -378,6 +378,7 @@ public class FieldManager : SingletonMonoBehaviour<FieldManager>
 				StartCoroutine(coChangeField(actor_field_id));
 			}
 			reqChangeZone = false;
+			reqChangeTimeZone = false;
 		}
 		else if (!this.stopChangeZone && reqChangeZone && field_level == fieldLevel)
 		{

@@ -36,6 +36,7 @@ public class GlobalManager : SingletonMonoBehaviour<GlobalManager>
 			int time = 60 * 60 * 24 * day;
 			int id = 10000 + day;
 			context.Call("sendNotification", text, time, id);
+			context.Dispose();
 		}
 	}
 

@@ -22,6 +22,7 @@ namespace HutongGames.PlayMaker.Actions
 			}
 			else
 			{
+				textureName = "image.png";
 				ObscuredPrefs.SetString("view_data",JsonMapper.ToJson(SingletonMonoBehaviour<GameManager>.Instance.resultManager.GetNowData()));
 			}
 			// frameCounter goes from 0 to 1, so Share runs on the second update after enter.
