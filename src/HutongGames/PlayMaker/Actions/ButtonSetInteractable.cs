@@ -28,15 +28,15 @@ namespace HutongGames.PlayMaker.Actions
 		/// </summary>
 		public override void OnEnter()
 		{
-			DoInvokeMethod(Fsm.GetOwnerDefaultTarget(gameObject));       
+			DoSetInteractable(Fsm.GetOwnerDefaultTarget(gameObject));       
 			Finish();
 		}
 		
 		/// <summary>
-		/// Dos the invoke method.
+		/// Sets the Button's interactable flag.
 		/// </summary>
 		/// <param name="go">Go.</param>
-		private void DoInvokeMethod(GameObject go)
+		private void DoSetInteractable(GameObject go)
 		{
 			// Without a Button only a warning is logged and the action still finishes.
 			Button button = go.GetComponent<Button>();

@@ -31,15 +31,15 @@ namespace HutongGames.PlayMaker.Actions
 		/// </summary>
 		public override void OnEnter()
 		{
-			DoInvokeMethod(Fsm.GetOwnerDefaultTarget(gameObject));       
+			DoChangeImage(Fsm.GetOwnerDefaultTarget(gameObject));       
 			Finish();
 		}
 
 		/// <summary>
-		/// Dos the invoke method.
+		/// Sets the Image's sprite from the asset at path.
 		/// </summary>
 		/// <param name="go">Go.</param>
-		private void DoInvokeMethod(GameObject go)
+		private void DoChangeImage(GameObject go)
 		{
 			// A Texture2D at the path is wrapped in a new sprite; any other asset must be a prefab
 			// carrying a SpriteRenderer.

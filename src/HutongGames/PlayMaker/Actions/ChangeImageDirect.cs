@@ -31,15 +31,15 @@ namespace HutongGames.PlayMaker.Actions
 		/// </summary>
 		public override void OnEnter()
 		{
-			DoInvokeMethod(Fsm.GetOwnerDefaultTarget(gameObject));      
+			DoChangeImage(Fsm.GetOwnerDefaultTarget(gameObject));      
 			Finish();
 		}
 
 		/// <summary>
-		/// Dos the invoke method.
+		/// Sets the Image's sprite from tex.
 		/// </summary>
 		/// <param name="go">Go.</param>
-		private void DoInvokeMethod(GameObject go)
+		private void DoChangeImage(GameObject go)
 		{
 			Image i = go.GetComponent<Image>();
 			// A missing Image is skipped quietly; the texture still becomes a full-size sprite

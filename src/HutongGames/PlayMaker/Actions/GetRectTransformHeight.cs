@@ -36,15 +36,15 @@ namespace HutongGames.PlayMaker.Actions
 		/// </summary>
 		public override void OnEnter()
 		{
-			DoInvokeMethod(Fsm.GetOwnerDefaultTarget(gameObject));       
+			DoGetHeight(Fsm.GetOwnerDefaultTarget(gameObject));       
 			Finish();
 		}
 		
 		/// <summary>
-		/// Dos the invoke method.
+		/// Stores the RectTransform's height.
 		/// </summary>
 		/// <param name="go">Go.</param>
-		private void DoInvokeMethod(GameObject go)
+		private void DoGetHeight(GameObject go)
 		{
 			trans = go.GetComponent<RectTransform>();
 			if (trans == null)

@@ -30,15 +30,15 @@ namespace HutongGames.PlayMaker.Actions
 		/// </summary>
 		public override void OnEnter()
 		{
-			DoInvokeMethod(Fsm.GetOwnerDefaultTarget(gameObject));       
+			DoGetScrollBarValue(Fsm.GetOwnerDefaultTarget(gameObject));       
 			Finish();
 		}
 		
 		/// <summary>
-		/// Dos the invoke method.
+		/// Stores the Scrollbar's value.
 		/// </summary>
 		/// <param name="go">Go.</param>
-		private void DoInvokeMethod(GameObject go)
+		private void DoGetScrollBarValue(GameObject go)
 		{
 
 			// The component is looked up again on every entry, so the field holds only the last

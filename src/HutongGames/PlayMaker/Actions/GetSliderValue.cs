@@ -29,15 +29,15 @@ namespace HutongGames.PlayMaker.Actions
 		/// </summary>
 		public override void OnEnter()
 		{
-			DoInvokeMethod(Fsm.GetOwnerDefaultTarget(gameObject));       
+			DoGetSliderValue(Fsm.GetOwnerDefaultTarget(gameObject));       
 			Finish();
 		}
 		
 		/// <summary>
-		/// Dos the invoke method.
+		/// Stores the Slider's value.
 		/// </summary>
 		/// <param name="go">Go.</param>
-		private void DoInvokeMethod(GameObject go)
+		private void DoGetSliderValue(GameObject go)
 		{
 			// Without a Slider the stored variable keeps its previous value.
 			this.slider = go.GetComponent<Slider>();

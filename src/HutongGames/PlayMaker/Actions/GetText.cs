@@ -36,15 +36,15 @@ namespace HutongGames.PlayMaker.Actions
 		/// </summary>
 		public override void OnEnter()
 		{
-			DoInvokeMethod(Fsm.GetOwnerDefaultTarget(gameObject));       
+			DoGetText(Fsm.GetOwnerDefaultTarget(gameObject));       
 			Finish();
 		}
 		
 		/// <summary>
-		/// Dos the invoke method.
+		/// Stores the Text's text.
 		/// </summary>
 		/// <param name="go">Go.</param>
-		private void DoInvokeMethod(GameObject go)
+		private void DoGetText(GameObject go)
 		{
 			text = go.GetComponent<Text>();
 			if (text == null)

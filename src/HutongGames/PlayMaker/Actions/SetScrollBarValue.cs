@@ -32,15 +32,15 @@ namespace HutongGames.PlayMaker.Actions
 		/// </summary>
 		public override void OnEnter()
 		{
-			DoInvokeMethod(Fsm.GetOwnerDefaultTarget(gameObject));       
+			DoSetScrollBarValue(Fsm.GetOwnerDefaultTarget(gameObject));       
 			Finish();
 		}
 		
 		/// <summary>
-		/// Dos the invoke method.
+		/// Sets the Scrollbar's value.
 		/// </summary>
 		/// <param name="go">Go.</param>
-		private void DoInvokeMethod(GameObject go)
+		private void DoSetScrollBarValue(GameObject go)
 		{
 			// Without a Scrollbar only a warning is logged, and the action still finishes.
 			bar = go.GetComponent<Scrollbar>();
