@@ -1,5 +1,4 @@
 using UnityEngine;
-using HutongGames.PlayMaker.Actions;
 
 namespace HutongGames.PlayMaker.Actions
 {
