@@ -20,8 +20,8 @@ namespace HutongGames.PlayMaker.Actions
 		/// </summary>
 		void End()
 		{
-			var obj = Fsm.GetOwnerDefaultTarget(gameObject);
-			var talk = obj.GetComponent<TalkEvent>();
+			var go = Fsm.GetOwnerDefaultTarget(gameObject);
+			var talk = go.GetComponent<TalkEvent>();
 			UnityEngine.Object.Destroy(talk);
 			Fsm.Event(eventEnd);
 			Finish();
@@ -32,9 +32,9 @@ namespace HutongGames.PlayMaker.Actions
 		/// </summary>
 		public override void OnEnter()
 		{
-			var obj = Fsm.GetOwnerDefaultTarget(gameObject);
-			var talk = obj.AddComponent<TalkEvent>();
-			talk.Talk(str.Value,obj,cursorObject.Value,End,waitRate.Value);
+			var go = Fsm.GetOwnerDefaultTarget(gameObject);
+			var talk = go.AddComponent<TalkEvent>();
+			talk.Talk(str.Value,go,cursorObject.Value,End,waitRate.Value);
 		}
 	}
 }

@@ -43,16 +43,16 @@ namespace HutongGames.PlayMaker.Actions
 		{
 			// A Texture2D at the path is wrapped in a new sprite; any other asset must be a prefab
 			// carrying a SpriteRenderer.
-			Image i = go.GetComponent<Image>();
-			Object obj = Resources.Load (path.Value);
-			Texture2D tex = obj as Texture2D;
+			Image image = go.GetComponent<Image>();
+			Object asset = Resources.Load (path.Value);
+			Texture2D tex = asset as Texture2D;
 			if (tex == null) {
-				GameObject sp = obj as GameObject;
-				i.sprite = sp.GetComponent<SpriteRenderer> ().sprite;
+				GameObject prefab = asset as GameObject;
+				image.sprite = prefab.GetComponent<SpriteRenderer> ().sprite;
 				return;
 			}
 			// The sprite covers the whole texture, with its pivot at the bottom-left corner.
-			i.sprite = Sprite.Create (tex, new Rect (0, 0, tex.width, tex.height), Vector2.zero);
+			image.sprite = Sprite.Create (tex, new Rect (0, 0, tex.width, tex.height), Vector2.zero);
 		}
 	}
 }

@@ -41,11 +41,11 @@ namespace HutongGames.PlayMaker.Actions
 		/// <param name="go">Go.</param>
 		private void DoChangeImage(GameObject go)
 		{
-			Image i = go.GetComponent<Image>();
+			Image image = go.GetComponent<Image>();
 			// A missing Image is skipped quietly; the texture still becomes a full-size sprite
 			// with a bottom-left pivot.
-			if (i != null) {
-				i.sprite = Sprite.Create (tex, new Rect (0, 0, tex.width, tex.height), Vector2.zero);
+			if (image != null) {
+				image.sprite = Sprite.Create (tex, new Rect (0, 0, tex.width, tex.height), Vector2.zero);
 			}
 		}
 	}

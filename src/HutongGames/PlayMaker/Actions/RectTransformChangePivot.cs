@@ -14,15 +14,15 @@ namespace HutongGames.PlayMaker.Actions
 		public override void OnEnter()
 		{
 			GameObject ownerDefaultTarget = base.Fsm.GetOwnerDefaultTarget(this.gameObject);
-			RectTransform component = ownerDefaultTarget.GetComponent<RectTransform>();
-			Vector2 pivot = component.pivot;
-			component.pivot = this.pivot.Value;
+			RectTransform rectTransform = ownerDefaultTarget.GetComponent<RectTransform>();
+			Vector2 oldPivot = rectTransform.pivot;
+			rectTransform.pivot = this.pivot.Value;
 			// Shifts the position by the pivot change times the size so the rectangle stays in
 			// place; e.g. pivot x 0 to 0.5 on a 200-wide rect adds 100 to x.
-			Vector3 localPosition = component.localPosition;
-			localPosition.x += (component.pivot.x - pivot.x) * component.sizeDelta.x;
-			localPosition.y += (component.pivot.y - pivot.y) * component.sizeDelta.y;
-			component.localPosition = localPosition;
+			Vector3 localPosition = rectTransform.localPosition;
+			localPosition.x += (rectTransform.pivot.x - oldPivot.x) * rectTransform.sizeDelta.x;
+			localPosition.y += (rectTransform.pivot.y - oldPivot.y) * rectTransform.sizeDelta.y;
+			rectTransform.localPosition = localPosition;
 			base.Finish();
 		}
 	}
