@@ -50,14 +50,9 @@ namespace HutongGames.PlayMaker.Actions
 				this.LogWarning("InvokeMethod: " + go.name + " missing scrollbar");
 				return;
 			}
-			object result = null;
 
-
-			result = bar.value;
-
-			
 			// Store the result
-			storeResult.SetValue(result);
+			storeResult.SetValue(bar.value);
 		}
 	}
 }

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 
@@ -15,12 +14,11 @@ namespace HutongGames.PlayMaker.Actions
 		public override void OnEnter()
 		{
 			GameObject ownerDefaultTarget = base.Fsm.GetOwnerDefaultTarget(this.gameObject);
-			Chart component = ownerDefaultTarget.GetComponent<Chart>();
+			Chart chart = ownerDefaultTarget.GetComponent<Chart>();
 			// Copies each FsmFloat value into a new list, so later changes to the FSM variables do
 			// not reach the chart.
-			List<float> list = (from x in this.verts
+			chart.verts = (from x in this.verts
 			select x.Value).ToList<float>();
-			component.verts = list;
 			base.Finish();
 		}
 	}
