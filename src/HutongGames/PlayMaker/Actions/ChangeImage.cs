@@ -31,28 +31,28 @@ namespace HutongGames.PlayMaker.Actions
 		/// </summary>
 		public override void OnEnter()
 		{
-			DoInvokeMethod(Fsm.GetOwnerDefaultTarget(gameObject));       
+			DoChangeImage(Fsm.GetOwnerDefaultTarget(gameObject));       
 			Finish();
 		}
 
 		/// <summary>
-		/// Dos the invoke method.
+		/// Sets the Image's sprite from the asset at path.
 		/// </summary>
 		/// <param name="go">Go.</param>
-		private void DoInvokeMethod(GameObject go)
+		private void DoChangeImage(GameObject go)
 		{
 			// A Texture2D at the path is wrapped in a new sprite; any other asset must be a prefab
 			// carrying a SpriteRenderer.
-			Image i = go.GetComponent<Image>();
-			Object obj = Resources.Load (path.Value);
-			Texture2D tex = obj as Texture2D;
+			Image image = go.GetComponent<Image>();
+			Object asset = Resources.Load (path.Value);
+			Texture2D tex = asset as Texture2D;
 			if (tex == null) {
-				GameObject sp = obj as GameObject;
-				i.sprite = sp.GetComponent<SpriteRenderer> ().sprite;
+				GameObject prefab = asset as GameObject;
+				image.sprite = prefab.GetComponent<SpriteRenderer> ().sprite;
 				return;
 			}
 			// The sprite covers the whole texture, with its pivot at the bottom-left corner.
-			i.sprite = Sprite.Create (tex, new Rect (0, 0, tex.width, tex.height), Vector2.zero);
+			image.sprite = Sprite.Create (tex, new Rect (0, 0, tex.width, tex.height), Vector2.zero);
 		}
 	}
 }
