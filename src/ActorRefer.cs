@@ -65,101 +65,101 @@ public class ActorRefer : MonoBehaviour {
 	}
 
 	public GameObject LotActor( int tagID, int groupID ) {
-		GameObject obj;
+		GameObject prefab;
 
 		switch ( tagID ) {
 			// Any tag that is not matched, including 0, falls back to the first item prefab.
 			default:
-			obj = prefabs_item[0];
+			prefab = prefabs_item[0];
 			break;
 
 			case -2:
-			obj = prefabs_stone[0];
+			prefab = prefabs_stone[0];
 			break;
 			
 			case -3:
-			obj = prefabs_potion[0];
+			prefab = prefabs_potion[0];
 			break;
 
 			case -4:
-			obj = prefabs_arrow[0];
+			prefab = prefabs_arrow[0];
 			break;
 
 			// Only NPC and boss tags use groupID in the item categories; the others always take
 			// the first element.
 			case -5:
-			obj = prefabs_npc[groupID];
+			prefab = prefabs_npc[groupID];
 			break;
 
 			case -6:
-			obj = prefabs_boss[groupID];
+			prefab = prefabs_boss[groupID];
 			break;
 
 			case 1:
-			obj = prefabs_enemy[groupID].obj1;
+			prefab = prefabs_enemy[groupID].obj1;
 			break;
 
 			case 2:
-			obj = prefabs_enemy[groupID].obj2;
+			prefab = prefabs_enemy[groupID].obj2;
 			break;
 
 			case 3:
-			obj = prefabs_enemy[groupID].obj3;
+			prefab = prefabs_enemy[groupID].obj3;
 			break;
 
 			case 4:
-			obj = prefabs_enemy[groupID].obj4;
+			prefab = prefabs_enemy[groupID].obj4;
 			break;
 
 			case 5:
-			obj = prefabs_enemy[groupID].obj5;
+			prefab = prefabs_enemy[groupID].obj5;
 			break;
 
 			case 6:
-			obj = prefabs_enemy[groupID].obj6;
+			prefab = prefabs_enemy[groupID].obj6;
 			break;
 
 			case 7:
-			obj = prefabs_enemy[groupID].obj7;
+			prefab = prefabs_enemy[groupID].obj7;
 			break;
 
 			case 8:
-			obj = prefabs_enemy[groupID].obj8;
+			prefab = prefabs_enemy[groupID].obj8;
 			break;
 
 			case 9:
-			obj = prefabs_enemy[groupID].obj9;
+			prefab = prefabs_enemy[groupID].obj9;
 			break;
 
 			case 10:
-			obj = prefabs_enemy[groupID].obj10;
+			prefab = prefabs_enemy[groupID].obj10;
 			break;
 
 			case 11:
-			obj = prefabs_enemy[groupID].obj11;
+			prefab = prefabs_enemy[groupID].obj11;
 			break;
 
 			case 12:
-			obj = prefabs_enemy[groupID].obj12;
+			prefab = prefabs_enemy[groupID].obj12;
 			break;
 
 			case 13:
-			obj = prefabs_enemy[groupID].obj13;
+			prefab = prefabs_enemy[groupID].obj13;
 			break;
 
 			case 14:
-			obj = prefabs_enemy[groupID].obj14;
+			prefab = prefabs_enemy[groupID].obj14;
 			break;
 
 			case 15:
-			obj = prefabs_enemy[groupID].obj15;
+			prefab = prefabs_enemy[groupID].obj15;
 			break;
 
 			case 16:
-			obj = prefabs_enemy[groupID].obj16;
+			prefab = prefabs_enemy[groupID].obj16;
 			break;
 		}
 
-		return obj;
+		return prefab;
 	}
 }
