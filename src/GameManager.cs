@@ -735,11 +735,11 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 	private float GetUseStaminaValue(bool isBase=true)
 	{
 		float rate = MainGameData.Instance.Rows [18]._DATA_VALUE_FLOAT;
-		float val1 = equip_weapon.stamina - (float)equip_weapon.stamina * (float)equip_weapon.plus * 0.1f * rate;
-		float val2 = equip_armor.stamina - (float)equip_armor.stamina * (float)equip_armor.plus * 0.1f * rate;
-		float val3 = equip_ring.stamina - (float)equip_ring.stamina * (float)equip_ring.plus * 0.1f * rate;
-		float val4 = equip_ring2.stamina - (float)equip_ring2.stamina* (float)equip_ring2.plus * 0.1f * rate;
-		float val = val1 + val2 + val3 + val4;
+		float weaponStamina = equip_weapon.stamina - (float)equip_weapon.stamina * (float)equip_weapon.plus * 0.1f * rate;
+		float armorStamina = equip_armor.stamina - (float)equip_armor.stamina * (float)equip_armor.plus * 0.1f * rate;
+		float ringStamina = equip_ring.stamina - (float)equip_ring.stamina * (float)equip_ring.plus * 0.1f * rate;
+		float ring2Stamina = equip_ring2.stamina - (float)equip_ring2.stamina* (float)equip_ring2.plus * 0.1f * rate;
+		float val = weaponStamina + armorStamina + ringStamina + ring2Stamina;
 		// The floor is applied before the skill factor, so a skill can still bring the cost below
 		// 1.
 		val = Mathf.Clamp (val, 1, float.MaxValue);
@@ -930,18 +930,18 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 		healPlate [0].text = Mathf.Floor(GetHeal()).ToString();
 		weightPlate[0].text= GetUseStaminaValue().ToString("F1");
 
-		float val1=GetHPMax ();
-		float val2=GetStaminaMax();
-		float val3 = GetAtk ();
-		float val4 = GetDef ();
-		float val5 = GetHeal ();
+		float statusHp=GetHPMax ();
+		float statusStamina=GetStaminaMax();
+		float statusAtk = GetAtk ();
+		float statusDef = GetDef ();
+		float statusHeal = GetHeal ();
 		// Picks the highest rank row whose threshold is at or below the stat. A stat below every
 		// threshold would give no row.
-		var hpRankData=Google2u.StatusRankData.Instance.Rows.Where (x => x._RANK_HP <= val1).FindMax(x => x._RANK_HP);
-		var stRankData=Google2u.StatusRankData.Instance.Rows.Where (x => x._RANK_STAMINA <= val2).FindMax(x => x._RANK_STAMINA);
-		var atkRankData=Google2u.StatusRankData.Instance.Rows.Where (x => x._RANK_ATK_ENEMY <= val3).FindMax(x => x._RANK_ATK_ENEMY);
-		var defRankData=Google2u.StatusRankData.Instance.Rows.Where (x => x._RANK_DEF <= val4).FindMax(x => x._RANK_DEF);
-		var healRankData=Google2u.StatusRankData.Instance.Rows.Where (x => x._RANK_ADD_HP <= val5).FindMax(x => x._RANK_ADD_HP);
+		var hpRankData=Google2u.StatusRankData.Instance.Rows.Where (x => x._RANK_HP <= statusHp).FindMax(x => x._RANK_HP);
+		var stRankData=Google2u.StatusRankData.Instance.Rows.Where (x => x._RANK_STAMINA <= statusStamina).FindMax(x => x._RANK_STAMINA);
+		var atkRankData=Google2u.StatusRankData.Instance.Rows.Where (x => x._RANK_ATK_ENEMY <= statusAtk).FindMax(x => x._RANK_ATK_ENEMY);
+		var defRankData=Google2u.StatusRankData.Instance.Rows.Where (x => x._RANK_DEF <= statusDef).FindMax(x => x._RANK_DEF);
+		var healRankData=Google2u.StatusRankData.Instance.Rows.Where (x => x._RANK_ADD_HP <= statusHeal).FindMax(x => x._RANK_ADD_HP);
 		GameUtil.SetRankText (hpPlate [1],hpRankData);
 		GameUtil.SetRankText (stPlate [1], stRankData);
 		GameUtil.SetRankText (atkPlate [1], atkRankData);
@@ -959,11 +959,11 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 			ObscuredPrefs.SetInt ("rank_def", defRankData._RANK_ID);
 			ObscuredPrefs.SetInt ("rank_heal", healRankData._RANK_ID);
 
-			ObscuredPrefs.SetInt ("status_hp", (int)val1);
-			ObscuredPrefs.SetInt ("status_stamina", (int)val2);
-			ObscuredPrefs.SetInt ("status_atk", (int)val3);
-			ObscuredPrefs.SetInt ("status_def", (int)val4);
-			ObscuredPrefs.SetInt ("status_heal", (int)val5);
+			ObscuredPrefs.SetInt ("status_hp", (int)statusHp);
+			ObscuredPrefs.SetInt ("status_stamina", (int)statusStamina);
+			ObscuredPrefs.SetInt ("status_atk", (int)statusAtk);
+			ObscuredPrefs.SetInt ("status_def", (int)statusDef);
+			ObscuredPrefs.SetInt ("status_heal", (int)statusHeal);
 			// Weight is stored times 10 so the one decimal place is kept as an int.
 			ObscuredPrefs.SetInt ("status_weight", (int)(GetUseStaminaValue()*10));
 
@@ -1004,8 +1004,8 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 	/// </summary>
 	public void PushRetry()
 	{
-		var char_count = MainGameData.Instance.Rows [55]._DATA_VALUE_INT;
-		if (GameData.GetRetryLife () >= char_count) {
+		var needRetryLife = MainGameData.Instance.Rows [55]._DATA_VALUE_INT;
+		if (GameData.GetRetryLife () >= needRetryLife) {
 			PlayMakerFSM fsm= resultButton.FindChild ("Retry_Button").GetComponent<PlayMakerFSM> ();
 			fsm.SendEvent ("START_EVENT");
 			ChangeScene ("Main",0.5f,Color.white);
@@ -1686,25 +1686,25 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 		root.GetChild (2).GetChild (1).GetComponent<Text> ().text = GameData.GetStartHP(0) + "=>" + GameData.GetStartHP(lv);
 		int lvMax=Google2u.SkillUpData.Instance.Rows.Count;
 		lv=GameData.GetAtkEnemyLv();
-		float val1 = GameData.GetAtkEnemy (0);
+		float nowValue = GameData.GetAtkEnemy (0);
 		// At max level the next value equals the current value.
-		float val2 = lv==lvMax ? val1:GameData.GetAtkEnemy (lv + 1);
-		string text = val1.ToString () +"=>"+ val2.ToString () ;
+		float nextValue = lv==lvMax ? nowValue:GameData.GetAtkEnemy (lv + 1);
+		string text = nowValue.ToString () +"=>"+ nextValue.ToString () ;
 		SetSkillUpMeter (0,lv,text);
 		lv=GameData.GetDefLv();
-		val1 = GameData.GetDef (0);
-		val2 = lv==lvMax ? val1:GameData.GetDef (lv + 1);
-		text = val1.ToString () +"=>"+ val2.ToString ();
+		nowValue = GameData.GetDef (0);
+		nextValue = lv==lvMax ? nowValue:GameData.GetDef (lv + 1);
+		text = nowValue.ToString () +"=>"+ nextValue.ToString ();
 		SetSkillUpMeter (1,lv,text);
 		lv=GameData.GetHealLv();
-		val1 = GameData.GetHeal (0);
-		val2 = lv==lvMax ? val1:GameData.GetHeal (lv + 1);
-		text = val1.ToString () +"=>"+ val2.ToString ();
+		nowValue = GameData.GetHeal (0);
+		nextValue = lv==lvMax ? nowValue:GameData.GetHeal (lv + 1);
+		text = nowValue.ToString () +"=>"+ nextValue.ToString ();
 		SetSkillUpMeter (2,lv,text);
 		lv=GameData.GetStaminaLv();
-		val1 = GameData.GetStamina (0);
-		val2 = lv==lvMax ? val1:GameData.GetStamina (lv + 1);
-		text = val1.ToString () +"=>"+ val2.ToString ();
+		nowValue = GameData.GetStamina (0);
+		nextValue = lv==lvMax ? nowValue:GameData.GetStamina (lv + 1);
+		text = nowValue.ToString () +"=>"+ nextValue.ToString ();
 		SetSkillUpMeter (3,lv,text);
 		while (canvasSkillUp.gameObject.activeSelf) {
 			yield return new WaitForEndOfFrame ();
