@@ -499,9 +499,9 @@ public class Actor : MonoBehaviour
 			hp += (fieldLv)*Google2u.MainGameData.Instance.Rows[12]._DATA_VALUE_FLOAT;
 			exp += (fieldLv)*Google2u.MainGameData.Instance.Rows[18]._DATA_VALUE_INT;
 			
-			Google2u.ActorDataRow row2 = Google2u.ActorData.Instance.Rows[1];
-			offsetY = row2._OFFSET_Y;
-			scaleZ = row2._SCALE_Z;
+			Google2u.ActorDataRow stoneRow = Google2u.ActorData.Instance.Rows[1];
+			offsetY = stoneRow._OFFSET_Y;
+			scaleZ = stoneRow._SCALE_Z;
 			break;
 			
 		case Actor.Type.TREASURE: {
@@ -512,25 +512,25 @@ public class Actor : MonoBehaviour
 		}
 		
 		case Actor.Type.NPC:
-			Google2u.ActorDataRow row3 = Google2u.ActorData.Instance.Rows[4];
-			offsetY = row3._OFFSET_Y;
-			scaleZ = row3._SCALE_Z;
+			Google2u.ActorDataRow npcRow = Google2u.ActorData.Instance.Rows[4];
+			offsetY = npcRow._OFFSET_Y;
+			scaleZ = npcRow._SCALE_Z;
 			break;
 		case Actor.Type.POTION:
-			Google2u.ActorDataRow row4 = Google2u.ActorData.Instance.Rows[2];
-			offsetY = row4._OFFSET_Y;
-			scaleZ = row4._SCALE_Z;
+			Google2u.ActorDataRow potionRow = Google2u.ActorData.Instance.Rows[2];
+			offsetY = potionRow._OFFSET_Y;
+			scaleZ = potionRow._SCALE_Z;
 			break;
 		case Actor.Type.ARROW:
-			Google2u.ActorDataRow row5 = Google2u.ActorData.Instance.Rows[3];
-			offsetY = row5._OFFSET_Y;
-			scaleZ = row5._SCALE_Z;
+			Google2u.ActorDataRow arrowRow = Google2u.ActorData.Instance.Rows[3];
+			offsetY = arrowRow._OFFSET_Y;
+			scaleZ = arrowRow._SCALE_Z;
 			atk = Google2u.MainGameData.Instance.Rows[22]._DATA_VALUE_FLOAT;
 			atk += (fieldLv)*Google2u.MainGameData.Instance.Rows[23]._DATA_VALUE_FLOAT;
 			model.GetComponent<MeshRenderer>().enabled = false;
-			int exp0 = Google2u.MainGameData.Instance.Rows[23]._DATA_VALUE_INT;
-			int exp1 = Google2u.MainGameData.Instance.Rows[24]._DATA_VALUE_INT;
-			exp = exp0 + (fieldLv)*exp1;
+			int expBase = Google2u.MainGameData.Instance.Rows[23]._DATA_VALUE_INT;
+			int expCoef = Google2u.MainGameData.Instance.Rows[24]._DATA_VALUE_INT;
+			exp = expBase + (fieldLv)*expCoef;
 
 			if(GameData.IsExpertMode()) {
 				atk *= Google2u.MainGameData.Instance.Rows[63]._DATA_VALUE_FLOAT;
@@ -869,9 +869,9 @@ public class Actor : MonoBehaviour
 			float exc = damage-hpBefore;
 			float addExpRate = Google2u.MainGameData.Instance.Rows[19]._DATA_VALUE_FLOAT;
 			exc = Mathf.Round(exc*addExpRate);
-			int _oversec = Google2u.MainGameData.Instance.Rows[19]._DATA_VALUE_INT;
+			int overKillMin = Google2u.MainGameData.Instance.Rows[19]._DATA_VALUE_INT;
 			// Row 19 gives both the rate (float) and the minimum (int).
-			if(exc < _oversec || type == Type.ARROW || hitCount > 0) {
+			if(exc < overKillMin || type == Type.ARROW || hitCount > 0) {
 				exc = 0;
 			} else {
 				float _maxOverRate = Google2u.MainGameData.Instance.Rows[43]._DATA_VALUE_FLOAT;
@@ -1030,12 +1030,12 @@ public class Actor : MonoBehaviour
 			break;
 	
 		case Type.ARROW:
-			GameObject objActorCanvas2 = getActorCanvas(CanvasType.ARROW);
+			GameObject objArrowCanvas = getActorCanvas(CanvasType.ARROW);
 				
-			if(objActorCanvas2 != null) {
-				objActorCanvas2.SetActive(true);
-				objActorCanvas2.transform.position = transform.position;
-				this.objActorCanvas = objActorCanvas2;
+			if(objArrowCanvas != null) {
+				objArrowCanvas.SetActive(true);
+				objArrowCanvas.transform.position = transform.position;
+				this.objActorCanvas = objArrowCanvas;
 			}
 			break;
 		}

@@ -121,11 +121,11 @@ public class ActorGroup : MonoBehaviour {
         // listing their slots in the same order.
         for (int i = 0; i < objBase.transform.childCount; i++)
         {
-            Transform obj = objBase.transform.GetChild(i);
-            Transform objP = prefabBase.transform.GetChild(i);
-            obj.localPosition = objP.localPosition;
-            obj.localRotation = objP.localRotation;
-            obj.localScale = objP.localScale;
+            Transform slot = objBase.transform.GetChild(i);
+            Transform prefabSlot = prefabBase.transform.GetChild(i);
+            slot.localPosition = prefabSlot.localPosition;
+            slot.localRotation = prefabSlot.localRotation;
+            slot.localScale = prefabSlot.localScale;
         }
 
         refer = objBase.GetComponent<ActorRefer>();

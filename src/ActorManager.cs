@@ -114,21 +114,21 @@ public class ActorManager : MonoBehaviour {
 
 		foreach ( List<object> data in datas ) {
 			int arrayID = (int)data[0];
-			Actor.Type t = (Actor.Type)(int)data[1];
+			Actor.Type type = (Actor.Type)(int)data[1];
 			int fieldID = (int)data[2];
 			int fieldLevel = (int)data[3];
-			Command c = (Command)(int)data[4];
-			int fa = (int)data[5];
+			Command command = (Command)(int)data[4];
+			int fairyTextID = (int)data[5];
 			bool isForceFood = (bool)data[6];
 
 			List<GameObject> sets = prefabSets;
 
 			// Bosses index into their own prefab list, as create does.
-			if ( t == Actor.Type.BOSS ) {
+			if ( type == Actor.Type.BOSS ) {
 				sets = prefabSetsBoss;
 			}
 			// The list position is used as the slot, so the saved order must match the slot order.
-			createActorGroup( sets, arrayID, i, fieldID, fieldLevel, c, fa, isForceFood, true );
+			createActorGroup( sets, arrayID, i, fieldID, fieldLevel, command, fairyTextID, isForceFood, true );
 			i++;
 		}
 		//初期は画像送らないと表示されないので例外処理
