@@ -170,12 +170,12 @@ public class FieldManager : SingletonMonoBehaviour<FieldManager>
 			var area_level = GetAreaLevelText();
 			// Normally the level panel shows the field name under the area level; in the ending
 			// both are blanked.
-			var field_level = field_name;
+			var panel_field_name = field_name;
             if (GameManager.Instance.IsEnding())
             {
                 area_name = GameData.GetMessage(306);
                 field_name = GameData.GetMessage(307);
-				field_level = string.Empty;
+				panel_field_name = string.Empty;
 				area_level = string.Empty;
             }
 
@@ -183,7 +183,7 @@ public class FieldManager : SingletonMonoBehaviour<FieldManager>
             nameRoot.GetChild(0).GetComponent<Text>().text = area_name;
             nameRoot.GetChild(1).GetComponent<Text>().text = field_name;
 			canvasFieldLv.GetChild (1).GetComponent<Text> ().text = area_level;
-			canvasFieldLv.GetChild (2).GetComponent<Text> ().text = field_level;
+			canvasFieldLv.GetChild (2).GetComponent<Text> ().text = panel_field_name;
             if (!GameManager.Instance.IsTutorial() && !GameManager.Instance.IsEnding())
             {
                 StartCoroutine(coStartEvent());

@@ -598,25 +598,25 @@ public class ResultManager
         // ranks
         //---------------------------------------------
         int hp = 0;
-        int power = 0;
-        int evasion = 0;
-        int avoid = 0;
-        int defence = 0;
+        int stamina = 0;
+        int atk = 0;
+        int def = 0;
+        int heal = 0;
         // Missing ranks fall back to row 0; a present list must hold five values that are valid
         // StatusRankData row indices.
         if (data.ContainsKey("ranks"))
         {
             var ranks = (IList)data["ranks"];
             hp = System.Convert.ToInt32(ranks[0]);
-            power = System.Convert.ToInt32(ranks[1]);
-            evasion = System.Convert.ToInt32(ranks[2]);
-            avoid = System.Convert.ToInt32(ranks[3]);
-            defence = System.Convert.ToInt32(ranks[4]);
+            stamina = System.Convert.ToInt32(ranks[1]);
+            atk = System.Convert.ToInt32(ranks[2]);
+            def = System.Convert.ToInt32(ranks[3]);
+            heal = System.Convert.ToInt32(ranks[4]);
         }
         GameUtil.SetRankText(textArray[0], Google2u.StatusRankData.Instance.Rows[hp]);
-        GameUtil.SetRankText(textArray[1], Google2u.StatusRankData.Instance.Rows[power]);
-        GameUtil.SetRankText(textArray[2], Google2u.StatusRankData.Instance.Rows[evasion]);
-        GameUtil.SetRankText(textArray[3], Google2u.StatusRankData.Instance.Rows[avoid]);
-        GameUtil.SetRankText(textArray[4], Google2u.StatusRankData.Instance.Rows[defence]);
+        GameUtil.SetRankText(textArray[1], Google2u.StatusRankData.Instance.Rows[stamina]);
+        GameUtil.SetRankText(textArray[2], Google2u.StatusRankData.Instance.Rows[atk]);
+        GameUtil.SetRankText(textArray[3], Google2u.StatusRankData.Instance.Rows[def]);
+        GameUtil.SetRankText(textArray[4], Google2u.StatusRankData.Instance.Rows[heal]);
     }
 }
