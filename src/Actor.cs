@@ -108,7 +108,7 @@ public class Actor : MonoBehaviour
 
 			// シャーシャー型
 			int cnt = 0;
-			IEnumerable<int> query = Enumerable.Range(0,8)
+			IEnumerable<int> query = Enumerable.Range(0,(int)Dir.DIR_8)
 				.Where(X => X != (int)dirWeak)
 				.Select(i => new {i})
 				.OrderBy(X => UnityEngine.Random.Range(0,1000))
@@ -672,7 +672,7 @@ public class Actor : MonoBehaviour
 		// The DamageResult is not used. The group always takes its turn afterwards, whether the
 		// actor survived or died.
 		bool _;
-		DamageResult rslt = Damage(Dir.CENTER, damage, out _);
+		Damage(Dir.CENTER, damage, out _);
 		group.TurnAfter();
 	}
 	private void GetExp(int exp, bool isOver)

@@ -210,9 +210,7 @@ public class FieldManager : SingletonMonoBehaviour<FieldManager>
         }
         foreach (Transform t in fieldRoot)
         {
-            var gameObject = t.gameObject;
-
-            var tween = LeanTween.moveLocalZ(gameObject, t.position.z - 40f, GameData.GetStepTime());
+            var tween = LeanTween.moveLocalZ(t.gameObject, t.position.z - 40f, GameData.GetStepTime());
 			tween.setEase(LeanTweenType.easeOutQuart);
         }
     }

@@ -364,7 +364,6 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 		comboManager.Load (data.combo);
 		skillManager.Load (data.skill);
 
-		bool isEnding=IsEnding ();
 		fieldManager.Load (data.field);
 		npcManager.Load (data.npc, data.npcMeatIDs);
 		actorManager.Load (data.actor_manager, data.actor_queue, data.actors);
@@ -373,7 +372,7 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 		int needExp=GetNeedNextLevelExp (field_level);
 		// Fills the field exp bar as exp / need, held to 0..1. For exp 30 and need 120 the bar
 		// scale is 0.25.
-		float per=(float)exp / (float)needExp;
+		float per=(float)exp / needExp;
 		per=Mathf.Clamp (per, 0, 1);
 		canvasFieldLv.GetChild (0).transform.localScale = new Vector3 (per, 1, 0);
 		textExp.text = totalExp.ToString ();
@@ -667,7 +666,7 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 		if (Debug.isDebugBuild && debugStartHp1) {
 			return 1;
 		}
-		float val = (float)GameData.GetStartHP(0) + add_hp;
+		float val = GameData.GetStartHP(0) + add_hp;
 		val *= Gem.GetEnhanceCoef (Gem.ENHANCE_TYPE.HP);
 		val = Mathf.Floor (val);
 		val=Mathf.Clamp(val, 0,hpMax);
@@ -735,10 +734,10 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 	private float GetUseStaminaValue(bool isBase=true)
 	{
 		float rate = MainGameData.Instance.Rows [18]._DATA_VALUE_FLOAT;
-		float weaponStamina = equip_weapon.stamina - (float)equip_weapon.stamina * (float)equip_weapon.plus * 0.1f * rate;
-		float armorStamina = equip_armor.stamina - (float)equip_armor.stamina * (float)equip_armor.plus * 0.1f * rate;
-		float ringStamina = equip_ring.stamina - (float)equip_ring.stamina * (float)equip_ring.plus * 0.1f * rate;
-		float ring2Stamina = equip_ring2.stamina - (float)equip_ring2.stamina* (float)equip_ring2.plus * 0.1f * rate;
+		float weaponStamina = equip_weapon.stamina - (float)equip_weapon.stamina * equip_weapon.plus * 0.1f * rate;
+		float armorStamina = equip_armor.stamina - (float)equip_armor.stamina * equip_armor.plus * 0.1f * rate;
+		float ringStamina = equip_ring.stamina - (float)equip_ring.stamina * equip_ring.plus * 0.1f * rate;
+		float ring2Stamina = equip_ring2.stamina - (float)equip_ring2.stamina* equip_ring2.plus * 0.1f * rate;
 		float val = weaponStamina + armorStamina + ringStamina + ring2Stamina;
 		// The floor is applied before the skill factor, so a skill can still bring the cost below
 		// 1.
@@ -778,7 +777,7 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 			SingletonMonoBehaviour<AudioManager>.Instance.PlaySE (SE_ID.HIT_PLAYER);
 		
 			int constDef = MainGameData.Instance.Rows [54]._DATA_VALUE_INT;
-			damage *= (float)constDef / ((float)constDef + GetDef (false));
+			damage *= (float)constDef / (constDef + GetDef (false));
 			damage = Mathf.Floor (damage);
 			damage = Mathf.Clamp (damage, 0, float.MaxValue);
 		}
@@ -1622,7 +1621,7 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 		}
 		//---
 		float rate = MainGameData.Instance.Rows [18]._DATA_VALUE_FLOAT;
-		float val = equip.stamina - (float)equip.stamina * (float)equip.plus * 0.1f * rate;
+		float val = equip.stamina - (float)equip.stamina * equip.plus * 0.1f * rate;
 		eheal.GetComponentsInChildren<Text> (true)[0].text = val.ToString ("F1");
 	}
 
@@ -2469,7 +2468,7 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 		int add_exp = Google2u.MainGameData.Instance.Rows [3]._DATA_VALUE_INT;
 		// Needed exp is (base + add * level) * a factor, floored. For 50 + 10 * 3 with a factor of
 		// 1.5 the result is 120.
-		int need_exp = (int)(base_exp + add_exp* field_level);
+		int need_exp = base_exp + add_exp* field_level;
 		need_exp = Mathf.FloorToInt (need_exp * Google2u.MainGameData.Instance.Rows [68]._DATA_VALUE_FLOAT);
 		return need_exp;
 	}
@@ -2488,7 +2487,7 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 			exp+= addExp;
 			//-----
 			int needExp=GetNeedNextLevelExp (field_level);
-			float per=(float)exp / (float)needExp;
+			float per=(float)exp / needExp;
 			per=Mathf.Clamp (per, 0, 1);
 			canvasFieldLv.GetChild (0).transform.localScale = new Vector3 (per, 1, 0);
 

@@ -49,8 +49,7 @@ public class ResultManager
     /// </summary>
     public void FlashPersonality(Text text, NpcManager npcManager)
 	{
-        string strText = npcManager.GetPersonalityText();
-        text.text = strText;
+        text.text = npcManager.GetPersonalityText();
     }
 
     /// <summary>
