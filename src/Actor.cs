@@ -227,7 +227,7 @@ public class Actor : MonoBehaviour
 	
 	private void SetupAttackTime()
 	{
-		float att = Google2u.MainGameData.Instance.Rows[13]._DATA_VALUE_FLOAT;
+		float att = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.FLOAT_ENEMY_ATTACK_TIME_RAND]._DATA_VALUE_FLOAT;
 		// Each attack waits the row's base time plus a random extra from 0 up to the table value,
 		// and the full wait is kept as the gauge's 100 percent.
 		attackTime = attackTimeMaxBase + UnityEngine.Random.Range(0.0f, att);
@@ -266,7 +266,7 @@ public class Actor : MonoBehaviour
 				// Clamped at zero, so once the timer runs out it stays at zero. The attack is
 				// started from here only once that happens.
 				attackTime = Mathf.Clamp(attackTime-Time.deltaTime, 0.0f, float.MaxValue);
-				float alertTime = Google2u.MainGameData.Instance.Rows[25]._DATA_VALUE_FLOAT;
+				float alertTime = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.FLOAT_ENEMY_ALERT_START_TIME]._DATA_VALUE_FLOAT;
 				if(attackTime <= alertTime && objAttackAlert != null) {
 					if(!objAttackAlert.activeSelf) {
 						AudioManager.Instance.PlaySE((SE_ID)SEID_Attack);
@@ -479,25 +479,25 @@ public class Actor : MonoBehaviour
 				}
 			}
 
-			atk += (fieldLv)*Google2u.MainGameData.Instance.Rows[6]._DATA_VALUE_FLOAT;
+			atk += (fieldLv)*Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.FLOAT_ENEMY_ATK_COEF]._DATA_VALUE_FLOAT;
 			// HP grows in proportion to its own base, while attack and exp grow by a flat amount
 			// per field level.
-			hp += hp * (fieldLv)*Google2u.MainGameData.Instance.Rows[10]._DATA_VALUE_FLOAT;
-			exp += (fieldLv)*Google2u.MainGameData.Instance.Rows[7]._DATA_VALUE_INT;
+			hp += hp * (fieldLv)*Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.FLOAT_ENEMY_HP_COEF]._DATA_VALUE_FLOAT;
+			exp += (fieldLv)*Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.INT_GET_EXP_COEF]._DATA_VALUE_INT;
 
 			if(GameData.IsExpertMode()) {
-				atk *= Google2u.MainGameData.Instance.Rows[63]._DATA_VALUE_FLOAT;
-				hp *= Google2u.MainGameData.Instance.Rows[64]._DATA_VALUE_FLOAT;
-				exp = Mathf.FloorToInt(exp * Google2u.MainGameData.Instance.Rows[65]._DATA_VALUE_FLOAT);
+				atk *= Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.FLOAT_EXPERT_MODE_ATK_COEF]._DATA_VALUE_FLOAT;
+				hp *= Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.FLOAT_EXPERT_MODE_HP_COEF]._DATA_VALUE_FLOAT;
+				exp = Mathf.FloorToInt(exp * Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.FLOAT_EXPERT_MODE_SCORE_COEF]._DATA_VALUE_FLOAT);
 			}
 
 			SetupAttackTime();
 			break;
 		case Actor.Type.STONE:
-			hp = Google2u.MainGameData.Instance.Rows[11]._DATA_VALUE_FLOAT;
-			exp = Google2u.MainGameData.Instance.Rows[17]._DATA_VALUE_INT;
-			hp += (fieldLv)*Google2u.MainGameData.Instance.Rows[12]._DATA_VALUE_FLOAT;
-			exp += (fieldLv)*Google2u.MainGameData.Instance.Rows[18]._DATA_VALUE_INT;
+			hp = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.FLOAT_STONE_HP_BASE]._DATA_VALUE_FLOAT;
+			exp = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.INT_STONE_SCORE_BASE]._DATA_VALUE_INT;
+			hp += (fieldLv)*Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.FLOAT_STONE_HP_COEF]._DATA_VALUE_FLOAT;
+			exp += (fieldLv)*Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.INT_STONE_SCORE_COEF]._DATA_VALUE_INT;
 			
 			Google2u.ActorDataRow stoneRow = Google2u.ActorData.Instance.Rows[1];
 			offsetY = stoneRow._OFFSET_Y;
@@ -525,16 +525,16 @@ public class Actor : MonoBehaviour
 			Google2u.ActorDataRow arrowRow = Google2u.ActorData.Instance.Rows[3];
 			offsetY = arrowRow._OFFSET_Y;
 			scaleZ = arrowRow._SCALE_Z;
-			atk = Google2u.MainGameData.Instance.Rows[22]._DATA_VALUE_FLOAT;
-			atk += (fieldLv)*Google2u.MainGameData.Instance.Rows[23]._DATA_VALUE_FLOAT;
+			atk = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.FLOAT_ARROW_ATK_BASE]._DATA_VALUE_FLOAT;
+			atk += (fieldLv)*Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.FLOAT_ARROW_ATK_COEF]._DATA_VALUE_FLOAT;
 			model.GetComponent<MeshRenderer>().enabled = false;
-			int expBase = Google2u.MainGameData.Instance.Rows[23]._DATA_VALUE_INT;
-			int expCoef = Google2u.MainGameData.Instance.Rows[24]._DATA_VALUE_INT;
+			int expBase = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.INT_GET_EXP_ARROW_BASE]._DATA_VALUE_INT;
+			int expCoef = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.INT_GET_EXP_ARROW_COEF]._DATA_VALUE_INT;
 			exp = expBase + (fieldLv)*expCoef;
 
 			if(GameData.IsExpertMode()) {
-				atk *= Google2u.MainGameData.Instance.Rows[63]._DATA_VALUE_FLOAT;
-				exp = Mathf.FloorToInt(exp * Google2u.MainGameData.Instance.Rows[65]._DATA_VALUE_FLOAT);
+				atk *= Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.FLOAT_EXPERT_MODE_ATK_COEF]._DATA_VALUE_FLOAT;
+				exp = Mathf.FloorToInt(exp * Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.FLOAT_EXPERT_MODE_SCORE_COEF]._DATA_VALUE_FLOAT);
 			}
 
 			break;
@@ -588,7 +588,7 @@ public class Actor : MonoBehaviour
 	private IEnumerator coStartBuffer()
 	{
 		fsm.SendEvent("CHANT_EVENT");
-		float wait = Google2u.MainGameData.Instance.Rows[32]._DATA_VALUE_FLOAT;
+		float wait = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.FLOAT_BUFFER_ICON_WAIT]._DATA_VALUE_FLOAT;
 		yield return new WaitForSeconds(wait);
 		group.SetBufferIcons(true);
 	}
@@ -817,7 +817,7 @@ public class Actor : MonoBehaviour
 		}
 
 		if(type == Type.ARROW) {
-			float shootTime = Google2u.MainGameData.Instance.Rows[21]._DATA_VALUE_FLOAT;
+			float shootTime = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.FLOAT_ARROW_PLAY_TIME]._DATA_VALUE_FLOAT;
 			// An arrow can only be shot down while its remaining flight time is under twice the
 			// shoot time. Before that, hits are ignored.
 			if(arrowTimer < shootTime*2.0f) {
@@ -842,7 +842,7 @@ public class Actor : MonoBehaviour
 				EffectManager.Instance.Create(EffectManager.Type.HIT_GUARD, transform.position);
 				AudioManager.Instance.PlaySEDelay(SE_ID.HIT_STONE, 0.1f);
 				damage = 0;
-				float alertTime = Google2u.MainGameData.Instance.Rows[25]._DATA_VALUE_FLOAT;
+				float alertTime = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.FLOAT_ENEMY_ALERT_START_TIME]._DATA_VALUE_FLOAT;
 				// A guarded hit cuts the attack timer down to the alert point, so a counter attack
 				// comes soon.
 				if(attackTime > alertTime) attackTime = alertTime;	// ガードしたらresetAlertに
@@ -851,7 +851,7 @@ public class Actor : MonoBehaviour
 			else if(!isWeakDef && dir == dirWeak) {
 				EffectManager.Instance.Create(EffectManager.Type.HIT_CRITICAL, transform.position);
 				AudioManager.Instance.PlaySEDelay(SE_ID.HIT_C_ENEMY, 0.1f);
-				damage *= Google2u.MainGameData.Instance.Rows[2]._DATA_VALUE_FLOAT;
+				damage *= Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.FLOAT_CRITICAL_DAMAGE]._DATA_VALUE_FLOAT;
 				isCritical = true;
 			} else {
 				EffectManager.Instance.Create(EffectManager.Type.HIT, transform.position);
@@ -862,19 +862,19 @@ public class Actor : MonoBehaviour
 			}
 			// Also clears any negative HP, so hp never falls below 0.
 			hp = Mathf.Clamp(hp-damage, 0, int.MaxValue);
-			stunTimer = Google2u.MainGameData.Instance.Rows[24]._DATA_VALUE_FLOAT;
+			stunTimer = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.FLOAT_STUN_TIME]._DATA_VALUE_FLOAT;
 		}
 		if(hp <= 0) {
 			// 経験値足しこみ
 			float exc = damage-hpBefore;
-			float addExpRate = Google2u.MainGameData.Instance.Rows[19]._DATA_VALUE_FLOAT;
+			float addExpRate = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.FLOAT_OVER_KILL_COEF]._DATA_VALUE_FLOAT;
 			exc = Mathf.Round(exc*addExpRate);
-			int overKillMin = Google2u.MainGameData.Instance.Rows[19]._DATA_VALUE_INT;
+			int overKillMin = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.INT_OVER_KILL_AMOUNT]._DATA_VALUE_INT;
 			// Row 19 gives both the rate (float) and the minimum (int).
 			if(exc < overKillMin || type == Type.ARROW || hitCount > 0) {
 				exc = 0;
 			} else {
-				float _maxOverRate = Google2u.MainGameData.Instance.Rows[43]._DATA_VALUE_FLOAT;
+				float _maxOverRate = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.FLOAT_OVER_KILL_MAX_COEF]._DATA_VALUE_FLOAT;
 				exc = Mathf.Clamp(exc, 0, exp*_maxOverRate);
 			}
 			int resultExp = exp + (int)exc;
@@ -1047,8 +1047,8 @@ public class Actor : MonoBehaviour
 	}
 	public void StartAction()
 	{
-		float shootTime = Google2u.MainGameData.Instance.Rows[21]._DATA_VALUE_FLOAT;
-		float lifeTime = Google2u.MainGameData.Instance.Rows[20]._DATA_VALUE_FLOAT;
+		float shootTime = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.FLOAT_ARROW_PLAY_TIME]._DATA_VALUE_FLOAT;
+		float lifeTime = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.FLOAT_ARROW_TIME]._DATA_VALUE_FLOAT;
 
 		GameObject model = transform.GetChild(0).gameObject;
 		model.GetComponent<MeshRenderer>().enabled = true;
@@ -1154,7 +1154,7 @@ public class Actor : MonoBehaviour
 	{
 		state = State.ESCAPE;
 		fsm.SendEvent(ev);
-		float wait = Google2u.MainGameData.Instance.Rows[30]._DATA_VALUE_FLOAT;
+		float wait = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.FLOAT_ESCAPE_WAIT]._DATA_VALUE_FLOAT;
 		yield return new WaitForSeconds(wait);
 	}
 

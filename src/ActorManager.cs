@@ -170,17 +170,17 @@ public class ActorManager : MonoBehaviour {
 			if ( type == Actor.Type.NONE ) {
 				// --------------------
 				// 外から指定されていないので、生成確率をもとに、タイプを決定
-				int rate_enemy = Google2u.MainGameData.Instance.Rows[13]._DATA_VALUE_INT;
-				int rate_treasure = Google2u.MainGameData.Instance.Rows[14]._DATA_VALUE_INT;
-				int rate_potion = Google2u.MainGameData.Instance.Rows[16]._DATA_VALUE_INT;
-				int rate_arrow = Google2u.MainGameData.Instance.Rows[22]._DATA_VALUE_INT;
-				int rate_npc = Google2u.MainGameData.Instance.Rows[39]._DATA_VALUE_INT;
-				int max_treasure = Google2u.MainGameData.Instance.Rows[45]._DATA_VALUE_INT;
-				int max_potion = Google2u.MainGameData.Instance.Rows[46]._DATA_VALUE_INT;
-				int max_arrow = Google2u.MainGameData.Instance.Rows[47]._DATA_VALUE_INT;
-				int max_npc = Google2u.MainGameData.Instance.Rows[48]._DATA_VALUE_INT;
-				float border_hard = Google2u.MainGameData.Instance.Rows[52]._DATA_VALUE_FLOAT;
-				float border_easy = Google2u.MainGameData.Instance.Rows[53]._DATA_VALUE_FLOAT;
+				int rate_enemy = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.INT_SET_RATE_ENEMY]._DATA_VALUE_INT;
+				int rate_treasure = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.INT_SET_RATE_TREASURE]._DATA_VALUE_INT;
+				int rate_potion = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.INT_SET_RATE_POTION]._DATA_VALUE_INT;
+				int rate_arrow = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.INT_SET_RATE_ARROW]._DATA_VALUE_INT;
+				int rate_npc = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.INT_SET_RATE_NPC]._DATA_VALUE_INT;
+				int max_treasure = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.INT_AREA_MAX_TREASURE]._DATA_VALUE_INT;
+				int max_potion = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.INT_AREA_MAX_POTION]._DATA_VALUE_INT;
+				int max_arrow = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.INT_AREA_MAX_ARROW]._DATA_VALUE_INT;
+				int max_npc = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.INT_AREA_MAX_NPC]._DATA_VALUE_INT;
+				float border_hard = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.FLOAT_POTION_RATE_UP_HP]._DATA_VALUE_FLOAT;
+				float border_easy = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.FLOAT_POTION_RATE_DOWN_HP]._DATA_VALUE_FLOAT;
 
 				// hpRateにより補正
 				if ( hpRate == 1.0f ) {
@@ -220,8 +220,8 @@ public class ActorManager : MonoBehaviour {
 			// An NPC rolled at random is queued with blank padding on each side, so the NPC itself
 			// comes out of the queue and is counted there, not below.
 			if ( type == Actor.Type.NPC ) {
-				int before = Google2u.MainGameData.Instance.Rows[37]._DATA_VALUE_INT;
-				int after = Google2u.MainGameData.Instance.Rows[38]._DATA_VALUE_INT;
+				int before = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.INT_NPC_PREV_BLANK_NUM]._DATA_VALUE_INT;
+				int after = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.INT_NPC_AFTER_BLANK_NUM]._DATA_VALUE_INT;
 				for ( int i = 0; i < before; i++ ) {
 					queue.Add( new QueueData( Actor.Type.BLANK, Command.NONE ) );
 				}

@@ -270,7 +270,7 @@ public class FieldManager : SingletonMonoBehaviour<FieldManager>
 		{
 			return;
 		}
-		var totalFieldLevel = Google2u.MainGameData.Instance.Rows[1]._DATA_VALUE_INT;
+		var totalFieldLevel = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.INT_FIELD_CHANGE_NEED_LV]._DATA_VALUE_INT;
 		field_level = Mathf.Clamp(field_level + 1, 0, int.MaxValue);
 		Debug.Log("exp=" + 0 + " fieldLevel=" + field_level);
 		this.reqChangeZone = true;
@@ -285,7 +285,7 @@ public class FieldManager : SingletonMonoBehaviour<FieldManager>
 			// ボスフィールド開始演出
 			{
 				// 追加の空白タイミング
-				var addBlanks = Google2u.MainGameData.Instance.Rows[42]._DATA_VALUE_INT;
+				var addBlanks = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.INT_BOSS_ITEM_PREV_BLANK_NUM]._DATA_VALUE_INT;
 				for (int i = 0; i < addBlanks; i++)
 				{
 					// The first padding blank carries the music stop.
@@ -293,7 +293,7 @@ public class FieldManager : SingletonMonoBehaviour<FieldManager>
 				}
 				actorManager.Enqueue(Actor.Type.POTION);
 				// 予備動作のための空白
-				addBlanks = Google2u.MainGameData.Instance.Rows[43]._DATA_VALUE_INT;
+				addBlanks = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.INT_BOSS_ITEM_AFTER_BLANK_NUM]._DATA_VALUE_INT;
 				actorManager.Enqueue(Actor.Type.BLANK, ActorManager.Command.CUTIN_BOSS);
 				for (int i = 0; i < addBlanks - 1; i++)
 				{
@@ -303,13 +303,13 @@ public class FieldManager : SingletonMonoBehaviour<FieldManager>
 				}
 				actorManager.Enqueue(Actor.Type.BOSS);
 				// 追加の空白タイミング
-				addBlanks = Google2u.MainGameData.Instance.Rows[44]._DATA_VALUE_INT;
+				addBlanks = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.INT_BOSS_AFTER_BLANK_NUM]._DATA_VALUE_INT;
 				for (int i = 0; i < addBlanks; i++)
 				{
 					actorManager.Enqueue(Actor.Type.BLANK);
 				}
 				actorManager.Enqueue(Actor.Type.BLANK, ActorManager.Command.CHANGE_FIELD);
-				addBlanks = Google2u.MainGameData.Instance.Rows[41]._DATA_VALUE_INT;
+				addBlanks = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.INT_FIELD_START_BLANK_NUM]._DATA_VALUE_INT;
 				for (int i = 0; i < addBlanks; i++)
 				{
 					actorManager.Enqueue(Actor.Type.BLANK);
@@ -506,9 +506,9 @@ public class FieldManager : SingletonMonoBehaviour<FieldManager>
 				tarSkyboxSkyTint = color;
 				ColorUtility.TryParseHtmlString(row._SKYBOX_GROUND_COLOR_MORNING, out color);
 				tarSkyboxGround = color;
-				tarDirLightIntensity = Google2u.MainGameData.Instance.Rows[54]._DATA_VALUE_FLOAT;
-				tarPointLightIntensity = Google2u.MainGameData.Instance.Rows[57]._DATA_VALUE_FLOAT;
-				tarReflectionIntensity = Google2u.MainGameData.Instance.Rows[60]._DATA_VALUE_FLOAT;
+				tarDirLightIntensity = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.FLOAT_DIRECTIONAL_LIGHT_INTENSITY_NOON]._DATA_VALUE_FLOAT;
+				tarPointLightIntensity = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.FLOAT_POINT_LIGHT_INTENSITY_NOON]._DATA_VALUE_FLOAT;
+				tarReflectionIntensity = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.FLOAT_REFRECTION_INTENSITY_NOON]._DATA_VALUE_FLOAT;
 				break;
 			case TimeZone.EVENING:
 				tarSkyboxThickness = row._SKYBOX_AT_EVENING;
@@ -516,9 +516,9 @@ public class FieldManager : SingletonMonoBehaviour<FieldManager>
 				tarSkyboxSkyTint = color;
 				ColorUtility.TryParseHtmlString(row._SKYBOX_GROUND_COLOR_EVENING, out color);
 				tarSkyboxGround = color;
-				tarDirLightIntensity = Google2u.MainGameData.Instance.Rows[55]._DATA_VALUE_FLOAT;
-				tarPointLightIntensity = Google2u.MainGameData.Instance.Rows[58]._DATA_VALUE_FLOAT;
-				tarReflectionIntensity = Google2u.MainGameData.Instance.Rows[61]._DATA_VALUE_FLOAT;
+				tarDirLightIntensity = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.FLOAT_DIRECTIONAL_LIGHT_INTENSITY_EVENING]._DATA_VALUE_FLOAT;
+				tarPointLightIntensity = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.FLOAT_POINT_LIGHT_INTENSITY_EVENING]._DATA_VALUE_FLOAT;
+				tarReflectionIntensity = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.FLOAT_REFRECTION_INTENSITY_EVENING]._DATA_VALUE_FLOAT;
 				break;
 			case TimeZone.NIGHT:
 				tarSkyboxThickness = row._SKYBOX_AT_NIGHT;
@@ -526,9 +526,9 @@ public class FieldManager : SingletonMonoBehaviour<FieldManager>
 				tarSkyboxSkyTint = color;
 				ColorUtility.TryParseHtmlString(row._SKYBOX_GROUND_COLOR_NIGHT, out color);
 				tarSkyboxGround = color;
-				tarDirLightIntensity = Google2u.MainGameData.Instance.Rows[56]._DATA_VALUE_FLOAT;
-				tarPointLightIntensity = Google2u.MainGameData.Instance.Rows[59]._DATA_VALUE_FLOAT;
-				tarReflectionIntensity = Google2u.MainGameData.Instance.Rows[62]._DATA_VALUE_FLOAT;
+				tarDirLightIntensity = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.FLOAT_DIRECTIONAL_LIGHT_INTENSITY_NIGHT]._DATA_VALUE_FLOAT;
+				tarPointLightIntensity = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.FLOAT_POINT_LIGHT_INTENSITY_NIGHT]._DATA_VALUE_FLOAT;
+				tarReflectionIntensity = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.FLOAT_REFRECTION_INTENSITY_NIGHT]._DATA_VALUE_FLOAT;
 				break;
 		}
 		// フィールドによるライトの色味変化分

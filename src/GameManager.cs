@@ -228,11 +228,11 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 		canvasNpcWindow.gameObject.SetActive (false);
 		fsmNpcResult.gameObject.SetActive (false);
 
-		hpMax =MainGameData.Instance.Rows [49]._DATA_VALUE_INT;
-		staminaMax =MainGameData.Instance.Rows [36]._DATA_VALUE_INT;
-		atkMax =MainGameData.Instance.Rows [50]._DATA_VALUE_INT;
-		defMax =MainGameData.Instance.Rows [51]._DATA_VALUE_INT;
-		healMax =MainGameData.Instance.Rows [52]._DATA_VALUE_INT;
+		hpMax =MainGameData.Instance.Rows [(int)GameData.DATA_ID.INT_HP_MAX]._DATA_VALUE_INT;
+		staminaMax =MainGameData.Instance.Rows [(int)GameData.DATA_ID.INT_STAMINA_MAX]._DATA_VALUE_INT;
+		atkMax =MainGameData.Instance.Rows [(int)GameData.DATA_ID.INT_ATK_MAX]._DATA_VALUE_INT;
+		defMax =MainGameData.Instance.Rows [(int)GameData.DATA_ID.INT_DEF_MAX]._DATA_VALUE_INT;
+		healMax =MainGameData.Instance.Rows [(int)GameData.DATA_ID.INT_HEAL_MAX]._DATA_VALUE_INT;
 
 		rectHPBase = hpBase.gameObject.GetComponent<RectTransform> ();
 		rectSTBase = stBase.gameObject.GetComponent<RectTransform> ();
@@ -515,7 +515,7 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 				return;
 			}
 			// A new normal run starts with this many empty squares, then one enemy.
-			int len = MainGameData.Instance.Rows [41]._DATA_VALUE_INT;
+			int len = MainGameData.Instance.Rows [(int)GameData.DATA_ID.INT_FIELD_START_BLANK_NUM]._DATA_VALUE_INT;
 			for (int i = 0; i < len; i++) {
 				actorManager.Enqueue (Actor.Type.BLANK, ActorManager.Command.NONE, 0, 0);
 			}
@@ -593,7 +593,7 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 		if(Debug.isDebugBuild && debugImmortal){
 			hp =  GetHPMax();
 		}
-		float pinchRate=MainGameData.Instance.Rows [35]._DATA_VALUE_FLOAT;
+		float pinchRate=MainGameData.Instance.Rows [(int)GameData.DATA_ID.FLOAT_HP_ALERT_COEF]._DATA_VALUE_FLOAT;
 		// Shows the low-hp warning when hp / max is at or under the pinch rate. IsPinch reads this
 		// object's active state.
 		canvasHPAlert.gameObject.SetActive (hp /  GetHPMax() <= pinchRate);
@@ -733,7 +733,7 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 	/// </summary>
 	private float GetUseStaminaValue(bool isBase=true)
 	{
-		float rate = MainGameData.Instance.Rows [18]._DATA_VALUE_FLOAT;
+		float rate = MainGameData.Instance.Rows [(int)GameData.DATA_ID.FLOAT_EQUIP_PLUS_MAX]._DATA_VALUE_FLOAT;
 		float weaponStamina = equip_weapon.stamina - (float)equip_weapon.stamina * equip_weapon.plus * 0.1f * rate;
 		float armorStamina = equip_armor.stamina - (float)equip_armor.stamina * equip_armor.plus * 0.1f * rate;
 		float ringStamina = equip_ring.stamina - (float)equip_ring.stamina * equip_ring.plus * 0.1f * rate;
@@ -776,7 +776,7 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 		if (trueDamage == false) {
 			SingletonMonoBehaviour<AudioManager>.Instance.PlaySE (SE_ID.HIT_PLAYER);
 		
-			int constDef = MainGameData.Instance.Rows [54]._DATA_VALUE_INT;
+			int constDef = MainGameData.Instance.Rows [(int)GameData.DATA_ID.INT_PLAYER_DAMAGE_COEF]._DATA_VALUE_INT;
 			damage *= (float)constDef / (constDef + GetDef (false));
 			damage = Mathf.Floor (damage);
 			damage = Mathf.Clamp (damage, 0, float.MaxValue);
@@ -814,10 +814,10 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 	/// </summary>
 	Equip GenerateEquip(Equip.Type unique_type=Equip.Type.NONE, int unique_id=0)
 	{
-		int rateWeapon = MainGameData.Instance.Rows [8]._DATA_VALUE_INT;
-		int rateRing2= MainGameData.Instance.Rows [9]._DATA_VALUE_INT;
-		int rateRing = MainGameData.Instance.Rows [11]._DATA_VALUE_INT;
-		int rateArmor = MainGameData.Instance.Rows [10]._DATA_VALUE_INT;
+		int rateWeapon = MainGameData.Instance.Rows [(int)GameData.DATA_ID.INT_EQUIP_DROP_RATE_WEAPON]._DATA_VALUE_INT;
+		int rateRing2= MainGameData.Instance.Rows [(int)GameData.DATA_ID.INT_EQUIP_DROP_RATE_AMULET]._DATA_VALUE_INT;
+		int rateRing = MainGameData.Instance.Rows [(int)GameData.DATA_ID.INT_EQUIP_DROP_RATE_RING]._DATA_VALUE_INT;
+		int rateArmor = MainGameData.Instance.Rows [(int)GameData.DATA_ID.INT_EQUIP_DROP_RATE_ARMOR]._DATA_VALUE_INT;
 
 		var datas = new List<Rate.LotData>();
 		datas.Add(new Rate.LotData(rateWeapon, Equip.Type.WEAPON));
@@ -830,17 +830,17 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 			type = unique_type;
 		}
 		//-----
-		int rareNegative5 = MainGameData.Instance.Rows [25]._DATA_VALUE_INT;
-		int rareNegative4 = MainGameData.Instance.Rows [26]._DATA_VALUE_INT;
-		int rareNegative3 = MainGameData.Instance.Rows [27]._DATA_VALUE_INT;
-		int rareNegative2 = MainGameData.Instance.Rows [28]._DATA_VALUE_INT;
-		int rareNegative1 = MainGameData.Instance.Rows [29]._DATA_VALUE_INT;
-		int rare0 = MainGameData.Instance.Rows [30]._DATA_VALUE_INT;
-		int rare1 = MainGameData.Instance.Rows [31]._DATA_VALUE_INT;
-		int rare2 = MainGameData.Instance.Rows [32]._DATA_VALUE_INT;
-		int rare3 = MainGameData.Instance.Rows [33]._DATA_VALUE_INT;
-		int rare4 = MainGameData.Instance.Rows [34]._DATA_VALUE_INT;
-		int rare5 = MainGameData.Instance.Rows [35]._DATA_VALUE_INT;
+		int rareNegative5 = MainGameData.Instance.Rows [(int)GameData.DATA_ID.INT_EQUIP_DROP_LV_RATE_MINUS_5]._DATA_VALUE_INT;
+		int rareNegative4 = MainGameData.Instance.Rows [(int)GameData.DATA_ID.INT_EQUIP_DROP_LV_RATE_MINUS_4]._DATA_VALUE_INT;
+		int rareNegative3 = MainGameData.Instance.Rows [(int)GameData.DATA_ID.INT_EQUIP_DROP_LV_RATE_MINUS_3]._DATA_VALUE_INT;
+		int rareNegative2 = MainGameData.Instance.Rows [(int)GameData.DATA_ID.INT_EQUIP_DROP_LV_RATE_MINUS_2]._DATA_VALUE_INT;
+		int rareNegative1 = MainGameData.Instance.Rows [(int)GameData.DATA_ID.INT_EQUIP_DROP_LV_RATE_MINUS_1]._DATA_VALUE_INT;
+		int rare0 = MainGameData.Instance.Rows [(int)GameData.DATA_ID.INT_EQUIP_DROP_LV_DATE_PLUS_0]._DATA_VALUE_INT;
+		int rare1 = MainGameData.Instance.Rows [(int)GameData.DATA_ID.INT_EQUIP_DROP_LV_DATE_PLUS_1]._DATA_VALUE_INT;
+		int rare2 = MainGameData.Instance.Rows [(int)GameData.DATA_ID.INT_EQUIP_DROP_LV_DATE_PLUS_2]._DATA_VALUE_INT;
+		int rare3 = MainGameData.Instance.Rows [(int)GameData.DATA_ID.INT_EQUIP_DROP_LV_DATE_PLUS_3]._DATA_VALUE_INT;
+		int rare4 = MainGameData.Instance.Rows [(int)GameData.DATA_ID.INT_EQUIP_DROP_LV_DATE_PLUS_4]._DATA_VALUE_INT;
+		int rare5 = MainGameData.Instance.Rows [(int)GameData.DATA_ID.INT_EQUIP_DROP_LV_DATE_PLUS_5]._DATA_VALUE_INT;
 
 		datas = new List<Rate.LotData>();
 		datas.Add(new Rate.LotData(rareNegative5,-5));
@@ -998,12 +998,12 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 	}
 
 	/// <summary>
-	/// Retry is allowed once the retry life reaches the value in row 55. If not, the energy-empty
+	/// Retry is allowed once the retry life reaches INT_RETRY_NEED_LIFE. If not, the energy-empty
 	/// window opens, with the video choice only when a reward video is ready.
 	/// </summary>
 	public void PushRetry()
 	{
-		var needRetryLife = MainGameData.Instance.Rows [55]._DATA_VALUE_INT;
+		var needRetryLife = MainGameData.Instance.Rows [(int)GameData.DATA_ID.INT_RETRY_NEED_LIFE]._DATA_VALUE_INT;
 		if (GameData.GetRetryLife () >= needRetryLife) {
 			PlayMakerFSM fsm= resultButton.FindChild ("Retry_Button").GetComponent<PlayMakerFSM> ();
 			fsm.SendEvent ("START_EVENT");
@@ -1177,8 +1177,8 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 		// Each use restarts the regen delay. The refill rate is set so the gap refills in coef
 		// seconds: missing 30 with coef 2 gives 15 per second.
 		stamina = Mathf.Clamp (stamina - useStamina, 0, GetStaminaMax());
-		staminaTimer = MainGameData.Instance.Rows [26]._DATA_VALUE_FLOAT;
-		float coef=MainGameData.Instance.Rows [27]._DATA_VALUE_FLOAT;
+		staminaTimer = MainGameData.Instance.Rows [(int)GameData.DATA_ID.FLOAT_STAMINA_WAIT]._DATA_VALUE_FLOAT;
+		float coef=MainGameData.Instance.Rows [(int)GameData.DATA_ID.FLOAT_STAMINA_HEAL_TIME]._DATA_VALUE_FLOAT;
 		staminaHeal =(GetStaminaMax () - stamina)/coef;
 	}
 
@@ -1240,12 +1240,12 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 			}
 			canvasTouchGuide.gameObject.SetActive (false);
 
-			float prevWait = MainGameData.Instance.Rows [14]._DATA_VALUE_FLOAT;
+			float prevWait = MainGameData.Instance.Rows [(int)GameData.DATA_ID.FLOAT_POTION_PREV_WAIT]._DATA_VALUE_FLOAT;
 			yield return new WaitForSeconds (prevWait);
 
 			objFsm.SendEvent ("P_GET_EVENT");
 
-			float afterWait = MainGameData.Instance.Rows [15]._DATA_VALUE_FLOAT;
+			float afterWait = MainGameData.Instance.Rows [(int)GameData.DATA_ID.FLOAT_POTION_AFTER_WAIT]._DATA_VALUE_FLOAT;
 			yield return new WaitForSeconds (afterWait);
 			//---
 			Heal ((int)GetHeal ());
@@ -1268,7 +1268,7 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 			canvasTouchGuide.gameObject.SetActive (false);
 
 			objFsm.SendEvent ("T_GET_EVENT");
-			float prevWait = MainGameData.Instance.Rows [16]._DATA_VALUE_FLOAT;
+			float prevWait = MainGameData.Instance.Rows [(int)GameData.DATA_ID.FLOAT_TREASURE_PREV_WAIT]._DATA_VALUE_FLOAT;
 			yield return new WaitForSeconds (prevWait);
 			state = State.ITEM_AFTER_WAIT;
 			Equip equip;
@@ -1404,26 +1404,26 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 		switch (type) {
 		default:
 		case LevelUpType.ATK:
-			base_value =  Google2u.MainGameData.Instance.Rows [44]._DATA_VALUE_FLOAT;
-			addVal =  Google2u.MainGameData.Instance.Rows [48]._DATA_VALUE_FLOAT;
+			base_value =  Google2u.MainGameData.Instance.Rows [(int)GameData.DATA_ID.FLOAT_LEVEL_POINT_BASE_ATK]._DATA_VALUE_FLOAT;
+			addVal =  Google2u.MainGameData.Instance.Rows [(int)GameData.DATA_ID.FLOAT_LEVEL_POINT_COEF_ATK]._DATA_VALUE_FLOAT;
 			beforeValue = GetAtk ();
 			levelAdd = add_level_atk;
 			break;
 		case LevelUpType.DEF:
-			base_value =  Google2u.MainGameData.Instance.Rows [45]._DATA_VALUE_FLOAT;
-			addVal =  Google2u.MainGameData.Instance.Rows [49]._DATA_VALUE_FLOAT;
+			base_value =  Google2u.MainGameData.Instance.Rows [(int)GameData.DATA_ID.FLOAT_LEVEL_POINT_BASE_DEF]._DATA_VALUE_FLOAT;
+			addVal =  Google2u.MainGameData.Instance.Rows [(int)GameData.DATA_ID.FLOAT_LEVEL_POINT_COEF_DEF]._DATA_VALUE_FLOAT;
 			beforeValue = GetDef ();
 			levelAdd = add_level_def;
 			break;
 		case LevelUpType.HEAL:
-			base_value =  Google2u.MainGameData.Instance.Rows [46]._DATA_VALUE_FLOAT;
-			addVal =  Google2u.MainGameData.Instance.Rows [50]._DATA_VALUE_FLOAT;
+			base_value =  Google2u.MainGameData.Instance.Rows [(int)GameData.DATA_ID.FLOAT_LEVEL_POINT_BASE_HEAL]._DATA_VALUE_FLOAT;
+			addVal =  Google2u.MainGameData.Instance.Rows [(int)GameData.DATA_ID.FLOAT_LEVEL_POINT_COEF_HEAL]._DATA_VALUE_FLOAT;
 			beforeValue = GetHeal ();
 			levelAdd = add_level_heal;
 			break;
 		case LevelUpType.STAMINA:
-			base_value =  Google2u.MainGameData.Instance.Rows [47]._DATA_VALUE_FLOAT;
-			addVal =  Google2u.MainGameData.Instance.Rows [51]._DATA_VALUE_FLOAT;
+			base_value =  Google2u.MainGameData.Instance.Rows [(int)GameData.DATA_ID.FLOAT_LEVEL_POINT_BASE_STAMINA]._DATA_VALUE_FLOAT;
+			addVal =  Google2u.MainGameData.Instance.Rows [(int)GameData.DATA_ID.FLOAT_LEVEL_POINT_COEF_STAMINA]._DATA_VALUE_FLOAT;
 			beforeValue = GetStaminaMax ();
 			levelAdd = add_level_stamina;
 			break;
@@ -1491,8 +1491,8 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 
 	public void PushLevelUpAtk()
 	{
-		float base_value =  Google2u.MainGameData.Instance.Rows [44]._DATA_VALUE_FLOAT;
-		float addVal =  Google2u.MainGameData.Instance.Rows [48]._DATA_VALUE_FLOAT;
+		float base_value =  Google2u.MainGameData.Instance.Rows [(int)GameData.DATA_ID.FLOAT_LEVEL_POINT_BASE_ATK]._DATA_VALUE_FLOAT;
+		float addVal =  Google2u.MainGameData.Instance.Rows [(int)GameData.DATA_ID.FLOAT_LEVEL_POINT_COEF_ATK]._DATA_VALUE_FLOAT;
 		// Adds the current level's gain, then raises the level, so each pick grows by addVal.
 		add_atk += base_value + addVal*add_level_atk;
 		add_level_atk = Mathf.Clamp (add_level_atk + 1, 0, int.MaxValue);
@@ -1501,24 +1501,24 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 
 	public void PushLevelUpDef()
 	{
-		float base_value =  Google2u.MainGameData.Instance.Rows [45]._DATA_VALUE_FLOAT;
-		float addVal =  Google2u.MainGameData.Instance.Rows [49]._DATA_VALUE_FLOAT;
+		float base_value =  Google2u.MainGameData.Instance.Rows [(int)GameData.DATA_ID.FLOAT_LEVEL_POINT_BASE_DEF]._DATA_VALUE_FLOAT;
+		float addVal =  Google2u.MainGameData.Instance.Rows [(int)GameData.DATA_ID.FLOAT_LEVEL_POINT_COEF_DEF]._DATA_VALUE_FLOAT;
 		add_def += base_value + addVal*add_level_def;
 		add_level_def=Mathf.Clamp (add_level_def + 1, 0, int.MaxValue);
 		UpdateLevelPoint (1);
 	}
 	public void PushLevelUpHeal()
 	{
-		float base_value =  Google2u.MainGameData.Instance.Rows [46]._DATA_VALUE_FLOAT;
-		float addVal =  Google2u.MainGameData.Instance.Rows [50]._DATA_VALUE_FLOAT;
+		float base_value =  Google2u.MainGameData.Instance.Rows [(int)GameData.DATA_ID.FLOAT_LEVEL_POINT_BASE_HEAL]._DATA_VALUE_FLOAT;
+		float addVal =  Google2u.MainGameData.Instance.Rows [(int)GameData.DATA_ID.FLOAT_LEVEL_POINT_COEF_HEAL]._DATA_VALUE_FLOAT;
 		add_heal += base_value + addVal*add_level_heal;
 		add_level_heal=Mathf.Clamp (add_level_heal + 1, 0, int.MaxValue);
 		UpdateLevelPoint (1);
 	}
 	public void PushLevelUpStamina()
 	{
-		float base_value =  Google2u.MainGameData.Instance.Rows [47]._DATA_VALUE_FLOAT;
-		float addVal =  Google2u.MainGameData.Instance.Rows [51]._DATA_VALUE_FLOAT;
+		float base_value =  Google2u.MainGameData.Instance.Rows [(int)GameData.DATA_ID.FLOAT_LEVEL_POINT_BASE_STAMINA]._DATA_VALUE_FLOAT;
+		float addVal =  Google2u.MainGameData.Instance.Rows [(int)GameData.DATA_ID.FLOAT_LEVEL_POINT_COEF_STAMINA]._DATA_VALUE_FLOAT;
 		staminaAdd += base_value + addVal*add_level_stamina;
 		add_level_stamina=Mathf.Clamp (add_level_stamina + 1, 0, int.MaxValue);
 		UpdateLevelPoint (1);
@@ -1535,7 +1535,7 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 		}
 		skillManager.SetEnable (false);
 		state = State.ITEM_AFTER_WAIT;
-		float wait = Google2u.MainGameData.Instance.Rows [33]._DATA_VALUE_FLOAT;
+		float wait = Google2u.MainGameData.Instance.Rows [(int)GameData.DATA_ID.FLOAT_FOOD_WAIT]._DATA_VALUE_FLOAT;
 		//-----
 		yield return new WaitForSeconds (wait);
 		canvasLevelPoint.gameObject.SetActive (true);
@@ -1546,7 +1546,7 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 			}
 			yield return new WaitForSeconds (0.1f);
 		}
-		float afterWait = Google2u.MainGameData.Instance.Rows [41]._DATA_VALUE_FLOAT;
+		float afterWait = Google2u.MainGameData.Instance.Rows [(int)GameData.DATA_ID.FLOAT_FOOD_AFTER_WAIT]._DATA_VALUE_FLOAT;
 		yield return new WaitForSeconds (afterWait);
 		//----------
 		canvasLevelPoint.GetComponent<PlayMakerFSM> ().SendEvent ("END_EVENT");
@@ -1620,7 +1620,7 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 			defText.text = equip.def.ToString ();
 		}
 		//---
-		float rate = MainGameData.Instance.Rows [18]._DATA_VALUE_FLOAT;
+		float rate = MainGameData.Instance.Rows [(int)GameData.DATA_ID.FLOAT_EQUIP_PLUS_MAX]._DATA_VALUE_FLOAT;
 		float val = equip.stamina - (float)equip.stamina * equip.plus * 0.1f * rate;
 		eheal.GetComponentsInChildren<Text> (true)[0].text = val.ToString ("F1");
 	}
@@ -1933,7 +1933,7 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 
 	private IEnumerator updateRankArrow(GameObject objArrow)
 	{
-		float delay = MainGameData.Instance.Rows [39]._DATA_VALUE_FLOAT;
+		float delay = MainGameData.Instance.Rows [(int)GameData.DATA_ID.FLOAT_RANKUP_ARROW_WAIT]._DATA_VALUE_FLOAT;
 
 		yield return new WaitForSeconds (delay);
 		objArrow.SetActive (true);
@@ -2023,7 +2023,7 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 		if (!isClear) {
 			SingletonMonoBehaviour<AudioManager>.Instance.PlayBGM (BGM_ID.RESULT,1.0f,1.0f,true);
 		}
-		yield return new WaitForSeconds (MainGameData.Instance.Rows [66]._DATA_VALUE_FLOAT);
+		yield return new WaitForSeconds (MainGameData.Instance.Rows [(int)GameData.DATA_ID.FLOAT_RANK1_PANEL_WAIT]._DATA_VALUE_FLOAT);
 		SingletonMonoBehaviour<GlobalManager>.Instance.adManager.ShowInterstitial ();
 		string json=(string)coSendRankingEnum.Current;
 
@@ -2085,13 +2085,13 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 
 	private IEnumerator coStepTreasure()
 	{
-		float afterWait = MainGameData.Instance.Rows [17]._DATA_VALUE_FLOAT;
+		float afterWait = MainGameData.Instance.Rows [(int)GameData.DATA_ID.FLOAT_TREASURE_AFTER_WAIT]._DATA_VALUE_FLOAT;
 		yield return new WaitForSeconds (afterWait);
 		//------
 
 		if (reqTrushHeal) {
 			reqTrushHeal = false;
-			float rate=MainGameData.Instance.Rows [34]._DATA_VALUE_FLOAT;
+			float rate=MainGameData.Instance.Rows [(int)GameData.DATA_ID.FLOAT_TRUSH_HEAL_HP_COEF]._DATA_VALUE_FLOAT;
 			float heal=GetHPMax () * rate;
 			Heal ((int)heal);
 		}
@@ -2112,7 +2112,7 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 	{
 		reqNpcStep = false;
 		state = State.STEP;
-		float afterWait = MainGameData.Instance.Rows [37]._DATA_VALUE_FLOAT;
+		float afterWait = MainGameData.Instance.Rows [(int)GameData.DATA_ID.FLOAT_NPC_AFTER_WAIT]._DATA_VALUE_FLOAT;
 		yield return new WaitForSeconds (afterWait);
 
 		fsmNpcResult.SendEvent("END_EVENT");
@@ -2137,7 +2137,7 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 	public void PushTreasureL()
 	{
 		fsmTreasure.SendEvent("END_EVENT");
-		// Keeping the old item gives a heal of row 34's rate times max HP. Taking the new item
+		// Keeping the old item gives a heal of FLOAT_TRUSH_HEAL_HP_COEF times max HP. Taking the new item
 		// gives none.
 		reqTrushHeal = true;
 		StartCoroutine (coStepTreasure ());
@@ -2271,7 +2271,7 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 	IEnumerator coStepBlank()
 	{
 		state=State.STEP;
-		var afterWait = MainGameData.Instance.Rows [31]._DATA_VALUE_FLOAT;
+		var afterWait = MainGameData.Instance.Rows [(int)GameData.DATA_ID.FLOAT_BLANK_WAIT]._DATA_VALUE_FLOAT;
 		yield return new WaitForSeconds (afterWait);
 		Step ();
 	}
@@ -2284,8 +2284,8 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 	{
 		yield return new WaitForSeconds(GameData.GetStepTime ());
 		state = State.WAIT;
-		int base_damage=MainGameData.Instance.Rows [20]._DATA_VALUE_INT;
-		int coef= MainGameData.Instance.Rows [21]._DATA_VALUE_INT;
+		int base_damage=MainGameData.Instance.Rows [(int)GameData.DATA_ID.INT_MOVE_DAMAGE_BASE]._DATA_VALUE_INT;
+		int coef= MainGameData.Instance.Rows [(int)GameData.DATA_ID.INT_MOVE_DAMAGE_COEF]._DATA_VALUE_INT;
 
 		base_damage += fieldManager.GetLevel () * coef;
 
@@ -2384,9 +2384,9 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 		if (state == State.ITEM_WAIT) {
 			return;
 		}
-		// A tap costs row 29's multiple of the swipe cost and uses the same rule for full stamina.
+		// A tap costs FLOAT_STAB_STAMINA_COEF times the swipe cost and uses the same rule for full stamina.
 		float useStamina = GetUseStaminaValue (false);
-		useStamina*= MainGameData.Instance.Rows [29]._DATA_VALUE_FLOAT;
+		useStamina*= MainGameData.Instance.Rows [(int)GameData.DATA_ID.FLOAT_STAB_STAMINA_COEF]._DATA_VALUE_FLOAT;
 		if (stamina < useStamina && stamina < GetStaminaMax()) {
 			fsmEventMessage.SendEvent("ST_EMPTY_EVENT");
 			return;
@@ -2403,7 +2403,7 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 				coUse = null;
 			}
 			float atk = GetAtk (false);
-			atk*=MainGameData.Instance.Rows [28]._DATA_VALUE_FLOAT;
+			atk*=MainGameData.Instance.Rows [(int)GameData.DATA_ID.FLOAT_STAB_ATK_COEF]._DATA_VALUE_FLOAT;
 			sukibaraActor.DamageStab (atk);
 			SingletonMonoBehaviour<EffectManager>.Instance.Create (EffectManager.Type.STAB, hitLean.transform.position);
 			sukibaraResult = true;
@@ -2464,12 +2464,12 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 	//-------------------
 	private int GetNeedNextLevelExp(int field_level)
 	{
-		int base_exp =Google2u.MainGameData.Instance.Rows [2]._DATA_VALUE_INT;
-		int add_exp = Google2u.MainGameData.Instance.Rows [3]._DATA_VALUE_INT;
+		int base_exp =Google2u.MainGameData.Instance.Rows [(int)GameData.DATA_ID.INT_LVUP_NEED_EXP]._DATA_VALUE_INT;
+		int add_exp = Google2u.MainGameData.Instance.Rows [(int)GameData.DATA_ID.INT_LVUP_NEED_EXP_COEF]._DATA_VALUE_INT;
 		// Needed exp is (base + add * level) * a factor, floored. For 50 + 10 * 3 with a factor of
 		// 1.5 the result is 120.
 		int need_exp = base_exp + add_exp* field_level;
-		need_exp = Mathf.FloorToInt (need_exp * Google2u.MainGameData.Instance.Rows [68]._DATA_VALUE_FLOAT);
+		need_exp = Mathf.FloorToInt (need_exp * Google2u.MainGameData.Instance.Rows [(int)GameData.DATA_ID.FLOAT_EXPER_MODE_EXP_COEF]._DATA_VALUE_FLOAT);
 		return need_exp;
 	}
 		
