@@ -227,10 +227,10 @@ public class Actor : MonoBehaviour
 	
 	private void SetupAttackTime()
 	{
-		float att = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.FLOAT_ENEMY_ATTACK_TIME_RAND]._DATA_VALUE_FLOAT;
+		float attackTimeRand = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.FLOAT_ENEMY_ATTACK_TIME_RAND]._DATA_VALUE_FLOAT;
 		// Each attack waits the row's base time plus a random extra from 0 up to the table value,
 		// and the full wait is kept as the gauge's 100 percent.
-		attackTime = attackTimeMaxBase + UnityEngine.Random.Range(0.0f, att);
+		attackTime = attackTimeMaxBase + UnityEngine.Random.Range(0.0f, attackTimeRand);
 		attackTimeMax = attackTime;
 	}
 	private void Update()
@@ -640,30 +640,30 @@ public class Actor : MonoBehaviour
 		} else {
 			float z = 0;
 			Vector3 pos = transform.position;
-			Vector3 vec0 = Vector3.left;
+			Vector3 splitVec = Vector3.left;
 			switch(dir) {
 			case Dir.UP:
 			case Dir.DOWN:
-				vec0 = (Vector3.left);
+				splitVec = (Vector3.left);
 				break;
 			case Dir.LEFT:
 			case Dir.RIGHT:
-				vec0 = (new Vector3(0, -1, -0.1f));
+				splitVec = (new Vector3(0, -1, -0.1f));
 				break;
 			case Dir.UP_RIGHT:
 			case Dir.DOWN_LEFT:
-				vec0 = (new Vector3(-0.7f, 0.7f, 0.1f));
+				splitVec = (new Vector3(-0.7f, 0.7f, 0.1f));
 				break;
 			case Dir.UP_LEFT:
 			case Dir.DOWN_RIGHT:
-				vec0 = (new Vector3(-0.7f, -0.7f, 0.1f));
+				splitVec = (new Vector3(-0.7f, -0.7f, 0.1f));
 				break;
 			}
-			model.GetComponent<ShatterModel>().splitVec = vec0;
+			model.GetComponent<ShatterModel>().splitVec = splitVec;
 		
-			Plane plane0 = new Plane(vec0, pos + new Vector3(0.0f, 0.0f, z));
+			Plane splitPlane = new Plane(splitVec, pos + new Vector3(0.0f, 0.0f, z));
 
-			tool.Split(new Plane[]{plane0});
+			tool.Split(new Plane[]{splitPlane});
 		}
 	}
 	

@@ -2409,8 +2409,8 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 			sukibaraResult = true;
 		}
 		if (sukibaraResult == false) {
-			Vector3 pos2 = finger.GetWorldPosition (20);
-			SingletonMonoBehaviour<EffectManager>.Instance.Create (EffectManager.Type.STAB, pos2);
+			Vector3 worldPos = finger.GetWorldPosition (20);
+			SingletonMonoBehaviour<EffectManager>.Instance.Create (EffectManager.Type.STAB, worldPos);
 			actorManager.TurnAfter ();
 		}
 	}
