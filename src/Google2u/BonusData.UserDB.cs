@@ -101,7 +101,7 @@ namespace Google2u
                 // Enum.Parse is case-sensitive and also accepts numeric strings, so "3" resolves
                 // to DATA3 and "99" yields 99, which then throws ArgumentOutOfRangeException from
                 // the list, not an ArgumentException, and is not caught here.
-                rowObject = (IGoogle2uRow)Rows [(int)Enum.Parse (typeof(rowIds), in_RowString)];
+                rowObject = Rows [(int)Enum.Parse (typeof(rowIds), in_RowString)];
             } catch (ArgumentException) {
                 Debug.LogError (in_RowString + " is not a member of the rowIds enumeration.");
             }
@@ -116,7 +116,7 @@ namespace Google2u
             try {
                 // A List indexer throws ArgumentOutOfRangeException, not KeyNotFoundException, so
                 // an undefined rowIds value such as (rowIds)20 escapes this catch.
-                rowObject = (IGoogle2uRow)Rows [(int)in_RowID];
+                rowObject = Rows [(int)in_RowID];
             } catch (KeyNotFoundException e) {
                 Debug.LogError (in_RowID + " not found: " + e.Message);
             }
@@ -144,7 +144,7 @@ namespace Google2u
         {
             BonusDataRow rowObject = null;
             try {
-                rowObject = (BonusDataRow)Rows [(int)Enum.Parse (typeof(rowIds), in_RowString)];
+                rowObject = Rows [(int)Enum.Parse (typeof(rowIds), in_RowString)];
             } catch (ArgumentException) {
                 Debug.LogError (in_RowString + " is not a member of the rowIds enumeration.");
             }

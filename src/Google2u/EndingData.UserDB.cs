@@ -132,7 +132,7 @@ namespace Google2u
                 // Parsing a numeric string bypasses the name check: "25" gives an index past the
                 // end, and the list's out-of-range exception is not caught by this
                 // ArgumentException handler.
-                rowObject = (IGoogle2uRow)Rows [(int)Enum.Parse (typeof(rowIds), in_RowString)];
+                rowObject = Rows [(int)Enum.Parse (typeof(rowIds), in_RowString)];
             } catch (ArgumentException) {
                 Debug.LogError (in_RowString + " is not a member of the rowIds enumeration.");
             }
@@ -148,7 +148,7 @@ namespace Google2u
                 // Only KeyNotFoundException is caught, but a List throws
                 // ArgumentOutOfRangeException for a bad index, so an undefined rowIds value
                 // propagates to the caller.
-                rowObject = (IGoogle2uRow)Rows [(int)in_RowID];
+                rowObject = Rows [(int)in_RowID];
             } catch (KeyNotFoundException e) {
                 Debug.LogError (in_RowID + " not found: " + e.Message);
             }
@@ -177,7 +177,7 @@ namespace Google2u
                 // Enum.Parse throws ArgumentException for an unknown or empty name, which is
                 // logged, and null is returned; a null argument throws ArgumentNullException,
                 // which is not caught.
-                rowObject = (EndingDataRow)Rows [(int)Enum.Parse (typeof(rowIds), in_RowString)];
+                rowObject = Rows [(int)Enum.Parse (typeof(rowIds), in_RowString)];
             } catch (ArgumentException) {
                 Debug.LogError (in_RowString + " is not a member of the rowIds enumeration.");
             }

@@ -103,7 +103,7 @@ namespace Google2u
         {
             IGoogle2uRow rowObject = null;
             try {
-                rowObject = (IGoogle2uRow)Rows [(int)Enum.Parse (typeof(rowIds), in_RowString)];
+                rowObject = Rows [(int)Enum.Parse (typeof(rowIds), in_RowString)];
             } catch (ArgumentException) {
                 Debug.LogError (in_RowString + " is not a member of the rowIds enumeration.");
             }
@@ -118,7 +118,7 @@ namespace Google2u
             try {
                 // A bad index throws ArgumentOutOfRangeException, which this KeyNotFoundException
                 // handler does not catch.
-                rowObject = (IGoogle2uRow)Rows [(int)in_RowID];
+                rowObject = Rows [(int)in_RowID];
             } catch (KeyNotFoundException e) {
                 Debug.LogError (in_RowID + " not found: " + e.Message);
             }
@@ -144,7 +144,7 @@ namespace Google2u
         {
             EnemyBossDataRow rowObject = null;
             try {
-                rowObject = (EnemyBossDataRow)Rows [(int)Enum.Parse (typeof(rowIds), in_RowString)];
+                rowObject = Rows [(int)Enum.Parse (typeof(rowIds), in_RowString)];
             } catch (ArgumentException) {
                 Debug.LogError (in_RowString + " is not a member of the rowIds enumeration.");
             }

@@ -472,7 +472,7 @@ public sealed class EquipData : IGoogle2uDB
 			// give index 7. "99" parses but indexes past the list. That
 			// ArgumentOutOfRangeException, like unknown, empty or null names, derives from
 			// ArgumentException. So each of these ends in a logged error and null.
-			retVal = (IGoogle2uRow)Rows[(int)((rowIds)Enum.Parse(typeof(rowIds), in_RowString))];
+			retVal = Rows[(int)Enum.Parse(typeof(rowIds), in_RowString)];
 		}
 		catch(ArgumentException )
 		{
@@ -491,7 +491,7 @@ public sealed class EquipData : IGoogle2uDB
 			// The caller must pass a defined member. An undefined value like (rowIds)50 makes the
 			// list indexer throw ArgumentOutOfRangeException, which is not a KeyNotFoundException
 			// and reaches the caller.
-			retVal = (IGoogle2uRow)Rows[(int)in_RowID];
+			retVal = Rows[(int)in_RowID];
 		}
 		catch(KeyNotFoundException e)
 		{
@@ -529,7 +529,7 @@ public sealed class EquipData : IGoogle2uDB
 		{
 			// Returns null after logging for unknown, empty, null or out-of-range numeric names.
 			// Callers must check for null before reading fields.
-			retVal = Rows[(int)((rowIds)Enum.Parse(typeof(rowIds), in_RowString))];
+			retVal = Rows[(int)Enum.Parse(typeof(rowIds), in_RowString)];
 		}
 		catch(ArgumentException )
 		{

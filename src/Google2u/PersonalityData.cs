@@ -65,7 +65,7 @@ public sealed class PersonalityData : IGoogle2uDB
 			// Enum.Parse also accepts numeric strings such as "2", and is case-sensitive here, so
 			// "data2" fails and returns null.
 			rowIds in_RowID = (rowIds)Enum.Parse(typeof(rowIds), in_RowString);
-			RowData = (IGoogle2uRow)Rows[(int)in_RowID];
+			RowData = Rows[(int)in_RowID];
 		} catch (System.ArgumentException) {
 			Debug.LogError(in_RowString + " is not a member of the rowIds enumeration.");
 		}
@@ -78,7 +78,7 @@ public sealed class PersonalityData : IGoogle2uDB
 		try {
 			// A List indexer throws ArgumentOutOfRangeException for a cast value outside 0..3, not
 			// KeyNotFoundException, so that case is not caught here.
-			RowData = (IGoogle2uRow)Rows[(int)in_RowID];
+			RowData = Rows[(int)in_RowID];
 		} catch (KeyNotFoundException ex) {
 			Debug.LogError(in_RowID + " not found: " + ex.Message);
 		}

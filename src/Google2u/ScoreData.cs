@@ -58,7 +58,7 @@ public sealed class ScoreData : IGoogle2uDB
 		try {
 			// A numeric string such as "3" parses too; an unknown name logs and returns null.
 			rowIds in_RowID = (rowIds)Enum.Parse(typeof(rowIds), in_RowString);
-			RowData = (IGoogle2uRow)Rows[(int)in_RowID];
+			RowData = Rows[(int)in_RowID];
 		} catch (System.ArgumentException) {
 			Debug.LogError(in_RowString + " is not a member of the rowIds enumeration.");
 		}
@@ -71,7 +71,7 @@ public sealed class ScoreData : IGoogle2uDB
 		try {
 			// An enum value cast from an int beyond 3 throws ArgumentOutOfRangeException, which
 			// this catch does not handle.
-			RowData = (IGoogle2uRow)Rows[(int)in_RowID];
+			RowData = Rows[(int)in_RowID];
 		} catch (KeyNotFoundException ex) {
 			Debug.LogError(in_RowID + " not found: " + ex.Message);
 		}

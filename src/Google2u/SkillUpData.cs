@@ -72,7 +72,7 @@ public sealed class SkillUpData : IGoogle2uDB
 		IGoogle2uRow RowData = null;
 		try {
 			rowIds in_RowID = (rowIds)Enum.Parse(typeof(rowIds), in_RowString);
-			RowData = (IGoogle2uRow)Rows[(int)in_RowID];
+			RowData = Rows[(int)in_RowID];
 		} catch (System.ArgumentException) {
 			Debug.LogError(in_RowString + " is not a member of the rowIds enumeration.");
 		}
@@ -84,7 +84,7 @@ public sealed class SkillUpData : IGoogle2uDB
 		IGoogle2uRow RowData = null;
 		try {
 			// A value outside 0..10 throws ArgumentOutOfRangeException, which is not caught.
-			RowData = (IGoogle2uRow)Rows[(int)in_RowID];
+			RowData = Rows[(int)in_RowID];
 		} catch (KeyNotFoundException ex) {
 			Debug.LogError(in_RowID + " not found: " + ex.Message);
 		}

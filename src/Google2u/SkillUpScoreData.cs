@@ -145,7 +145,7 @@ public sealed class SkillUpScoreData : IGoogle2uDB
 			// Parsing is case-sensitive and also takes numeric strings, so "41" resolves to
 			// DATA41.
 			rowIds in_RowID = (rowIds)Enum.Parse(typeof(rowIds), in_RowString);
-			RowData = (IGoogle2uRow)Rows[(int)in_RowID];
+			RowData = Rows[(int)in_RowID];
 		} catch (System.ArgumentException) {
 			Debug.LogError(in_RowString + " is not a member of the rowIds enumeration.");
 		}
@@ -158,7 +158,7 @@ public sealed class SkillUpScoreData : IGoogle2uDB
 		try {
 			// An int beyond 41 cast to rowIds throws ArgumentOutOfRangeException from the list and
 			// escapes this catch.
-			RowData = (IGoogle2uRow)Rows[(int)in_RowID];
+			RowData = Rows[(int)in_RowID];
 		} catch (KeyNotFoundException ex) {
 			Debug.LogError(in_RowID + " not found: " + ex.Message);
 		}
