@@ -60,7 +60,7 @@ public class NpcDataRow : IGoogle2uRow
 	public int _PERSONALITY_VALUE3;
 	public bool _END_FLAG3;
 
-	static Dictionary<string, int> pg=null;
+	static Dictionary<string, int> colIDIndex=null;
 	/// <summary>
 	/// Parameters arrive as raw cell strings in column order. The first one has no field of its own
 	/// and no index slot, so index 0 is NPC_ID.

@@ -24,7 +24,7 @@ namespace Google2u
 		public string _COMMENT_RESULT_FAILD_1_TEXT;
 		public string _COMMENT_RESULT_FAILD_2_TEXT;
 		public string _COMMENT_RESULT_FAILD_3_TEXT;
-		static Dictionary<string, int> ph;
+		static Dictionary<string, int> colIDIndex;
 
 		public NpcText_ENGRow (
 			string __ID,

@@ -28,7 +28,7 @@ namespace Google2u {
 		/// <summary>
 		/// Static, so one value is shared by every row instance.
 		/// </summary>
-		private static Dictionary<string, int> pi = null;
+		private static Dictionary<string, int> colIDIndex = null;
 		
 		
 		/// <summary>

@@ -1,7 +1,7 @@
 namespace Google2u {
 [System.Serializable]
 public class TextListRow : IGoogle2uRow {
-	private static System.Collections.Generic.Dictionary<string, int> pr;
+	private static System.Collections.Generic.Dictionary<string, int> colIDIndex;
 	public string _TEXT_JP;
 	public string _TEXT_US;
 	public string _FIELD_TEXT_JP;

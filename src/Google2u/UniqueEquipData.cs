@@ -33,7 +33,7 @@ public int _RING2_ATK;
 public int _RING2_DEF;
 public int _RING2_STAMINA_DATA;
 
-    static Dictionary<string, int> px = null;
+    static Dictionary<string, int> colIDIndex = null;
 
     /// <summary>
     /// Takes every cell as text, in sheet column order. __ID is accepted to keep the column layout
