@@ -34,24 +34,24 @@ public class PersonalityDataRow : IGoogle2uRow
 	
 	public string GetStringDataByIndex(int index)
 	{
-		string KeyName = String.Empty;
+		string strValue = String.Empty;
 		switch(index) {
 		// Index 0 is the only column; any other index returns an empty string rather than
 		// throwing.
-		case 0: KeyName = _TYPE_DATA.ToString(); break;
+		case 0: strValue = _TYPE_DATA.ToString(); break;
 		}
-		return KeyName;
+		return strValue;
 	}
 	
 	public string GetStringData(string colID)
 	{
-		string KeyName = String.Empty;
+		string strValue = String.Empty;
 		switch (colID)
 		{
 		// Column names are matched case-sensitively, and an unknown name returns an empty string.
-		case "TYPE_DATA":  KeyName = _TYPE_DATA.ToString(); break;
+		case "TYPE_DATA":  strValue = _TYPE_DATA.ToString(); break;
 		}
-		return KeyName;
+		return strValue;
 	}
 
 	public override string ToString()

@@ -33,23 +33,23 @@ public class ScoreDataRow : IGoogle2uRow
 	
 	public string GetStringDataByIndex(int index)
 	{
-		string KeyName = String.Empty;
+		string strValue = String.Empty;
 		switch(index) {
 		// Out-of-range indexes return an empty string.
-		case 0: KeyName = _SCORE_BONUS.ToString(); break;
+		case 0: strValue = _SCORE_BONUS.ToString(); break;
 		}
-		return KeyName;
+		return strValue;
 	}
 	
 	public string GetStringData(string colID)
 	{
-		string KeyName = String.Empty;
+		string strValue = String.Empty;
 		switch (colID)
 		{
 		// Unknown or differently cased column names yield an empty string.
-		case "SCORE_BONUS":  KeyName = _SCORE_BONUS.ToString(); break;
+		case "SCORE_BONUS":  strValue = _SCORE_BONUS.ToString(); break;
 		}
-		return KeyName;
+		return strValue;
 	}
 
 	public override string ToString()

@@ -61,29 +61,29 @@ public class SkillUpDataRow : IGoogle2uRow
 	
 	public string GetStringDataByIndex(int index)
 	{
-		string KeyName = String.Empty;
+		string strValue = String.Empty;
 		switch(index) {
 		// Index order follows the constructor's argument order: ATK_ENEMY, ADD_HP, DEF, STAMINA.
-		case 0: KeyName = _ATK_ENEMY.ToString(); break;
-		case 1: KeyName = _ADD_HP.ToString(); break;
-		case 2: KeyName = _DEF.ToString(); break;
-		case 3: KeyName = _STAMINA.ToString(); break;
+		case 0: strValue = _ATK_ENEMY.ToString(); break;
+		case 1: strValue = _ADD_HP.ToString(); break;
+		case 2: strValue = _DEF.ToString(); break;
+		case 3: strValue = _STAMINA.ToString(); break;
 		}
-		return KeyName;
+		return strValue;
 	}
 	
 	public string GetStringData(string colID)
 	{
-		string KeyName = String.Empty;
+		string strValue = String.Empty;
 		switch (colID)
 		{
 		// Names are the spreadsheet headers without the leading underscore.
-		case "ATK_ENEMY":  KeyName = _ATK_ENEMY.ToString(); break;
-		case "ADD_HP":  KeyName = _ADD_HP.ToString(); break;
-		case "DEF":  KeyName = _DEF.ToString(); break;
-		case "STAMINA":  KeyName = _STAMINA.ToString(); break;
+		case "ATK_ENEMY":  strValue = _ATK_ENEMY.ToString(); break;
+		case "ADD_HP":  strValue = _ADD_HP.ToString(); break;
+		case "DEF":  strValue = _DEF.ToString(); break;
+		case "STAMINA":  strValue = _STAMINA.ToString(); break;
 		}
-		return KeyName;
+		return strValue;
 	}
 
 	public override string ToString()

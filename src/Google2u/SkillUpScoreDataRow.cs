@@ -44,23 +44,23 @@ public class SkillUpScoreDataRow : IGoogle2uRow
 	
 	public string GetStringDataByIndex(int index)
 	{
-		string KeyName = String.Empty;
+		string strValue = String.Empty;
 		switch(index) {
-		case 0: KeyName = _LEVELUP_SCORE.ToString(); break;
-		case 1: KeyName = _START_HP.ToString(); break;
+		case 0: strValue = _LEVELUP_SCORE.ToString(); break;
+		case 1: strValue = _START_HP.ToString(); break;
 		}
-		return KeyName;
+		return strValue;
 	}
 	
 	public string GetStringData(string colID)
 	{
-		string KeyName = String.Empty;
+		string strValue = String.Empty;
 		switch (colID)
 		{
-		case "LEVELUP_SCORE":  KeyName = _LEVELUP_SCORE.ToString(); break;
-		case "START_HP":  KeyName = _START_HP.ToString(); break;
+		case "LEVELUP_SCORE":  strValue = _LEVELUP_SCORE.ToString(); break;
+		case "START_HP":  strValue = _START_HP.ToString(); break;
 		}
-		return KeyName;
+		return strValue;
 	}
 
 	public override string ToString()

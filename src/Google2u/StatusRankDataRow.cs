@@ -91,42 +91,42 @@ public class StatusRankDataRow : IGoogle2uRow
 	
 	public string GetStringDataByIndex(int index)
 	{
-		string KeyName = String.Empty;
+		string strValue = String.Empty;
 		switch(index) {
-		case 0: KeyName = _RANK_ID.ToString(); break;
+		case 0: strValue = _RANK_ID.ToString(); break;
 		// ToString on these string fields throws if any of them is null.
-		case 1: KeyName = _RANK.ToString(); break;
-		case 2: KeyName = _RANK_TEXT.ToString(); break;
-		case 3: KeyName = _COLOR.ToString(); break;
-		case 4: KeyName = _RANK_HP.ToString(); break;
-		case 5: KeyName = _RANK_STAMINA.ToString(); break;
-		case 6: KeyName = _RANK_ATK_ENEMY.ToString(); break;
-		case 7: KeyName = _RANK_DEF.ToString(); break;
-		case 8: KeyName = _RANK_ADD_HP.ToString(); break;
-		case 9: KeyName = _SCORE.ToString(); break;
+		case 1: strValue = _RANK.ToString(); break;
+		case 2: strValue = _RANK_TEXT.ToString(); break;
+		case 3: strValue = _COLOR.ToString(); break;
+		case 4: strValue = _RANK_HP.ToString(); break;
+		case 5: strValue = _RANK_STAMINA.ToString(); break;
+		case 6: strValue = _RANK_ATK_ENEMY.ToString(); break;
+		case 7: strValue = _RANK_DEF.ToString(); break;
+		case 8: strValue = _RANK_ADD_HP.ToString(); break;
+		case 9: strValue = _SCORE.ToString(); break;
 		}
-		return KeyName;
+		return strValue;
 	}
 	
 	public string GetStringData(string colID)
 	{
-		string KeyName = String.Empty;
+		string strValue = String.Empty;
 		switch (colID)
 		{
 		// Every value comes back as text, including the int columns, so callers have to parse it
 		// back.
-		case "RANK_ID":  KeyName = _RANK_ID.ToString(); break;
-		case "RANK":  KeyName = _RANK.ToString(); break;
-		case "RANK_TEXT":  KeyName = _RANK_TEXT.ToString(); break;
-		case "COLOR":  KeyName = _COLOR.ToString(); break;
-		case "RANK_HP":  KeyName = _RANK_HP.ToString(); break;
-		case "RANK_STAMINA":  KeyName = _RANK_STAMINA.ToString(); break;
-		case "RANK_ATK_ENEMY":  KeyName = _RANK_ATK_ENEMY.ToString(); break;
-		case "RANK_DEF":  KeyName = _RANK_DEF.ToString(); break;
-		case "RANK_ADD_HP":  KeyName = _RANK_ADD_HP.ToString(); break;
-		case "SCORE":  KeyName = _SCORE.ToString(); break;
+		case "RANK_ID":  strValue = _RANK_ID.ToString(); break;
+		case "RANK":  strValue = _RANK.ToString(); break;
+		case "RANK_TEXT":  strValue = _RANK_TEXT.ToString(); break;
+		case "COLOR":  strValue = _COLOR.ToString(); break;
+		case "RANK_HP":  strValue = _RANK_HP.ToString(); break;
+		case "RANK_STAMINA":  strValue = _RANK_STAMINA.ToString(); break;
+		case "RANK_ATK_ENEMY":  strValue = _RANK_ATK_ENEMY.ToString(); break;
+		case "RANK_DEF":  strValue = _RANK_DEF.ToString(); break;
+		case "RANK_ADD_HP":  strValue = _RANK_ADD_HP.ToString(); break;
+		case "SCORE":  strValue = _SCORE.ToString(); break;
 		}
-		return KeyName;
+		return strValue;
 	}
 
 	public override string ToString()
