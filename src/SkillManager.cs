@@ -94,11 +94,11 @@ public class SkillManager {
 		int index = 0;
 		foreach (var item in list)
 		{
-			int gem_id, skill_id, value;
+			int gem_id, value, addRecast;
 
 			gem_id = (int)item[0];
-			skill_id = (int)item[1];
-            value = (int)item[2];
+			value = (int)item[1];
+            addRecast = (int)item[2];
 
 
 			var gemSlot = root.GetChild(index);
@@ -106,7 +106,7 @@ public class SkillManager {
 			Image image = gemSlot.GetChild(0).GetComponent<Image>();
 			image.sprite = Gem.GetSprite(gem_id);
 
-			datas.Add(new SkillData(gem_id, skill_id,value, gemSlot.GetComponent<Button>()));
+			datas.Add(new SkillData(gem_id, value,addRecast, gemSlot.GetComponent<Button>()));
 
 			index++;
 		}
