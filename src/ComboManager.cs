@@ -77,7 +77,7 @@ public class ComboManager {
 	/// missed combo can zero the experience.
 	/// </summary>
 	public float GetExpRate() {
-		float n = Google2u.MainGameData.Instance.Rows[40]._DATA_VALUE_FLOAT;
+		float n = Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.FLOAT_EXP_COMBO_COEF]._DATA_VALUE_FLOAT;
 		return Mathf.Pow( count, n );
 	}
 }

@@ -99,8 +99,7 @@ public static class Gem
 				IList enhanceList = item[(int)DATA_ID.ENHANCES] as IList;
 				foreach(object enhance in enhanceList) {
 					GemEnhanceDataRow enhanceData = GemEnhanceData.Instance.Rows[Convert.ToInt32(enhance)];
-					// Type 6 matches ENHANCE_TYPE.COOLDOWN.
-					if (enhanceData._TYPE == 6) {
+					if (enhanceData._TYPE == (int)ENHANCE_TYPE.COOLDOWN) {
 						extendsEquipRate += enhanceData._TYPE_DATA;
 					}
 				}
@@ -305,7 +304,7 @@ public static class Gem
 		// 装備している者を先に並び替える
 		inventory = (from x in inventory
 			let item = x as IList
-			orderby Convert.ToInt32(item[(int)DATA_ID.STATE]) == 1 descending
+			orderby Convert.ToInt32(item[(int)DATA_ID.STATE]) == (int)State.EQUIP descending
 			select x).ToList();
 		Save();
 	}

@@ -328,8 +328,7 @@ public class SceneTitle : MonoBehaviour
         // ライフが必要数以上あればゲームを開始する
         int text = 0;
 
-        // Row 55 of the main game data holds the number of lives needed to start.
-        text = MainGameData.Instance.Rows[55].
+        text = MainGameData.Instance.Rows[(int)GameData.DATA_ID.INT_RETRY_NEED_LIFE].
             _DATA_VALUE_INT
             ;// 必要数をもらう
 
