@@ -92,9 +92,9 @@ public static class Gem
 				IList data = item[(int)DATA_ID.ABILITY] as IList;
 				// 0:TYPE 1:VALUE 
 
-				List<object> obj = new List<object>();
-				obj.Add(Convert.ToInt32(item[(int)DATA_ID.ITEM_ID])); // ここは必ずやる
-				obj.Add(Convert.ToInt32(data[(int)ABILITY_DATA_ID.VALUE]));
+				List<object> equip = new List<object>();
+				equip.Add(Convert.ToInt32(item[(int)DATA_ID.ITEM_ID])); // ここは必ずやる
+				equip.Add(Convert.ToInt32(data[(int)ABILITY_DATA_ID.VALUE]));
 				float extendsEquipRate = 0.0f;
 				IList enhanceList = item[(int)DATA_ID.ENHANCES] as IList;
 				foreach(object enhance in enhanceList) {
@@ -103,8 +103,8 @@ public static class Gem
 						extendsEquipRate += enhanceData._TYPE_DATA;
 					}
 				}
-				obj.Add(Mathf.FloorToInt(extendsEquipRate));
-				equipList.Add(obj);
+				equip.Add(Mathf.FloorToInt(extendsEquipRate));
+				equipList.Add(equip);
 			}
 		}
 

@@ -118,8 +118,8 @@ public class GlobalManager : SingletonMonoBehaviour<GlobalManager>
 			{
 				if (stackDialogs.Count > 0) {
 					int top = stackDialogs.Count - 1;
-					GameObject obj = stackDialogs[top];
-					PlayMakerFSM fsm = obj.GetComponent<PlayMakerFSM>();
+					GameObject topDialog = stackDialogs[top];
+					PlayMakerFSM fsm = topDialog.GetComponent<PlayMakerFSM>();
 					if (fsm) {
 						fsm.SendEvent("CLOSE_EVENT");
 					}
@@ -160,10 +160,10 @@ public class GlobalManager : SingletonMonoBehaviour<GlobalManager>
 		// ハイスコアも投稿する
 		string json = ObscuredPrefs.GetString("ranking_data_high");
 		if (json != string.Empty) {
-			Ranking.RankingDataHigh datah = LitJson.JsonMapper.ToObject<Ranking.RankingDataHigh>(json);
-			System.Collections.IEnumerator i;
-			yield return SingletonMonoBehaviour<Ranking>.Instance.UploadRanking(datah, out i);
-			yield return i.Current;
+			Ranking.RankingDataHigh dataHigh = LitJson.JsonMapper.ToObject<Ranking.RankingDataHigh>(json);
+			System.Collections.IEnumerator coroutine;
+			yield return SingletonMonoBehaviour<Ranking>.Instance.UploadRanking(dataHigh, out coroutine);
+			yield return coroutine.Current;
 		} else {
 			yield return null;
 		}
@@ -197,16 +197,16 @@ public class GlobalManager : SingletonMonoBehaviour<GlobalManager>
 		int pers0 = System.Convert.ToInt32(pers[0]);
 		int pers1 = System.Convert.ToInt32(pers[1]);
 		int pers2 = System.Convert.ToInt32(pers[2]);
-		string text = NpcManager.GetPersonalityText(pers0, pers1, pers2);
+		string personality = NpcManager.GetPersonalityText(pers0, pers1, pers2);
 
 		// ランクを表す文字列を作る
 		IList ranks = (IList)viewData["ranks"];
 		int leagueID = Ranking.GetLeagueID(ObscuredPrefs.GetString("league"));
 		string league = GameData.GetMessage(120 + leagueID);
 		if (GameData.GetLangueage() == SystemLanguage.Japanese) {
-			msg = "評価『" + text + "』\n";
-			foreach(object obj in ranks) {
-				int id = System.Convert.ToInt32(obj);
+			msg = "評価『" + personality + "』\n";
+			foreach(object rank in ranks) {
+				int id = System.Convert.ToInt32(rank);
 				Google2u.StatusRankDataRow record = Google2u.StatusRankData.Instance.Rows[id];
 				msg += record._RANK_TEXT;
 			}
@@ -218,9 +218,9 @@ public class GlobalManager : SingletonMonoBehaviour<GlobalManager>
 			msg += "#一閃勇者";
 		}
 		else {
-			msg = "<" + text + ">\n";
-			foreach(object obj in ranks) {
-				int id = System.Convert.ToInt32(obj);
+			msg = "<" + personality + ">\n";
+			foreach(object rank in ranks) {
+				int id = System.Convert.ToInt32(rank);
 				Google2u.StatusRankDataRow record = Google2u.StatusRankData.Instance.Rows[id];
 				msg += record._RANK_TEXT;
 			}

@@ -247,17 +247,17 @@ public class InfiniteScrollItemRanking : UIBehaviour, IItem
 
 		for (int i = 0; i < slotCount; i++)
 		{
-			int inventoryID = 0;
+			int itemID = 0;
 			if ((eachGemList != null) && (eachGemList.Count > i))
 			{
 				List<object> item = (List<object>)eachGemList[i];
-				inventoryID = System.Convert.ToInt32(item[0]);
+				itemID = System.Convert.ToInt32(item[0]);
 			}
 			
-			string itemId = Google2u.GemItemData.Instance.Rows[inventoryID]._GEM_ICON;
+			string iconName = Google2u.GemItemData.Instance.Rows[itemID]._GEM_ICON;
 
 			// A new Sprite is created from the loaded texture on every update.
-			Object sprite_obj = Resources.Load("GemIcons/"+itemId);
+			Object sprite_obj = Resources.Load("GemIcons/"+iconName);
 			Texture2D texture = sprite_obj as Texture2D;
 			images[index + i].sprite = Sprite.Create(texture, new Rect(0, 0, texture.width, texture.height), Vector2.zero);
 		}

@@ -4,39 +4,39 @@ using System.Collections;
 public class InstantiateAsyncManager : SingletonMonoBehaviour<InstantiateAsyncManager>
 {
     /// <summary>
-    /// Copies obj under self, one child per frame. self stays hidden until the copy is complete,
-    /// then endCallBack runs.
+    /// Copies original under parent, one child per frame. parent stays hidden until the copy is
+    /// complete, then endCallBack runs.
     /// </summary>
-    public static void InstantiateAsync(GameObject obj, Transform self, System.Action endCallBack)
+    public static void InstantiateAsync(GameObject original, Transform parent, System.Action endCallBack)
     {
-        Instance.StartCoroutine(Instance.coInstantiate(obj, self, endCallBack));
+        Instance.StartCoroutine(Instance.coInstantiate(original, parent, endCallBack));
     }
 
-    public IEnumerator coInstantiate(GameObject obj, Transform self, System.Action endCallBack)
+    public IEnumerator coInstantiate(GameObject original, Transform parent, System.Action endCallBack)
     {
-        self.gameObject.SetActive(false);
+        parent.gameObject.SetActive(false);
 
         // The root copies only the name, tag, layer and RectTransform layout, not the other
         // components.
-        GameObject go = new GameObject(obj.name);
-        go.transform.SetParent(self, false);
-        go.tag = obj.tag;
-        go.layer = obj.layer;
+        GameObject go = new GameObject(original.name);
+        go.transform.SetParent(parent, false);
+        go.tag = original.tag;
+        go.layer = original.layer;
 
-        RectTransform rect = obj.GetComponent<RectTransform>();
-        if (rect != null)
+        RectTransform originalRect = original.GetComponent<RectTransform>();
+        if (originalRect != null)
         {
-            RectTransform rect2 = go.AddComponent<RectTransform>();
-            rect2.pivot = rect.pivot;
-            rect2.anchorMax = rect.anchorMax;
-            rect2.anchorMin = rect.anchorMin;
-            rect2.sizeDelta = rect.sizeDelta;
-            rect2.anchoredPosition = rect.anchoredPosition;
-            rect2.localScale = rect.localScale;
-            rect2.localRotation = rect.localRotation;
+            RectTransform rect = go.AddComponent<RectTransform>();
+            rect.pivot = originalRect.pivot;
+            rect.anchorMax = originalRect.anchorMax;
+            rect.anchorMin = originalRect.anchorMin;
+            rect.sizeDelta = originalRect.sizeDelta;
+            rect.anchoredPosition = originalRect.anchoredPosition;
+            rect.localScale = originalRect.localScale;
+            rect.localRotation = originalRect.localRotation;
         }
 
-        foreach (Transform child in obj.transform)
+        foreach (Transform child in original.transform)
         {
             GameObject newObj = GameObject.Instantiate(child.gameObject);
             newObj.transform.SetParent(go.transform, false);
@@ -44,7 +44,7 @@ public class InstantiateAsyncManager : SingletonMonoBehaviour<InstantiateAsyncMa
             yield return null;
         }
 
-        self.gameObject.SetActive(true);
+        parent.gameObject.SetActive(true);
         if (endCallBack != null)
         {
             endCallBack();

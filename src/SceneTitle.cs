@@ -217,13 +217,13 @@ public class SceneTitle : MonoBehaviour
 
         // マイステータスの表示
         var text = go.transform.parent.parent.parent.FindChild("MyStats").GetComponentInChildren<Text>();
-        float table = 0.0f;
+        float topPercent = 0.0f;
         if(list.Count > 0)
         {
             // Rank as a share of entries in the downloaded list; rank 5 of 200 shows TOP 2.50%.
-            table = ((float)rank / (float)list.Count) * 100.0f;
+            topPercent = ((float)rank / (float)list.Count) * 100.0f;
         }
-        text.text = "RANK " + rank + " (TOP " + table.ToString("F2") + "%)";
+        text.text = "RANK " + rank + " (TOP " + topPercent.ToString("F2") + "%)";
     }
     
     /// <summary>
@@ -326,15 +326,15 @@ public class SceneTitle : MonoBehaviour
     public void PushStart()
     {
         // ライフが必要数以上あればゲームを開始する
-        int text = 0;
+        int needLife = 0;
 
-        text = MainGameData.Instance.Rows[(int)GameData.DATA_ID.INT_RETRY_NEED_LIFE].
+        needLife = MainGameData.Instance.Rows[(int)GameData.DATA_ID.INT_RETRY_NEED_LIFE].
             _DATA_VALUE_INT
             ;// 必要数をもらう
 
         int now = GameData.GetRetryLife();// 現在のライフをもらう
 
-        if (now >= text)
+        if (now >= needLife)
         {
             // BGMを止める
             SingletonMonoBehaviour<AudioManager>.Instance.StopBGM();

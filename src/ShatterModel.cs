@@ -8,24 +8,24 @@ using System.Collections;
 public class ShatterModel : MonoBehaviour {
 
     public Vector3 splitVec;
-    IEnumerator updateAnime(GameObject obj, bool isLeft, Vector3 splitVec)
+    IEnumerator updateAnime(GameObject piece, bool isLeft, Vector3 splitVec)
     {
 
-        var r = obj.GetComponent<Rigidbody>();
+        var r = piece.GetComponent<Rigidbody>();
         r.isKinematic = true;
 
-        var pos = obj.transform.position;
+        var pos = piece.transform.position;
         Quaternion rot = Quaternion.identity;
-        float vec;
+        float sign;
         if (isLeft)
         {
             rot = Quaternion.AngleAxis(0, Vector3.forward);
-            vec = -1;
+            sign = -1;
         }
         else
         {
             rot = Quaternion.AngleAxis(180, Vector3.forward);
-            vec = 1;
+            sign = 1;
         }
         // Right pieces turn the offset 180° about Z, so the halves move opposite ways. With
         // splitVec (1,0,0), left gets (2,0,0) and right (-2,0,0) before the adjustment below.
@@ -36,25 +36,25 @@ public class ShatterModel : MonoBehaviour {
         // left ends at (1,-2,0).
         if (splitVec.y == 0){
             add *= 0.5f;
-            add.y += 2*vec;
+            add.y += 2*sign;
         }
 
         if (splitVec.x == 0)
         {
             add *= 0.5f;
-            add.x += 2 * vec;
+            add.x += 2 * sign;
         }
 
 
 
         pos = pos + add;
-        LeanTween.move(obj, pos, 0.4f).setEase(LeanTweenType.easeOutExpo);
+        LeanTween.move(piece, pos, 0.4f).setEase(LeanTweenType.easeOutExpo);
 
         // The wait ends before the 0.4s tween does, so physics takes over slightly early.
         yield return new WaitForSeconds(0.3f);
 
         // The piece or its Rigidbody may have been destroyed during the wait.
-        if (obj && r)
+        if (piece && r)
         {
             r.isKinematic = false;
             r.angularVelocity = new Vector3(Random.Range(1f, 5f), 0.0f, 0.0f);

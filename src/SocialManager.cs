@@ -137,21 +137,21 @@ public class AchievementManager {
     private static int IncIntPref(string pref)
     {
         // GetInt returns 0 for an unset pref, so the first call stores and returns 1.
-        int num = CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.GetInt(pref);
-        num = Mathf.Clamp(num + 1, 0, int.MaxValue);
-        CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.SetInt(pref, num);
-        return num;
+        int count = CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.GetInt(pref);
+        count = Mathf.Clamp(count + 1, 0, int.MaxValue);
+        CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.SetInt(pref, count);
+        return count;
     }
     /// <summary>
     /// Reports every threshold already reached, not just the one just crossed. Already-sent ones
-    /// are filtered by the saved flag. For example, num 60 reports skillGet1, skillGet10 and
+    /// are filtered by the saved flag. For example, count 60 reports skillGet1, skillGet10 and
     /// skillGet50.
     /// </summary>
-    private static void CheckTable(string achievementHeader, int num, int[] table)
+    private static void CheckTable(string achievementHeader, int count, int[] table)
     {
         foreach (int value in table)
         {
-            if (value <= num)
+            if (value <= count)
             {
                 SocialManager.ReportAchievement(achievementHeader + value);
             }
@@ -168,15 +168,15 @@ public class AchievementManager {
     // 召喚成功実績
     public static void SkillGet()
     {
-        int num = IncIntPref("skill_get_num");
-        CheckTable("skillGet", num, skillGetTable);
+        int count = IncIntPref("skill_get_num");
+        CheckTable("skillGet", count, skillGetTable);
     }
 
     // スキル使用実績
     public static void SkillUse()
     {
-        int num = IncIntPref("skill_use_num");
-        CheckTable("skillUse", num, skillUseTable);
+        int count = IncIntPref("skill_use_num");
+        CheckTable("skillUse", count, skillUseTable);
     }
 
     // レベルアップ実績
@@ -184,8 +184,8 @@ public class AchievementManager {
     {
         // Reads the stored level instead of counting calls, so repeated calls are harmless.
         // Reached thresholds are resent only if their flag is unset.
-        int num = GameData.GetLevel();
-        CheckTable("level", num, levelTable);
+        int level = GameData.GetLevel();
+        CheckTable("level", level, levelTable);
     }
 
     // スキルレア度実績

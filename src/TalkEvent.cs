@@ -61,9 +61,9 @@ public class TalkEvent : MonoBehaviour {
 					int pos = message.IndexOf('>', charCount);
 					charCount = pos + 1;
 					progressText = message.Substring(0, charCount);					
-					int endPos1 = message.IndexOf('<', charCount);
-					int endPos2 = message.IndexOf('>', charCount);
-					endTag = message.Substring(endPos1, endPos2 - endPos1 + 1);
+					int endTagStart = message.IndexOf('<', charCount);
+					int endTagEnd = message.IndexOf('>', charCount);
+					endTag = message.Substring(endTagStart, endTagEnd - endTagStart + 1);
 					isTagMode = true;
 				}
 				if(message.Length <= charCount)break;
