@@ -29,12 +29,12 @@ public class EffectManager : SingletonMonoBehaviour<EffectManager> {
 	public Transform					EffectNode;
 
 	public GameObject Create( string path ) {
-		GameObject obj = Resources.Load( path ) as GameObject;
+		GameObject prefab = Resources.Load( path ) as GameObject;
 
-		var objlist = GameObject.Instantiate( obj ) as GameObject;
-		objlist.transform.SetParent( EffectNode, false );
+		var effect = GameObject.Instantiate( prefab );
+		effect.transform.SetParent( EffectNode, false );
 
-		return objlist;
+		return effect;
 	}
 
 
@@ -42,21 +42,21 @@ public class EffectManager : SingletonMonoBehaviour<EffectManager> {
 	/// The Type values index effectList, so the list order has to follow the enum.
 	/// </summary>
 	public GameObject Create( Type type ) {
-		GameObject obj = effectList[(int)type];
+		GameObject prefab = effectList[(int)type];
 
-		var objlist = GameObject.Instantiate( obj ) as GameObject;
-		objlist.transform.SetParent( EffectNode, false );
+		var effect = GameObject.Instantiate( prefab );
+		effect.transform.SetParent( EffectNode, false );
 
-		return objlist;
+		return effect;
 	}
 
 	public GameObject Create( Type type, Vector3 pos ) {
-		GameObject obj = effectList[(int)type];
+		GameObject prefab = effectList[(int)type];
 
-		GameObject prefab = Instantiate( obj, pos, Quaternion.identity ) as GameObject;
+		GameObject effect = Instantiate( prefab, pos, Quaternion.identity );
 		// The world position is kept while it is parented, unlike the other overloads.
-		prefab.transform.SetParent( EffectNode );
+		effect.transform.SetParent( EffectNode );
 
-		return prefab;
+		return effect;
 	}
 }
