@@ -17,7 +17,7 @@ public class  FontRescale: MonoBehaviour {
     {
         // Scales with screen width and truncates. For example, 1920 / 960 * 20 gives 40. It runs
         // once, so later resolution changes are not followed.
-        float size = (float)Screen.width / (float)defaultWidth * (float)defaultSize;
+        float size = (float)Screen.width / defaultWidth * (float)defaultSize;
         GUIText t = GetComponent<GUIText>();
         t.fontSize = (int)size;
     }

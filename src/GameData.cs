@@ -283,8 +283,7 @@ public static class GameData
         // score, and a negative total returns row 0.
         int count = SkillUpScoreData.Instance.Rows.Count - 1;
         int value = Mathf.Clamp(GetLevel() + diff, 0, count);
-        int ret = SkillUpScoreData.Instance.Rows[value]._LEVELUP_SCORE;
-        return ret;
+        return SkillUpScoreData.Instance.Rows[value]._LEVELUP_SCORE;
     }
 
     public static void AddLevel()
@@ -299,30 +298,25 @@ public static class GameData
 
     public static int GetAtkEnemyLv()
     {
-        int value = ObscuredPrefs.GetInt("chara_lv_atk_enemy");
-        return value;
+        return ObscuredPrefs.GetInt("chara_lv_atk_enemy");
     }
     public static int GetStartHpLv()
     {
         // Defaults to 1, while the other skill levels default to 0.
-        int value = ObscuredPrefs.GetInt("chara_lv_start_hp",1);
-        return value;
+        return ObscuredPrefs.GetInt("chara_lv_start_hp",1);
     }
     public static int GetHealLv()
     {
-        int value = ObscuredPrefs.GetInt("chara_lv_heal");
-        return value;
+        return ObscuredPrefs.GetInt("chara_lv_heal");
     }
     public static int GetDefLv()
     {
-        int value = ObscuredPrefs.GetInt("chara_lv_def");
-        return value;
+        return ObscuredPrefs.GetInt("chara_lv_def");
     }
 
     public static int GetStaminaLv()
     {
-        int value = ObscuredPrefs.GetInt("chara_lv_stamina");
-        return value;
+        return ObscuredPrefs.GetInt("chara_lv_stamina");
     }
 
     public static void AddAtkEnemyLv()

@@ -121,8 +121,7 @@ public static class Gem
 			Debug.Log("Inventory Load : " + json);
 			// An empty stored string starts an empty inventory.
 			if (json != string.Empty) {
-				List<object> obj = Json.Deserialize(json) as List<object>;
-				inventory = obj;
+				inventory = Json.Deserialize(json) as List<object>;
 			}
 			else {
 				inventory = new List<object>();
@@ -359,7 +358,7 @@ public static class Gem
 		int baseRare = GemItemData.Instance.Rows[Convert.ToInt32(baseData[(int)DATA_ID.ITEM_ID])]._RARE;
 		int childRare = GemItemData.Instance.Rows[Convert.ToInt32(childData[(int)DATA_ID.ITEM_ID])]._RARE;
 		float result = GetData()._SUCCESS_RATE_GEM_M * childRare;
-		result *= Mathf.Pow(GetData()._SUCCESS_RATE_GEM_B, (float)baseRare);
+		result *= Mathf.Pow(GetData()._SUCCESS_RATE_GEM_B, baseRare);
 		result = Mathf.Clamp(result, 0.0f, 1.0f);
 		return result;
 	}

@@ -109,9 +109,7 @@ class Ranking : SingletonMonoBehaviour<Ranking> {
 		var firstDayOfMonth = new System.DateTime(date.Year, date.Month, 1);
 		var firstDayOfWeek = (int)firstDayOfMonth.DayOfWeek;
 
-		var n = (date.Day + firstDayOfWeek - 1) / 7 +1;
-
-		return n;
+		return (date.Day + firstDayOfWeek - 1) / 7 +1;
 	}
 
 
@@ -395,7 +393,7 @@ class Ranking : SingletonMonoBehaviour<Ranking> {
 		if (json != null) {
 			long score_pre = long.MaxValue;
 			int count = 0;
-			foreach(IDictionary elem in json as IList)
+			foreach(IDictionary elem in json)
 			{
 				long score = (long)elem["score"];
 				if (score < score_pre) {

@@ -12,7 +12,7 @@ public class SingletonMonoBehaviour<T> : MonoBehaviour where T : MonoBehaviour
 				// GameObject created carrying T.
 				instance = (T)FindObjectOfType (t);
 				if (instance == null) {
-					GameObject new_object = new GameObject ((string)t.ToString (), t);
+					GameObject new_object = new GameObject (t.ToString (), t);
 					instance = new_object.GetComponent<T> ();
 					if (instance == null) {
 						Debug.LogError (typeof(T) + " is nothing");

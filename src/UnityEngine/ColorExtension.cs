@@ -1,4 +1,3 @@
-using UnityEngine;
 using System;
 
 namespace UnityEngine
@@ -77,10 +76,10 @@ public static class ColorHSV
         } else{
             // 0 ≦ h < 360
             int i = (int)(Mathf.Floor(h / 60.0f) % 6);
-            float f = (float)(h / 60.0f) - i;
-            float vn = (float)(v * (1 - s));
-            float vm = (float)(v * (1 - f * s));
-            float vk = (float)(v * (1 - (1 - f) * s));
+            float f = h / 60.0f - i;
+            float vn = v * (1 - s);
+            float vm = v * (1 - f * s);
+            float vk = v * (1 - (1 - f) * s);
             float r = 0f, g = 0f, b = 0f;
             switch(i){
                 case 0:
