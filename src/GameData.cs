@@ -608,8 +608,8 @@ public static class GameData
         }
         // Only reached when less than one interval has passed. Minutes drops whole hours, so a
         // heal time of 60 minutes or more shows only the minutes part.
-        TimeSpan rap = spot.AddMinutes(max) - now;
-        return rap.Minutes.ToString() + ":" + rap.Seconds.ToString("00");
+        TimeSpan remaining = spot.AddMinutes(max) - now;
+        return remaining.Minutes.ToString() + ":" + remaining.Seconds.ToString("00");
     }
 
     private static System.DateTime GetBonusGetTime()
@@ -645,9 +645,9 @@ public static class GameData
         {
             return "0:00";
         }
-        TimeSpan rap = spot - now;
+        TimeSpan remaining = spot - now;
         // Formatted as m:ss. For example, 4 minutes 5 seconds shows as "4:05".
-        return rap.Minutes.ToString() + ":" + rap.Seconds.ToString("00");
+        return remaining.Minutes.ToString() + ":" + remaining.Seconds.ToString("00");
     }
 
     public static bool CanDispBonus()

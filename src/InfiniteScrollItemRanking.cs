@@ -257,8 +257,8 @@ public class InfiniteScrollItemRanking : UIBehaviour, IItem
 			string iconName = Google2u.GemItemData.Instance.Rows[itemID]._GEM_ICON;
 
 			// A new Sprite is created from the loaded texture on every update.
-			Object sprite_obj = Resources.Load("GemIcons/"+iconName);
-			Texture2D texture = sprite_obj as Texture2D;
+			Object icon_obj = Resources.Load("GemIcons/"+iconName);
+			Texture2D texture = icon_obj as Texture2D;
 			images[index + i].sprite = Sprite.Create(texture, new Rect(0, 0, texture.width, texture.height), Vector2.zero);
 		}
 

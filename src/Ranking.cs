@@ -66,12 +66,12 @@ class Ranking : SingletonMonoBehaviour<Ranking> {
 	/// </summary>
 	public Ranking()
 	{
-		Dictionary<NodeType, Dictionary<string, IList>>  add_node = new Dictionary<NodeType, Dictionary<string, IList>>();
-		add_node.Add (NodeType.TOTAL,new Dictionary<string, IList>() );
-		add_node.Add (NodeType.HIGH,new Dictionary<string, IList>() );
-		add_node.Add (NodeType.WIN,new Dictionary<string, IList>() );
-		add_node.Add (NodeType.WEEKLY,new Dictionary<string, IList>() );
-		caches = add_node;
+		Dictionary<NodeType, Dictionary<string, IList>>  empty_caches = new Dictionary<NodeType, Dictionary<string, IList>>();
+		empty_caches.Add (NodeType.TOTAL,new Dictionary<string, IList>() );
+		empty_caches.Add (NodeType.HIGH,new Dictionary<string, IList>() );
+		empty_caches.Add (NodeType.WIN,new Dictionary<string, IList>() );
+		empty_caches.Add (NodeType.WEEKLY,new Dictionary<string, IList>() );
+		caches = empty_caches;
 	}
 
 
@@ -328,7 +328,7 @@ class Ranking : SingletonMonoBehaviour<Ranking> {
 		//ランキングを送る
 		switch (node_type) {
 		case NodeType.HIGH:
-			// The platform leaderboard is told before the ranking server; WEIGHTED and WIN types
+			// The platform leaderboard is told before the ranking server; WEEKLY and WIN types
 			// send nothing to it.
 			SocialManager.ReportScore("high",(int)hash["score"]);
 			break;
