@@ -92,20 +92,19 @@ public static class Gem
 				IList data = item[(int)DATA_ID.ABILITY] as IList;
 				// 0:TYPE 1:VALUE 
 
-				List<object> obj = new List<object>();
-				obj.Add(Convert.ToInt32(item[(int)DATA_ID.ITEM_ID])); // ここは必ずやる
-				obj.Add(Convert.ToInt32(data[(int)ABILITY_DATA_ID.VALUE]));
+				List<object> equip = new List<object>();
+				equip.Add(Convert.ToInt32(item[(int)DATA_ID.ITEM_ID])); // ここは必ずやる
+				equip.Add(Convert.ToInt32(data[(int)ABILITY_DATA_ID.VALUE]));
 				float extendsEquipRate = 0.0f;
 				IList enhanceList = item[(int)DATA_ID.ENHANCES] as IList;
 				foreach(object enhance in enhanceList) {
 					GemEnhanceDataRow enhanceData = GemEnhanceData.Instance.Rows[Convert.ToInt32(enhance)];
-					// Type 6 matches ENHANCE_TYPE.COOLDOWN.
-					if (enhanceData._TYPE == 6) {
+					if (enhanceData._TYPE == (int)ENHANCE_TYPE.COOLDOWN) {
 						extendsEquipRate += enhanceData._TYPE_DATA;
 					}
 				}
-				obj.Add(Mathf.FloorToInt(extendsEquipRate));
-				equipList.Add(obj);
+				equip.Add(Mathf.FloorToInt(extendsEquipRate));
+				equipList.Add(equip);
 			}
 		}
 
@@ -122,8 +121,7 @@ public static class Gem
 			Debug.Log("Inventory Load : " + json);
 			// An empty stored string starts an empty inventory.
 			if (json != string.Empty) {
-				List<object> obj = Json.Deserialize(json) as List<object>;
-				inventory = obj;
+				inventory = Json.Deserialize(json) as List<object>;
 			}
 			else {
 				inventory = new List<object>();
@@ -305,7 +303,7 @@ public static class Gem
 		// 装備している者を先に並び替える
 		inventory = (from x in inventory
 			let item = x as IList
-			orderby Convert.ToInt32(item[(int)DATA_ID.STATE]) == 1 descending
+			orderby Convert.ToInt32(item[(int)DATA_ID.STATE]) == (int)State.EQUIP descending
 			select x).ToList();
 		Save();
 	}
@@ -360,7 +358,7 @@ public static class Gem
 		int baseRare = GemItemData.Instance.Rows[Convert.ToInt32(baseData[(int)DATA_ID.ITEM_ID])]._RARE;
 		int childRare = GemItemData.Instance.Rows[Convert.ToInt32(childData[(int)DATA_ID.ITEM_ID])]._RARE;
 		float result = GetData()._SUCCESS_RATE_GEM_M * childRare;
-		result *= Mathf.Pow(GetData()._SUCCESS_RATE_GEM_B, (float)baseRare);
+		result *= Mathf.Pow(GetData()._SUCCESS_RATE_GEM_B, baseRare);
 		result = Mathf.Clamp(result, 0.0f, 1.0f);
 		return result;
 	}

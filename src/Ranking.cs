@@ -66,12 +66,12 @@ class Ranking : SingletonMonoBehaviour<Ranking> {
 	/// </summary>
 	public Ranking()
 	{
-		Dictionary<NodeType, Dictionary<string, IList>>  add_node = new Dictionary<NodeType, Dictionary<string, IList>>();
-		add_node.Add (NodeType.TOTAL,new Dictionary<string, IList>() );
-		add_node.Add (NodeType.HIGH,new Dictionary<string, IList>() );
-		add_node.Add (NodeType.WIN,new Dictionary<string, IList>() );
-		add_node.Add (NodeType.WEEKLY,new Dictionary<string, IList>() );
-		caches = add_node;
+		Dictionary<NodeType, Dictionary<string, IList>>  empty_caches = new Dictionary<NodeType, Dictionary<string, IList>>();
+		empty_caches.Add (NodeType.TOTAL,new Dictionary<string, IList>() );
+		empty_caches.Add (NodeType.HIGH,new Dictionary<string, IList>() );
+		empty_caches.Add (NodeType.WIN,new Dictionary<string, IList>() );
+		empty_caches.Add (NodeType.WEEKLY,new Dictionary<string, IList>() );
+		caches = empty_caches;
 	}
 
 
@@ -109,9 +109,7 @@ class Ranking : SingletonMonoBehaviour<Ranking> {
 		var firstDayOfMonth = new System.DateTime(date.Year, date.Month, 1);
 		var firstDayOfWeek = (int)firstDayOfMonth.DayOfWeek;
 
-		var n = (date.Day + firstDayOfWeek - 1) / 7 +1;
-
-		return n;
+		return (date.Day + firstDayOfWeek - 1) / 7 +1;
 	}
 
 
@@ -330,7 +328,7 @@ class Ranking : SingletonMonoBehaviour<Ranking> {
 		//ランキングを送る
 		switch (node_type) {
 		case NodeType.HIGH:
-			// The platform leaderboard is told before the ranking server; WEIGHTED and WIN types
+			// The platform leaderboard is told before the ranking server; WEEKLY and WIN types
 			// send nothing to it.
 			SocialManager.ReportScore("high",(int)hash["score"]);
 			break;
@@ -395,7 +393,7 @@ class Ranking : SingletonMonoBehaviour<Ranking> {
 		if (json != null) {
 			long score_pre = long.MaxValue;
 			int count = 0;
-			foreach(IDictionary elem in json as IList)
+			foreach(IDictionary elem in json)
 			{
 				long score = (long)elem["score"];
 				if (score < score_pre) {
