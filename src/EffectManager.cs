@@ -53,7 +53,7 @@ public class EffectManager : SingletonMonoBehaviour<EffectManager> {
 	public GameObject Create( Type type, Vector3 pos ) {
 		GameObject prefab = effectList[(int)type];
 
-		GameObject effect = Instantiate( prefab, pos, Quaternion.identity );
+		GameObject effect = Instantiate( prefab, pos, Quaternion.identity ) as GameObject;
 		// The world position is kept while it is parented, unlike the other overloads.
 		effect.transform.SetParent( EffectNode );
 
