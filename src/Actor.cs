@@ -564,7 +564,7 @@ public class Actor : MonoBehaviour
 		uvMapper.targetSize.y = 0.0001f;
 		uvMapper.square = true;
 		uvMapper.centerMeshOrigo = true;
-		GameObject objShadow = (GameObject)GameObject.Instantiate(refer.GetPrefabShadow());
+		GameObject objShadow = GameObject.Instantiate(refer.GetPrefabShadow());
 		objShadow.transform.SetParent(model.transform);
 		objShadow.transform.localPosition = Vector3.zero;
 
