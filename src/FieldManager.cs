@@ -361,12 +361,12 @@ public class FieldManager : SingletonMonoBehaviour<FieldManager>
 				changeZone = true;
 				break;
 		}
-		int fieldLevel = actorManager.GetCurrentFieldLevel();
+		int actorFieldLevel = actorManager.GetCurrentFieldLevel();
 		if (changeZone)
 		{
 			// きりかえ
-			Transform canvas = canvasFieldLv.GetChild(0);
-			canvas.transform.localScale = new Vector3(0f, 1f, 0f);
+			Transform expBar = canvasFieldLv.GetChild(0);
+			expBar.transform.localScale = new Vector3(0f, 1f, 0f);
 			use_retry_life = Mathf.Clamp(use_retry_life + 1, 0, int.MaxValue);
 			int actor_field_id = actorManager.GetCurrentFieldID();
 			// The switch runs only once the current actor reports the new field_id.
@@ -378,11 +378,11 @@ public class FieldManager : SingletonMonoBehaviour<FieldManager>
 			reqChangeZone = false;
 			reqChangeTimeZone = false;
 		}
-		else if (!this.stopChangeZone && reqChangeZone && field_level == fieldLevel)
+		else if (!this.stopChangeZone && reqChangeZone && field_level == actorFieldLevel)
 		{
 			reqChangeZone = false;
-			Transform canvas = canvasFieldLv.GetChild(0);
-			canvas.transform.localScale = new Vector3(0f, 1f, 0f);
+			Transform expBar = canvasFieldLv.GetChild(0);
+			expBar.transform.localScale = new Vector3(0f, 1f, 0f);
 			use_retry_life = Mathf.Clamp(use_retry_life + 1, 0, int.MaxValue);
 			fsmEvent.SendEvent("FIELDLVUP_EVENT");
 			this.field_area_level = Mathf.Clamp(field_area_level + 1, 0, int.MaxValue);
@@ -427,8 +427,8 @@ public class FieldManager : SingletonMonoBehaviour<FieldManager>
 		{
 			// モデル変更
 			GameObject prefab = prefabFields.Find(x => x.name == modelName);
-			GameObject obj = GameObject.Instantiate(prefab, v, Quaternion.identity) as GameObject;
-			obj.transform.SetParent(fieldRoot);
+			GameObject tile = GameObject.Instantiate(prefab, v, Quaternion.identity) as GameObject;
+			tile.transform.SetParent(fieldRoot);
 		}
 	}
 
