@@ -570,24 +570,24 @@ public class ResultManager
         //---------------------------------------------
         // equip
         //---------------------------------------------
-        int indexWeapon = 0;
-        int indexArmor = 0;
-        int indexRing = 0;
-        int indexRing2 = 0;
-        // Entries without equips fall back to index 0 for every slot; a present list must hold at
+        int uidWeapon = 0;
+        int uidArmor = 0;
+        int uidRing = 0;
+        int uidRing2 = 0;
+        // Entries without equips fall back to uid 0 for every slot; a present list must hold at
         // least four items.
         if (data.ContainsKey("equips"))
         {
             var equips = (IList)data["equips"];
-            indexWeapon = System.Convert.ToInt32(equips[0]);
-            indexArmor = System.Convert.ToInt32(equips[1]);
-            indexRing = System.Convert.ToInt32(equips[2]);
-            indexRing2 = System.Convert.ToInt32(equips[3]);
+            uidWeapon = System.Convert.ToInt32(equips[0]);
+            uidArmor = System.Convert.ToInt32(equips[1]);
+            uidRing = System.Convert.ToInt32(equips[2]);
+            uidRing2 = System.Convert.ToInt32(equips[3]);
         }
-        Equip equipWeapon = new Equip(Equip.Type.WEAPON, indexWeapon);
-        Equip equipArmor = new Equip(Equip.Type.ARMOR, indexArmor);
-        Equip equipRing = new Equip(Equip.Type.RING, indexRing);
-        Equip equipRing2 = new Equip(Equip.Type.RING2, indexRing2);
+        Equip equipWeapon = new Equip(Equip.Type.WEAPON, uidWeapon);
+        Equip equipArmor = new Equip(Equip.Type.ARMOR, uidArmor);
+        Equip equipRing = new Equip(Equip.Type.RING, uidRing);
+        Equip equipRing2 = new Equip(Equip.Type.RING2, uidRing2);
         imageArray[0].sprite = equipWeapon.sprite;
         imageArray[1].sprite = equipArmor.sprite;
         imageArray[2].sprite = equipRing.sprite;
