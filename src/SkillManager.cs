@@ -233,17 +233,17 @@ public class SkillManager {
 	/// </summary>
 	public IEnumerator coUse(int equip_id)
 	{
-		int count = 0;
+		int index = 0;
 		SkillData skillData = null;
 		foreach (var data in datas)
 		{
-			if (equip_id == count)
+			if (equip_id == index)
 			{
 				skillData = data;
 				break;
 			}
 
-			count++;
+			index++;
 		}
 
 
