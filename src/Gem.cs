@@ -89,21 +89,21 @@ public static class Gem
 		foreach(List<object> item in inventory) {
 			State state = (State)Convert.ToInt32(item[(int)DATA_ID.STATE]);
 			if (state == State.EQUIP) {
-				IList data = item[(int)DATA_ID.ABILITY] as IList;
+				IList ability = item[(int)DATA_ID.ABILITY] as IList;
 				// 0:TYPE 1:VALUE 
 
 				List<object> equip = new List<object>();
 				equip.Add(Convert.ToInt32(item[(int)DATA_ID.ITEM_ID])); // ここは必ずやる
-				equip.Add(Convert.ToInt32(data[(int)ABILITY_DATA_ID.VALUE]));
-				float extendsEquipRate = 0.0f;
+				equip.Add(Convert.ToInt32(ability[(int)ABILITY_DATA_ID.VALUE]));
+				float addRecast = 0.0f;
 				IList enhanceList = item[(int)DATA_ID.ENHANCES] as IList;
 				foreach(object enhance in enhanceList) {
 					GemEnhanceDataRow enhanceData = GemEnhanceData.Instance.Rows[Convert.ToInt32(enhance)];
 					if (enhanceData._TYPE == (int)ENHANCE_TYPE.COOLDOWN) {
-						extendsEquipRate += enhanceData._TYPE_DATA;
+						addRecast += enhanceData._TYPE_DATA;
 					}
 				}
-				equip.Add(Mathf.FloorToInt(extendsEquipRate));
+				equip.Add(Mathf.FloorToInt(addRecast));
 				equipList.Add(equip);
 			}
 		}
@@ -396,10 +396,10 @@ public static class Gem
 		if (Mathf.FloorToInt(coef*100.0f) > UnityEngine.Random.Range(0, 100)) {
 			// 合成成功
 			// とりあえず情報はひとつしかないとして、
-			IList enhance = childData[(int)DATA_ID.ENHANCES] as IList;
-			Debug.Log("Conbine Enhance baseSlotNum = " + slotNum + " , baseCount = " + enhanceList.Count + " childCount = " + enhance.Count);
+			IList childEnhanceList = childData[(int)DATA_ID.ENHANCES] as IList;
+			Debug.Log("Conbine Enhance baseSlotNum = " + slotNum + " , baseCount = " + enhanceList.Count + " childCount = " + childEnhanceList.Count);
 			// Only the first child enhance is moved.
-			enhanceList.Add(enhance[0]);
+			enhanceList.Add(childEnhanceList[0]);
 			Save();
 			return baseID;
 		}
