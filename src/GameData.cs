@@ -281,18 +281,18 @@ public static class GameData
     {
         // The index is clamped to the last row, so any diff past the top returns the final row's
         // score, and a negative total returns row 0.
-        int count = SkillUpScoreData.Instance.Rows.Count - 1;
-        int value = Mathf.Clamp(GetLevel() + diff, 0, count);
+        int maxLevel = SkillUpScoreData.Instance.Rows.Count - 1;
+        int value = Mathf.Clamp(GetLevel() + diff, 0, maxLevel);
         return SkillUpScoreData.Instance.Rows[value]._LEVELUP_SCORE;
     }
 
     public static void AddLevel()
     {
         int value = GetLevel();
-        int count = SkillUpScoreData.Instance.Rows.Count - 1;
+        int maxLevel = SkillUpScoreData.Instance.Rows.Count - 1;
         // Level stops at the last SkillUpScoreData row, so repeated calls at the cap change
         // nothing.
-        value = Mathf.Clamp(value + 1, 0, count);
+        value = Mathf.Clamp(value + 1, 0, maxLevel);
         ObscuredPrefs.SetInt("chara_lv", value);
     }
 
@@ -593,14 +593,14 @@ public static class GameData
         System.DateTime now = System.DateTime.Now;
         // セーブデータからリトライライフの時間を取り出す
         string str = ObscuredPrefs.GetString("retry_life_time");
-        float max = MainGameData.Instance.Rows[(int)DATA_ID.FLOAT_RETRY_HEAL_TIME]._DATA_VALUE_FLOAT;
+        float healTime = MainGameData.Instance.Rows[(int)DATA_ID.FLOAT_RETRY_HEAL_TIME]._DATA_VALUE_FLOAT;
         DateTime spot = DateTime.FromBinary(Convert.ToInt64(str));
 
         TimeSpan lapse = now - spot;
         // Whole refill intervals since the stamp. For example, with a 30 minute heal time and 75
         // minutes elapsed, add is 2. AddRetryLife then restarts the stamp at now, so the remaining
         // 15 minutes count toward nothing.
-        int add = Mathf.FloorToInt((float)lapse.TotalMinutes / max);
+        int add = Mathf.FloorToInt((float)lapse.TotalMinutes / healTime);
         if (add > 0)
         {
             AddRetryLife(add);
@@ -608,7 +608,7 @@ public static class GameData
         }
         // Only reached when less than one interval has passed. Minutes drops whole hours, so a
         // heal time of 60 minutes or more shows only the minutes part.
-        TimeSpan remaining = spot.AddMinutes(max) - now;
+        TimeSpan remaining = spot.AddMinutes(healTime) - now;
         return remaining.Minutes.ToString() + ":" + remaining.Seconds.ToString("00");
     }
 
