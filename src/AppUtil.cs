@@ -67,10 +67,10 @@ public static class AppUtil
 	}
 
 	//言語からIDを取得する
-	public static int GetLanguageCode(SystemLanguage type)
+	public static int GetLanguageCode(SystemLanguage language)
 	{
-		if (dictLanguageCode.ContainsKey (type) ) {
-			return dictLanguageCode[type];
+		if (dictLanguageCode.ContainsKey (language) ) {
+			return dictLanguageCode[language];
 		}
 
 		return 0;
