@@ -624,8 +624,7 @@ public static class GameData
             ObscuredPrefs.SetString("bonus_get_time", str);
 
         }
-        DateTime spot = DateTime.FromBinary(Convert.ToInt64(str));
-        return spot;
+        return DateTime.FromBinary(Convert.ToInt64(str));
     }
 
     public static void SetBonusGetTime()

@@ -272,19 +272,17 @@ public static class Gem
 		Load();
 		IList data = inventory[inventoryID] as IList;
 		IList enhances = data[(int)DATA_ID.ENHANCES] as IList;
-		int enhanceID = Convert.ToInt32(enhances[slotID]);
-		return enhanceID;
+		return Convert.ToInt32(enhances[slotID]);
 	}
 
 	public static int GetGemDataEquipedCount()
 	{
 		Load();
-		int count = (from x in inventory
+		return (from x in inventory
 			let item = x as IList
 			let state = (State)Convert.ToInt32(item[(int)DATA_ID.STATE])
 			where state == State.EQUIP
 			select x).Count();
-		return count;
 	}
 
 	public static int Count()
@@ -413,8 +411,7 @@ public static class Gem
 	public static Sprite GetSprite(int item_id)
 	{
 		string name = GemItemData.Instance.Rows[item_id]._GEM_ICON;
-		UnityEngine.Object texture = Resources.Load("GemIcons/" + name);
-		Texture2D tex = texture as Texture2D;
+		Texture2D tex = Resources.Load("GemIcons/" + name) as Texture2D;
 		return Sprite.Create(tex, new Rect(0.0f, 0.0f, tex.width, tex.height), Vector2.zero);
 	}
 
