@@ -392,29 +392,29 @@ class Ranking : SingletonMonoBehaviour<Ranking> {
 		// any earlier list for this league.
 		if (json != null) {
 			long score_pre = long.MaxValue;
-			int count = 0;
+			int rank = 0;
 			foreach(IDictionary elem in json)
 			{
 				long score = (long)elem["score"];
 				if (score < score_pre) {
 					score_pre = score;
-					count++;
+					rank++;
 				}
 				//cidで判定できる
-				elem.Add("rank",count);
+				elem.Add("rank",rank);
 
 				// The player's own rank is stored only for TOTAL, HIGH and WIN; weekly ranks are
 				// not saved.
 				if (cid == (string)elem["cid"]) {
 					switch (node_type) {
 					case NodeType.TOTAL:
-						ObscuredPrefs.SetInt ("total_rank", count);
+						ObscuredPrefs.SetInt ("total_rank", rank);
 						break;
 					case NodeType.HIGH:
-						ObscuredPrefs.SetInt ("high_rank", count);
+						ObscuredPrefs.SetInt ("high_rank", rank);
 						break;
 					case NodeType.WIN:
-						ObscuredPrefs.SetInt ("win_rank", count);
+						ObscuredPrefs.SetInt ("win_rank", rank);
 						break;
 					}
 				}
