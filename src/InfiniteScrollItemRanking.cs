@@ -53,14 +53,14 @@ public class InfiniteScrollItemRanking : UIBehaviour, IItem
 		}
 		else
 		{
-			string postfix = "master";
+			string league = "master";
 			if (type == Ranking.NodeType.HIGH)
 			{
 				// Only the HIGH ranking is looked up per viewed league; the other types read the
 				// "master" cache.
-				postfix = ObscuredPrefs.GetString("view_league");
+				league = ObscuredPrefs.GetString("view_league");
 			}
-			ranking = Ranking.Instance.GetCache(type, postfix);
+			ranking = Ranking.Instance.GetCache(type, league);
 			offset = 0;
 		}
 
@@ -157,74 +157,74 @@ public class InfiniteScrollItemRanking : UIBehaviour, IItem
 		if (type == Ranking.NodeType.HIGH)
 		{
 			//装備
-			int eq0 = 0;
-			int eq1 = 0;
-			int eq2 = 0;
-			int eq3 = 0;
+			int uidWeapon = 0;
+			int uidArmor = 0;
+			int uidRing = 0;
+			int uidRing2 = 0;
 
 			// When equips or ranks is missing, every slot falls back to id 0.
 			if (data.ContainsKey("equips"))
 			{
 				IList equips = (IList)data["equips"];
-				eq0 = System.Convert.ToInt32(equips[0]);
-				eq1 = System.Convert.ToInt32(equips[1]);
-				eq2 = System.Convert.ToInt32(equips[2]);
-				eq3 = System.Convert.ToInt32(equips[3]);
+				uidWeapon = System.Convert.ToInt32(equips[0]);
+				uidArmor = System.Convert.ToInt32(equips[1]);
+				uidRing = System.Convert.ToInt32(equips[2]);
+				uidRing2 = System.Convert.ToInt32(equips[3]);
 			}
 
-			Equip equip0 = new Equip(Equip.Type.WEAPON, eq0);
-			Equip equip1 = new Equip(Equip.Type.ARMOR, eq1);
-			Equip equip2 = new Equip(Equip.Type.RING, eq2);
-			Equip equip3 = new Equip(Equip.Type.RING2, eq3);
-			images[1].sprite = equip0.sprite;
-			images[2].sprite = equip1.sprite;
-			images[3].sprite = equip2.sprite;
-			images[4].sprite = equip3.sprite;
+			Equip equipWeapon = new Equip(Equip.Type.WEAPON, uidWeapon);
+			Equip equipArmor = new Equip(Equip.Type.ARMOR, uidArmor);
+			Equip equipRing = new Equip(Equip.Type.RING, uidRing);
+			Equip equipRing2 = new Equip(Equip.Type.RING2, uidRing2);
+			images[1].sprite = equipWeapon.sprite;
+			images[2].sprite = equipArmor.sprite;
+			images[3].sprite = equipRing.sprite;
+			images[4].sprite = equipRing2.sprite;
 
 			index = 5;
 
-			int st0 = 0;
-			int st1 = 0;
-			int st2 = 0;
-			int st3 = 0;
-			int st4 = 0;
+			int hp = 0;
+			int stamina = 0;
+			int atk = 0;
+			int def = 0;
+			int heal = 0;
 
 			if (data.ContainsKey("ranks"))
 			{
 				IList ranks = (IList)data["ranks"];
-				st0 = System.Convert.ToInt32(ranks[0]);
-				st1 = System.Convert.ToInt32(ranks[1]);
-				st2 = System.Convert.ToInt32(ranks[2]);
-				st3 = System.Convert.ToInt32(ranks[3]);
-				st4 = System.Convert.ToInt32(ranks[4]);
+				hp = System.Convert.ToInt32(ranks[0]);
+				stamina = System.Convert.ToInt32(ranks[1]);
+				atk = System.Convert.ToInt32(ranks[2]);
+				def = System.Convert.ToInt32(ranks[3]);
+				heal = System.Convert.ToInt32(ranks[4]);
 			}
 
-			GameUtil.SetRankText(texts[3], Google2u.StatusRankData.Instance.Rows[st0]);
-			GameUtil.SetRankText(texts[4], Google2u.StatusRankData.Instance.Rows[st1]);
-			GameUtil.SetRankText(texts[5], Google2u.StatusRankData.Instance.Rows[st2]);
-			GameUtil.SetRankText(texts[6], Google2u.StatusRankData.Instance.Rows[st3]);
-			GameUtil.SetRankText(texts[7], Google2u.StatusRankData.Instance.Rows[st4]);
+			GameUtil.SetRankText(texts[3], Google2u.StatusRankData.Instance.Rows[hp]);
+			GameUtil.SetRankText(texts[4], Google2u.StatusRankData.Instance.Rows[stamina]);
+			GameUtil.SetRankText(texts[5], Google2u.StatusRankData.Instance.Rows[atk]);
+			GameUtil.SetRankText(texts[6], Google2u.StatusRankData.Instance.Rows[def]);
+			GameUtil.SetRankText(texts[7], Google2u.StatusRankData.Instance.Rows[heal]);
 
 			texts[8].text = string.Empty;
 			texts[9].text = string.Empty;
 			texts[10].text = string.Empty;
 			texts[11].text = string.Empty;
 
-			if (equip0.plus > 0)
+			if (equipWeapon.plus > 0)
 			{
-				texts[8].text = "+" + equip0.plus.ToString();
+				texts[8].text = "+" + equipWeapon.plus.ToString();
 			}
-			if (equip1.plus > 0)
+			if (equipArmor.plus > 0)
 			{
-				texts[9].text = "+" + equip1.plus.ToString();
+				texts[9].text = "+" + equipArmor.plus.ToString();
 			}
-			if (equip2.plus > 0)
+			if (equipRing.plus > 0)
 			{
-				texts[10].text = "+" + equip2.plus.ToString();
+				texts[10].text = "+" + equipRing.plus.ToString();
 			}
-			if (equip3.plus > 0)
+			if (equipRing2.plus > 0)
 			{
-				texts[11].text = "+" + equip3.plus.ToString();
+				texts[11].text = "+" + equipRing2.plus.ToString();
 			}
 		}
 		else
