@@ -194,10 +194,10 @@ public class GlobalManager : SingletonMonoBehaviour<GlobalManager>
 
 		// 評価を持ってくる
 		IList pers = (IList)viewData["personalities"];
-		int pers0 = System.Convert.ToInt32(pers[0]);
-		int pers1 = System.Convert.ToInt32(pers[1]);
-		int pers2 = System.Convert.ToInt32(pers[2]);
-		string personality = NpcManager.GetPersonalityText(pers0, pers1, pers2);
+		int brave = System.Convert.ToInt32(pers[0]);
+		int moral = System.Convert.ToInt32(pers[1]);
+		int abnormal = System.Convert.ToInt32(pers[2]);
+		string personality = NpcManager.GetPersonalityText(brave, moral, abnormal);
 
 		// ランクを表す文字列を作る
 		IList ranks = (IList)viewData["ranks"];
