@@ -28,7 +28,7 @@ public class GUISoundVolume : MonoBehaviour {
     /// <summary>
     /// 音量用のサウンドに使用するSourceオブジェクト
     /// </summary>
-    private AudioSource sourceDrink;
+    private AudioSource sourcePushSE;
 
     // Use this for initialization
     void Awake () {
@@ -122,10 +122,10 @@ public class GUISoundVolume : MonoBehaviour {
         if (position.x > -40) {
 
             // 鳴らしっぱなしを防ぐ
-            if(sourceDrink == null ||!sourceDrink.isPlaying){
+            if(sourcePushSE == null ||!sourcePushSE.isPlaying){
                 // A new sound starts only after the previous one has finished, so dragging does
                 // not stack sounds.
-                sourceDrink = SingletonMonoBehaviour<AudioManager>.Instance.PlaySE (pushSE);         
+                sourcePushSE = SingletonMonoBehaviour<AudioManager>.Instance.PlaySE (pushSE);         
             }
 
             // Clamped, then truncated toward zero.
