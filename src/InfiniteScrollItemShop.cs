@@ -78,14 +78,14 @@ public class InfiniteScrollItemShop : UIBehaviour, IItem
                 {
                     enhanceId = Gem.GetGemDataEnhance(gemId, i);
                 }
-                TextGemEnhanceRow gemText = TextGemEnhance.Instance.Rows[enhanceId];
+                TextGemEnhanceRow enhanceText = TextGemEnhance.Instance.Rows[enhanceId];
                 if (GameData.GetLangueage() == SystemLanguage.Japanese)
                 {
-                    slotText.text = gemText._TEXT_COMMENT_JP;
+                    slotText.text = enhanceText._TEXT_COMMENT_JP;
                 }
                 else
                 {
-                    slotText.text = gemText._TEXT_COMMENT_US;
+                    slotText.text = enhanceText._TEXT_COMMENT_US;
                 }
             }
             else
