@@ -856,13 +856,13 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 		datas.Add(new Rate.LotData(rare5, 5));
 		index=Rate.Lot(datas);
 		int rare = (int)datas[index].data;
-		int field_level = fieldManager.GetLevel ();
+		int level = fieldManager.GetLevel ();
 		int max = Google2u.EquipData.Instance.Rows.Count;
 		// Item level is the field level plus the rarity offset, held to 1..row count-1. At field
 		// level 3 a roll of -5 gives 1.
-		field_level=Mathf.Clamp(rare+field_level,1,max-1);
+		level=Mathf.Clamp(rare+level,1,max-1);
 		if (unique_type != Equip.Type.NONE) {
-			field_level = unique_id;
+			level = unique_id;
 		}
 		//---
 		datas = new List<Rate.LotData>();
@@ -881,9 +881,7 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 		index=Rate.Lot(datas);
 		int plus = (int)datas[index].data;
 
-		Equip equip=new Equip (type,field_level,plus,unique_type!=Equip.Type.NONE);
-
-		return equip;
+		return new Equip (type,level,plus,unique_type!=Equip.Type.NONE);
 	}
 
 	void UpdateEquipIcon(Transform equipRoot, Equip equip,string plate)
