@@ -1457,8 +1457,8 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 
 	void UpdateLevelPoint(int decPoint)
 	{
-		Transform statusRoot = canvasLevelPoint.FindChild ("Status_Plate");
-		UpdateEquipPlate (statusRoot, false,false);
+		Transform statusPlate = canvasLevelPoint.FindChild ("Status_Plate");
+		UpdateEquipPlate (statusPlate, false,false);
 		UpdateStatusPlate (this.statusRoot, true,false);
 		// The level point count goes down after the plates refresh. The display is then shown with
 		// the new count. coUseFood waits for it to reach 0.
@@ -1647,8 +1647,8 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 			break;
 		}
 		canvasTreasure.gameObject.SetActive (true);
-		Transform statusRoot = canvasTreasure.FindChild ("Status_Plate");
-		UpdateEquipPlate (statusRoot, false,false);
+		Transform statusPlate = canvasTreasure.FindChild ("Status_Plate");
+		UpdateEquipPlate (statusPlate, false,false);
 		drop_equip = equip;
 	}
 
@@ -2182,8 +2182,8 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 		fsmTreasure.SendEvent("CHANGE_EVENT");
 
 		ChangeEquip (drop_equip);
-		Transform statusRoot = canvasTreasure.FindChild ("Status_Plate");
-		UpdateEquipPlate (statusRoot, false,false);
+		Transform statusPlate = canvasTreasure.FindChild ("Status_Plate");
+		UpdateEquipPlate (statusPlate, false,false);
 		StartCoroutine (coStepTreasure());
 	}
 
