@@ -1722,13 +1722,13 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 		//-----
 		Transform root=fsmCanvas.transform.parent.FindChild("Spawn_Root");
 		// Loads the result and how-to prefabs together and waits for both.
-		var req1 = Resources.LoadAsync ("Prefabs/ResultUI_Root");
-		var req2 = Resources.LoadAsync ("Prefabs/HowTo_Window");
-		while (!req1.isDone || !req2.isDone) {
+		var reqResultUI = Resources.LoadAsync ("Prefabs/ResultUI_Root");
+		var reqHowTo = Resources.LoadAsync ("Prefabs/HowTo_Window");
+		while (!reqResultUI.isDone || !reqHowTo.isDone) {
 			yield return new WaitForEndOfFrame ();
 		}
-		var go1 = req1.asset as GameObject;
-		var resultUIManager = Instantiate (go1);
+		var resultUIPrefab = reqResultUI.asset as GameObject;
+		var resultUIManager = Instantiate (resultUIPrefab);
 		resultUIManager.transform.SetParent (root, false);
 		canvasResult = GameObject.FindGameObjectWithTag ("canvasResult").transform;
 		canvasSkillUp=GameObject.FindGameObjectWithTag ("canvasSkillUp").transform;
@@ -1736,37 +1736,37 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 		canvasSkillUp.gameObject.SetActive (false);
 		fsmCanvas.FsmVariables.GetFsmGameObject ("SET__0_RESULT_OBJ").Value = canvasResult.gameObject;
 		yield return new WaitForEndOfFrame ();
-		var go2 = req2.asset as GameObject;
-		var go = Instantiate (go2);
-		PlayMakerGlobals.Instance.Variables.GetFsmGameObject ("HOWTO_OBJ").Value = go;
+		var howToPrefab = reqHowTo.asset as GameObject;
+		var howToWindow = Instantiate (howToPrefab);
+		PlayMakerGlobals.Instance.Variables.GetFsmGameObject ("HOWTO_OBJ").Value = howToWindow;
 		fsmCanvas.FsmVariables.GetFsmGameObject ("SET__0_RESULT_OBJ").Value = canvasResult.gameObject;
 		yield return new WaitForEndOfFrame ();
 		if (!isClear) {
 			fsmCanvas.SendEvent ("DEATH_EVENT");
 		}
 		//---
-		var req3 =  Resources.LoadAsync ("Prefabs/Result_Window");
-		var req4 = Resources.LoadAsync ("Prefabs/ShopUI_Root");
+		var reqResultWindow =  Resources.LoadAsync ("Prefabs/Result_Window");
+		var reqShopUI = Resources.LoadAsync ("Prefabs/ShopUI_Root");
 
-		while (!req3.isDone || !req4.isDone) {
+		while (!reqResultWindow.isDone || !reqShopUI.isDone) {
 			yield return new WaitForEndOfFrame ();
 		}
 		if (isClear) {
 			SingletonMonoBehaviour<AudioManager>.Instance.PlayBGM (BGM_ID.RESULT2,1.0f,1.0f,true);
 		
 			ResourceRequest reqEx = null;
-			var reqC = Resources.LoadAsync ("Prefabs/Ending_Root");
+			var reqEnding = Resources.LoadAsync ("Prefabs/Ending_Root");
 			bool isFirstClear = GameData.GetGameClearCount () == 1;
 
 			if (isFirstClear) {
 				reqEx = Resources.LoadAsync ("Prefabs/ExUnlock_Root");
 			}
 
-			while (!reqC.isDone) {
+			while (!reqEnding.isDone) {
 				yield return new WaitForEndOfFrame ();
 			}
-			var goC = reqC.asset as GameObject;
-			var endingManager = Instantiate (goC);
+			var endingPrefab = reqEnding.asset as GameObject;
+			var endingManager = Instantiate (endingPrefab);
 			endingManager.transform.SetParent (root, false);
 			yield return new WaitForSeconds (0.1f);
 
@@ -1780,8 +1780,8 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 				yield return new WaitForSeconds (0.1f);
 			}
 		}
-		var go3 = req3.asset as GameObject;
-		var resultWindow = Instantiate (go3);
+		var resultWindowPrefab = reqResultWindow.asset as GameObject;
+		var resultWindow = Instantiate (resultWindowPrefab);
 		resultWindow.transform.SetParent (root, false);
 		canvasResultWindow = GameObject.FindGameObjectWithTag ("canvasResult2").transform;
 		resultButton=GameObject.FindGameObjectWithTag ("resultButton").transform;
@@ -1789,12 +1789,12 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 		resultButton.gameObject.SetActive (false);
 
 		yield return new WaitForEndOfFrame ();
-		var go4 = req4.asset as GameObject;
-		var shopUI = Instantiate(go4);
+		var shopUIPrefab = reqShopUI.asset as GameObject;
+		var shopUI = Instantiate(shopUIPrefab);
 		canvasShop = shopUI.transform;
 		canvasShop.SetParent(root,false);
 		//------
-		go.transform.SetParent (root, false);
+		howToWindow.transform.SetParent (root, false);
 		//------
 		if (isClear) {
 			canvasResult.gameObject.SetActive (true);
