@@ -1321,7 +1321,7 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 			StartCoroutine(coStepNpc ());
 			break;
 		case NpcManager.ActionResult.ADD_STAMINA:
-			AddStamina (value, false);
+			AddStaminaMax (value, false);
 			StartCoroutine(coStepNpc ());
 			break;
 		case NpcManager.ActionResult.ADD_ATK:
@@ -1382,7 +1382,7 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 		return level_point;
 	}
 
-	void AddStamina(float value,bool withEffect=true)
+	void AddStaminaMax(float value,bool withEffect=true)
 	{
 		if (withEffect) {
 			SingletonMonoBehaviour<EffectManager>.Instance.Create (EffectManager.Type.HEAL);
