@@ -459,7 +459,6 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 	private void EnqueueSpecialStage(int eventID,int eventLen,int textID)
 	{
 		ActorManager.Command command = ActorManager.Command.NONE;
-		int len = eventLen;
 		Actor.Type type;
 		// 0, 9 and 12 all become blank squares. 9 and 12 also carry the command that ends the
 		// tutorial or the ending. Any id not listed becomes an enemy.
@@ -491,7 +490,7 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 			type = Actor.Type.ENEMY;
 			break;
 		}
-		for(int j=0;j<len;j++){
+		for(int j=0;j<eventLen;j++){
 			actorManager.Enqueue (type, command,j==0 ? textID : 0,eventID );
 		}
 	}
@@ -1845,8 +1844,8 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 		playScorePanel.GetChild (1).GetComponent<Text>().text =allExp.ToString()+"P";
 		isNewRecord = resultManager.UpdateScore (allExp, npcManager);
 		if(isNewRecord){
-			Ranking.RankingDataHigh datah=Ranking.CreateRankingDataHigh();
-			string json = JsonMapper.ToJson (datah);
+			Ranking.RankingDataHigh dataHigh=Ranking.CreateRankingDataHigh();
+			string json = JsonMapper.ToJson (dataHigh);
 			ObscuredPrefs.SetString ("ranking_data_high", json);
 		}
 		//start data_upload
