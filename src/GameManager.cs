@@ -459,7 +459,6 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 	private void EnqueueSpecialStage(int eventID,int eventLen,int textID)
 	{
 		ActorManager.Command command = ActorManager.Command.NONE;
-		int len = eventLen;
 		Actor.Type type;
 		// 0, 9 and 12 all become blank squares. 9 and 12 also carry the command that ends the
 		// tutorial or the ending. Any id not listed becomes an enemy.
@@ -491,7 +490,7 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 			type = Actor.Type.ENEMY;
 			break;
 		}
-		for(int j=0;j<len;j++){
+		for(int j=0;j<eventLen;j++){
 			actorManager.Enqueue (type, command,j==0 ? textID : 0,eventID );
 		}
 	}
@@ -856,13 +855,13 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 		datas.Add(new Rate.LotData(rare5, 5));
 		index=Rate.Lot(datas);
 		int rare = (int)datas[index].data;
-		int field_level = fieldManager.GetLevel ();
+		int level = fieldManager.GetLevel ();
 		int max = Google2u.EquipData.Instance.Rows.Count;
 		// Item level is the field level plus the rarity offset, held to 1..row count-1. At field
 		// level 3 a roll of -5 gives 1.
-		field_level=Mathf.Clamp(rare+field_level,1,max-1);
+		level=Mathf.Clamp(rare+level,1,max-1);
 		if (unique_type != Equip.Type.NONE) {
-			field_level = unique_id;
+			level = unique_id;
 		}
 		//---
 		datas = new List<Rate.LotData>();
@@ -881,9 +880,7 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 		index=Rate.Lot(datas);
 		int plus = (int)datas[index].data;
 
-		Equip equip=new Equip (type,field_level,plus,unique_type!=Equip.Type.NONE);
-
-		return equip;
+		return new Equip (type,level,plus,unique_type!=Equip.Type.NONE);
 	}
 
 	void UpdateEquipIcon(Transform equipRoot, Equip equip,string plate)
@@ -1323,7 +1320,7 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 			StartCoroutine(coStepNpc ());
 			break;
 		case NpcManager.ActionResult.ADD_STAMINA:
-			AddStamina (value, false);
+			AddStaminaMax (value, false);
 			StartCoroutine(coStepNpc ());
 			break;
 		case NpcManager.ActionResult.ADD_ATK:
@@ -1384,7 +1381,7 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 		return level_point;
 	}
 
-	void AddStamina(float value,bool withEffect=true)
+	void AddStaminaMax(float value,bool withEffect=true)
 	{
 		if (withEffect) {
 			SingletonMonoBehaviour<EffectManager>.Instance.Create (EffectManager.Type.HEAL);
@@ -1459,8 +1456,8 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 
 	void UpdateLevelPoint(int decPoint)
 	{
-		Transform statusRoot = canvasLevelPoint.FindChild ("Status_Plate");
-		UpdateEquipPlate (statusRoot, false,false);
+		Transform statusPlate = canvasLevelPoint.FindChild ("Status_Plate");
+		UpdateEquipPlate (statusPlate, false,false);
 		UpdateStatusPlate (this.statusRoot, true,false);
 		// The level point count goes down after the plates refresh. The display is then shown with
 		// the new count. coUseFood waits for it to reach 0.
@@ -1649,8 +1646,8 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 			break;
 		}
 		canvasTreasure.gameObject.SetActive (true);
-		Transform statusRoot = canvasTreasure.FindChild ("Status_Plate");
-		UpdateEquipPlate (statusRoot, false,false);
+		Transform statusPlate = canvasTreasure.FindChild ("Status_Plate");
+		UpdateEquipPlate (statusPlate, false,false);
 		drop_equip = equip;
 	}
 
@@ -1724,13 +1721,13 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 		//-----
 		Transform root=fsmCanvas.transform.parent.FindChild("Spawn_Root");
 		// Loads the result and how-to prefabs together and waits for both.
-		var req1 = Resources.LoadAsync ("Prefabs/ResultUI_Root");
-		var req2 = Resources.LoadAsync ("Prefabs/HowTo_Window");
-		while (!req1.isDone || !req2.isDone) {
+		var reqResultUI = Resources.LoadAsync ("Prefabs/ResultUI_Root");
+		var reqHowTo = Resources.LoadAsync ("Prefabs/HowTo_Window");
+		while (!reqResultUI.isDone || !reqHowTo.isDone) {
 			yield return new WaitForEndOfFrame ();
 		}
-		var go1 = req1.asset as GameObject;
-		var resultUIManager = Instantiate (go1);
+		var resultUIPrefab = reqResultUI.asset as GameObject;
+		var resultUIManager = Instantiate (resultUIPrefab);
 		resultUIManager.transform.SetParent (root, false);
 		canvasResult = GameObject.FindGameObjectWithTag ("canvasResult").transform;
 		canvasSkillUp=GameObject.FindGameObjectWithTag ("canvasSkillUp").transform;
@@ -1738,37 +1735,37 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 		canvasSkillUp.gameObject.SetActive (false);
 		fsmCanvas.FsmVariables.GetFsmGameObject ("SET__0_RESULT_OBJ").Value = canvasResult.gameObject;
 		yield return new WaitForEndOfFrame ();
-		var go2 = req2.asset as GameObject;
-		var go = Instantiate (go2);
-		PlayMakerGlobals.Instance.Variables.GetFsmGameObject ("HOWTO_OBJ").Value = go;
+		var howToPrefab = reqHowTo.asset as GameObject;
+		var howToWindow = Instantiate (howToPrefab);
+		PlayMakerGlobals.Instance.Variables.GetFsmGameObject ("HOWTO_OBJ").Value = howToWindow;
 		fsmCanvas.FsmVariables.GetFsmGameObject ("SET__0_RESULT_OBJ").Value = canvasResult.gameObject;
 		yield return new WaitForEndOfFrame ();
 		if (!isClear) {
 			fsmCanvas.SendEvent ("DEATH_EVENT");
 		}
 		//---
-		var req3 =  Resources.LoadAsync ("Prefabs/Result_Window");
-		var req4 = Resources.LoadAsync ("Prefabs/ShopUI_Root");
+		var reqResultWindow =  Resources.LoadAsync ("Prefabs/Result_Window");
+		var reqShopUI = Resources.LoadAsync ("Prefabs/ShopUI_Root");
 
-		while (!req3.isDone || !req4.isDone) {
+		while (!reqResultWindow.isDone || !reqShopUI.isDone) {
 			yield return new WaitForEndOfFrame ();
 		}
 		if (isClear) {
 			SingletonMonoBehaviour<AudioManager>.Instance.PlayBGM (BGM_ID.RESULT2,1.0f,1.0f,true);
 		
 			ResourceRequest reqEx = null;
-			var reqC = Resources.LoadAsync ("Prefabs/Ending_Root");
+			var reqEnding = Resources.LoadAsync ("Prefabs/Ending_Root");
 			bool isFirstClear = GameData.GetGameClearCount () == 1;
 
 			if (isFirstClear) {
 				reqEx = Resources.LoadAsync ("Prefabs/ExUnlock_Root");
 			}
 
-			while (!reqC.isDone) {
+			while (!reqEnding.isDone) {
 				yield return new WaitForEndOfFrame ();
 			}
-			var goC = reqC.asset as GameObject;
-			var endingManager = Instantiate (goC);
+			var endingPrefab = reqEnding.asset as GameObject;
+			var endingManager = Instantiate (endingPrefab);
 			endingManager.transform.SetParent (root, false);
 			yield return new WaitForSeconds (0.1f);
 
@@ -1782,8 +1779,8 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 				yield return new WaitForSeconds (0.1f);
 			}
 		}
-		var go3 = req3.asset as GameObject;
-		var resultWindow = Instantiate (go3);
+		var resultWindowPrefab = reqResultWindow.asset as GameObject;
+		var resultWindow = Instantiate (resultWindowPrefab);
 		resultWindow.transform.SetParent (root, false);
 		canvasResultWindow = GameObject.FindGameObjectWithTag ("canvasResult2").transform;
 		resultButton=GameObject.FindGameObjectWithTag ("resultButton").transform;
@@ -1791,12 +1788,12 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 		resultButton.gameObject.SetActive (false);
 
 		yield return new WaitForEndOfFrame ();
-		var go4 = req4.asset as GameObject;
-		var shopUI = Instantiate(go4);
+		var shopUIPrefab = reqShopUI.asset as GameObject;
+		var shopUI = Instantiate(shopUIPrefab);
 		canvasShop = shopUI.transform;
 		canvasShop.SetParent(root,false);
 		//------
-		go.transform.SetParent (root, false);
+		howToWindow.transform.SetParent (root, false);
 		//------
 		if (isClear) {
 			canvasResult.gameObject.SetActive (true);
@@ -1847,8 +1844,8 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 		playScorePanel.GetChild (1).GetComponent<Text>().text =allExp.ToString()+"P";
 		isNewRecord = resultManager.UpdateScore (allExp, npcManager);
 		if(isNewRecord){
-			Ranking.RankingDataHigh datah=Ranking.CreateRankingDataHigh();
-			string json = JsonMapper.ToJson (datah);
+			Ranking.RankingDataHigh dataHigh=Ranking.CreateRankingDataHigh();
+			string json = JsonMapper.ToJson (dataHigh);
 			ObscuredPrefs.SetString ("ranking_data_high", json);
 		}
 		//start data_upload
@@ -2184,8 +2181,8 @@ public class GameManager : SingletonMonoBehaviour<GameManager>
 		fsmTreasure.SendEvent("CHANGE_EVENT");
 
 		ChangeEquip (drop_equip);
-		Transform statusRoot = canvasTreasure.FindChild ("Status_Plate");
-		UpdateEquipPlate (statusRoot, false,false);
+		Transform statusPlate = canvasTreasure.FindChild ("Status_Plate");
+		UpdateEquipPlate (statusPlate, false,false);
 		StartCoroutine (coStepTreasure());
 	}
 
