@@ -51,11 +51,11 @@ namespace HutongGames.PlayMaker.Actions
 		{
 			// A channel left as None keeps its start value, so only the set channels change. For
 			// example, with only a = 0 set, the colour fades out and keeps its hue.
-			var sr = this.r.IsNone ? this.startColor.r : this.r.Value;
-			var sg = this.g.IsNone ? this.startColor.g : this.g.Value;
-			var sb = this.b.IsNone ? this.startColor.b : this.b.Value;
-			var sa = this.a.IsNone ? this.startColor.a : this.a.Value;
-			this.endColor = new Color (sr, sg, sb, sa);
+			var endR = this.r.IsNone ? this.startColor.r : this.r.Value;
+			var endG = this.g.IsNone ? this.startColor.g : this.g.Value;
+			var endB = this.b.IsNone ? this.startColor.b : this.b.Value;
+			var endA = this.a.IsNone ? this.startColor.a : this.a.Value;
+			this.endColor = new Color (endR, endG, endB, endA);
 
 			this.currentTime = 0.0f;
 			// Zero time applies the end colour right away and skips OnUpdate, so there is no
