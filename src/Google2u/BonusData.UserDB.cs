@@ -100,7 +100,7 @@ namespace Google2u
             try {
                 // Enum.Parse is case-sensitive and also accepts numeric strings, so "3" resolves
                 // to DATA3 and "99" yields 99, which then throws ArgumentOutOfRangeException from
-                // the list, not an ArgumentException, and is not caught here.
+                // the list; that derives from ArgumentException, so it is logged here too.
                 rowObject = Rows [(int)Enum.Parse (typeof(rowIds), in_RowString)];
             } catch (ArgumentException) {
                 Debug.LogError (in_RowString + " is not a member of the rowIds enumeration.");

@@ -130,8 +130,8 @@ namespace Google2u
             IGoogle2uRow rowObject = null;
             try {
                 // Parsing a numeric string bypasses the name check: "25" gives an index past the
-                // end, and the list's out-of-range exception is not caught by this
-                // ArgumentException handler.
+                // end, and the list's out-of-range exception, which derives from
+                // ArgumentException, is logged by this handler too.
                 rowObject = Rows [(int)Enum.Parse (typeof(rowIds), in_RowString)];
             } catch (ArgumentException) {
                 Debug.LogError (in_RowString + " is not a member of the rowIds enumeration.");
@@ -176,7 +176,7 @@ namespace Google2u
             try {
                 // Enum.Parse throws ArgumentException for an unknown or empty name, which is
                 // logged, and null is returned; a null argument throws ArgumentNullException,
-                // which is not caught.
+                // which derives from it and ends the same way.
                 rowObject = Rows [(int)Enum.Parse (typeof(rowIds), in_RowString)];
             } catch (ArgumentException) {
                 Debug.LogError (in_RowString + " is not a member of the rowIds enumeration.");
