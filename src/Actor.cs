@@ -792,7 +792,7 @@ public class Actor : MonoBehaviour
 		float hpBefore = hp;
 		// A CENTER hit is a stab. It ignores the position check, shields and the weak point, and
 		// always removes the actor through the group on death.
-		bool isWeakDef = (dir == Dir.CENTER);
+		bool isStab = (dir == Dir.CENTER);
 		
 		if(state == State.DEAD) {
 			return(DamageResult.DEAD);
@@ -810,7 +810,7 @@ public class Actor : MonoBehaviour
 		}
 		// An actor off the centre can only be hit along its own axis, from its direction or the
 		// opposite one.
-		if((!isWeakDef && dirPos != Dir.CENTER) && type != Type.POTION && type != Type.TREASURE) {
+		if((!isStab && dirPos != Dir.CENTER) && type != Type.POTION && type != Type.TREASURE) {
 			if(dirPos != dir && dirPos != counterDirs[dir]) {
 				return(DamageResult.ALIVE);
 			}
@@ -829,7 +829,7 @@ public class Actor : MonoBehaviour
 			// Any hit that gets this far sets a bomb off. The blast still hurts the player.
 			if(IsBomb()) {
 				ActionBomb();
-				RemoveAndStep(isWeakDef);
+				RemoveAndStep(isStab);
 				return(DamageResult.DEAD);
 			}
 
@@ -838,7 +838,7 @@ public class Actor : MonoBehaviour
 				EffectManager.Instance.Create(EffectManager.Type.HIT_CHANT, transform.position);
 				AudioManager.Instance.PlaySEDelay(SE_ID.HIT_STONE, 0.1f);
 				damage = 0;
-			} else if(objShieldRoot != null && objShieldRoot.activeSelf && (!isWeakDef && dirShield[(int)counterDirs[dir]])) {	// 盾役
+			} else if(objShieldRoot != null && objShieldRoot.activeSelf && (!isStab && dirShield[(int)counterDirs[dir]])) {	// 盾役
 				EffectManager.Instance.Create(EffectManager.Type.HIT_GUARD, transform.position);
 				AudioManager.Instance.PlaySEDelay(SE_ID.HIT_STONE, 0.1f);
 				damage = 0;
@@ -848,7 +848,7 @@ public class Actor : MonoBehaviour
 				if(attackTime > alertTime) attackTime = alertTime;	// ガードしたらresetAlertに
 				isShieldRefrect = true;
 			} 
-			else if(!isWeakDef && dir == dirWeak) {
+			else if(!isStab && dir == dirWeak) {
 				EffectManager.Instance.Create(EffectManager.Type.HIT_CRITICAL, transform.position);
 				AudioManager.Instance.PlaySEDelay(SE_ID.HIT_C_ENEMY, 0.1f);
 				damage *= Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.FLOAT_CRITICAL_DAMAGE]._DATA_VALUE_FLOAT;
@@ -908,7 +908,7 @@ public class Actor : MonoBehaviour
 			case EnemyType.DIVIDE_SHIELD_3:
 				// A split needs a free grid slot. Without one, the actor just takes the hit.
 				if(ActionDivide()) {
-					RemoveAndStep(isWeakDef, State.DIVIDE);
+					RemoveAndStep(isStab, State.DIVIDE);
 					return(DamageResult.DEAD);
 				}
 				break;
@@ -919,7 +919,7 @@ public class Actor : MonoBehaviour
 					}
 				} else {
 					if(ActionDivide()) {
-						RemoveAndStep(isWeakDef, State.DIVIDE);
+						RemoveAndStep(isStab, State.DIVIDE);
 						return(DamageResult.DEAD);
 					}
 				}
@@ -931,7 +931,7 @@ public class Actor : MonoBehaviour
 					}
 				} else {
 					if(ActionDivide()) {
-						RemoveAndStep(isWeakDef, State.DIVIDE);
+						RemoveAndStep(isStab, State.DIVIDE);
 						return(DamageResult.DEAD);
 					}
 				}
