@@ -95,9 +95,9 @@ public class Actor : MonoBehaviour
 		return(type);
 	}
 
-	private void SetCanvasShield(int num)
+	private void SetCanvasShield(int shieldCount)
 	{
-		if(num == 8) {
+		if(shieldCount == 8) {
 			for(int i=0; i<dirShield.Length; i++) {
 				dirShield[i] = true;
 			}
@@ -117,7 +117,7 @@ public class Actor : MonoBehaviour
 			foreach(int d in query) {
 				dirShield[(int)counterDirs[(Dir)d]] = true;
 				cnt++;
-				if(cnt >= num) break;
+				if(cnt >= shieldCount) break;
 			}
 		}
 		objShieldRoot.SetActive(true);
