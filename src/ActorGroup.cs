@@ -816,10 +816,10 @@ public class ActorGroup : MonoBehaviour {
             return;
         }
         List<Transform> removeParentList= new List<Transform>(); 
-        foreach(Transform center in transform)
+        foreach(Transform holder in transform)
         {
             List<Transform> removeChildList = new List<Transform>();
-            foreach (Transform child in center)
+            foreach (Transform child in holder)
             {
                 removeChildList.Add(child);
             }
@@ -828,11 +828,11 @@ public class ActorGroup : MonoBehaviour {
                 
                 Destroy(child.gameObject);
             }
-            removeParentList.Add(center);
+            removeParentList.Add(holder);
         }
-        foreach (Transform center in removeParentList)
+        foreach (Transform holder in removeParentList)
         {
-            center.SetParent(modelPlaymakerRoot.transform, false);
+            holder.SetParent(modelPlaymakerRoot.transform, false);
         }
     }
 
@@ -848,10 +848,10 @@ public class ActorGroup : MonoBehaviour {
             return;
         }
         List<Transform> removeParentList = new List<Transform>();
-        foreach (Transform center in transform)
+        foreach (Transform holder in transform)
         {
             List<Transform> removeChildList = new List<Transform>();
-            foreach (Transform child in center)
+            foreach (Transform child in holder)
             {
                 removeChildList.Add(child);
             }
@@ -860,11 +860,11 @@ public class ActorGroup : MonoBehaviour {
 
                 Destroy(child.gameObject);
             }
-            removeParentList.Add(center);
+            removeParentList.Add(holder);
         }
-        foreach (Transform center in removeParentList)
+        foreach (Transform holder in removeParentList)
         {
-            center.SetParent(modelPlaymakerRoot.transform, false);
+            holder.SetParent(modelPlaymakerRoot.transform, false);
         }
     }
 
@@ -875,10 +875,10 @@ public class ActorGroup : MonoBehaviour {
     /// </summary>
     public void KillRequest()
     {
-        foreach (Transform center in objBase.transform)
+        foreach (Transform slot in objBase.transform)
         {
             List<Transform> removeChildList = new List<Transform>();
-            foreach (Transform child in center)
+            foreach (Transform child in slot)
             {
                 removeChildList.Add(child);
             }
