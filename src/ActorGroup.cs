@@ -429,16 +429,16 @@ public class ActorGroup : MonoBehaviour {
                 continue;
             }
 
-            bool isCriticalTmp = false;
-            Actor.DamageResult dret = actor.Damage(dir, damage, out isCriticalTmp);
-            if (isCriticalTmp)
+            bool isActorCritical = false;
+            Actor.DamageResult actorResult = actor.Damage(dir, damage, out isActorCritical);
+            if (isActorCritical)
             {
                 isCritical = true;
             }
 
             // Any STONE result marks the group DEAD, whatever the order of the actors. A DEAD actor
             // leaves the result unchanged.
-            switch (dret)
+            switch (actorResult)
             {
                 case Actor.DamageResult.STONE:
                     result = DamageResult.DEAD;
