@@ -11,8 +11,8 @@ public class ShatterModel : MonoBehaviour {
     IEnumerator updateAnime(GameObject piece, bool isLeft, Vector3 splitVec)
     {
 
-        var r = piece.GetComponent<Rigidbody>();
-        r.isKinematic = true;
+        var rigidBody = piece.GetComponent<Rigidbody>();
+        rigidBody.isKinematic = true;
 
         var pos = piece.transform.position;
         Quaternion rot = Quaternion.identity;
@@ -54,10 +54,10 @@ public class ShatterModel : MonoBehaviour {
         yield return new WaitForSeconds(0.3f);
 
         // The piece or its Rigidbody may have been destroyed during the wait.
-        if (piece && r)
+        if (piece && rigidBody)
         {
-            r.isKinematic = false;
-            r.angularVelocity = new Vector3(Random.Range(1f, 5f), 0.0f, 0.0f);
+            rigidBody.isKinematic = false;
+            rigidBody.angularVelocity = new Vector3(Random.Range(1f, 5f), 0.0f, 0.0f);
 
         }
        
