@@ -331,8 +331,7 @@ public class Actor : MonoBehaviour
 			break;
 		}
 		GameObject objRoot = GameObject.FindGameObjectWithTag(tagString);
-		Transform objAcotrCanvasRoot = objRoot.transform;
-		return(objAcotrCanvasRoot);
+		return(objRoot.transform);
 	}
 	private GameObject getActorCanvas(CanvasType type)
 	{

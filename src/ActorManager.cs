@@ -338,10 +338,9 @@ public class ActorManager : MonoBehaviour {
 
 				//fieldID指定
 				{
-					var true_lot_array = Google2u.ActorSetData.Instance.Rows;
 					bool isExpert = GameData.IsExpertMode();
 					// Rows flagged as expert-only take part only in expert mode.
-					var lot_array = from row in true_lot_array
+					var lot_array = from row in Google2u.ActorSetData.Instance.Rows
 									where row._FIELD_ID == fieldID && ( !row._EX_FLAG || (row._EX_FLAG && isExpert) )
 									select row;
 
