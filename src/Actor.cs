@@ -456,7 +456,7 @@ public class Actor : MonoBehaviour
 				
 				// The enemy table holds 16 rows per group, one for each level from 1 to 16. For
 				// example, group 2, level 3 uses row 34.
-				int index = group_id*16 + (level-1);
+				int index = group_id*ActorRefer.ENEMY_GROUP_MAX + (level-1);
 				Google2u.EnemyDataRow row = Google2u.EnemyData.Instance.Rows[index];
 				atk = row._ATK_BASE;
 				hp = row._HP_BASE;
