@@ -95,9 +95,9 @@ public class Actor : MonoBehaviour
 		return(type);
 	}
 
-	private void SetCanvasShield(int num)
+	private void SetCanvasShield(int shieldCount)
 	{
-		if(num == 8) {
+		if(shieldCount == 8) {
 			for(int i=0; i<dirShield.Length; i++) {
 				dirShield[i] = true;
 			}
@@ -117,7 +117,7 @@ public class Actor : MonoBehaviour
 			foreach(int d in query) {
 				dirShield[(int)counterDirs[(Dir)d]] = true;
 				cnt++;
-				if(cnt >= num) break;
+				if(cnt >= shieldCount) break;
 			}
 		}
 		objShieldRoot.SetActive(true);
@@ -331,8 +331,7 @@ public class Actor : MonoBehaviour
 			break;
 		}
 		GameObject objRoot = GameObject.FindGameObjectWithTag(tagString);
-		Transform objAcotrCanvasRoot = objRoot.transform;
-		return(objAcotrCanvasRoot);
+		return(objRoot.transform);
 	}
 	private GameObject getActorCanvas(CanvasType type)
 	{
@@ -457,7 +456,7 @@ public class Actor : MonoBehaviour
 				
 				// The enemy table holds 16 rows per group, one for each level from 1 to 16. For
 				// example, group 2, level 3 uses row 34.
-				int index = group_id*16 + (level-1);
+				int index = group_id*ActorRefer.ENEMY_GROUP_MAX + (level-1);
 				Google2u.EnemyDataRow row = Google2u.EnemyData.Instance.Rows[index];
 				atk = row._ATK_BASE;
 				hp = row._HP_BASE;
@@ -792,7 +791,7 @@ public class Actor : MonoBehaviour
 		float hpBefore = hp;
 		// A CENTER hit is a stab. It ignores the position check, shields and the weak point, and
 		// always removes the actor through the group on death.
-		bool isWeakDef = (dir == Dir.CENTER);
+		bool isStab = (dir == Dir.CENTER);
 		
 		if(state == State.DEAD) {
 			return(DamageResult.DEAD);
@@ -810,7 +809,7 @@ public class Actor : MonoBehaviour
 		}
 		// An actor off the centre can only be hit along its own axis, from its direction or the
 		// opposite one.
-		if((!isWeakDef && dirPos != Dir.CENTER) && type != Type.POTION && type != Type.TREASURE) {
+		if((!isStab && dirPos != Dir.CENTER) && type != Type.POTION && type != Type.TREASURE) {
 			if(dirPos != dir && dirPos != counterDirs[dir]) {
 				return(DamageResult.ALIVE);
 			}
@@ -829,7 +828,7 @@ public class Actor : MonoBehaviour
 			// Any hit that gets this far sets a bomb off. The blast still hurts the player.
 			if(IsBomb()) {
 				ActionBomb();
-				RemoveAndStep(isWeakDef);
+				RemoveAndStep(isStab);
 				return(DamageResult.DEAD);
 			}
 
@@ -838,7 +837,7 @@ public class Actor : MonoBehaviour
 				EffectManager.Instance.Create(EffectManager.Type.HIT_CHANT, transform.position);
 				AudioManager.Instance.PlaySEDelay(SE_ID.HIT_STONE, 0.1f);
 				damage = 0;
-			} else if(objShieldRoot != null && objShieldRoot.activeSelf && (!isWeakDef && dirShield[(int)counterDirs[dir]])) {	// 盾役
+			} else if(objShieldRoot != null && objShieldRoot.activeSelf && (!isStab && dirShield[(int)counterDirs[dir]])) {	// 盾役
 				EffectManager.Instance.Create(EffectManager.Type.HIT_GUARD, transform.position);
 				AudioManager.Instance.PlaySEDelay(SE_ID.HIT_STONE, 0.1f);
 				damage = 0;
@@ -848,7 +847,7 @@ public class Actor : MonoBehaviour
 				if(attackTime > alertTime) attackTime = alertTime;	// ガードしたらresetAlertに
 				isShieldRefrect = true;
 			} 
-			else if(!isWeakDef && dir == dirWeak) {
+			else if(!isStab && dir == dirWeak) {
 				EffectManager.Instance.Create(EffectManager.Type.HIT_CRITICAL, transform.position);
 				AudioManager.Instance.PlaySEDelay(SE_ID.HIT_C_ENEMY, 0.1f);
 				damage *= Google2u.MainGameData.Instance.Rows[(int)GameData.DATA_ID.FLOAT_CRITICAL_DAMAGE]._DATA_VALUE_FLOAT;
@@ -908,7 +907,7 @@ public class Actor : MonoBehaviour
 			case EnemyType.DIVIDE_SHIELD_3:
 				// A split needs a free grid slot. Without one, the actor just takes the hit.
 				if(ActionDivide()) {
-					RemoveAndStep(isWeakDef, State.DIVIDE);
+					RemoveAndStep(isStab, State.DIVIDE);
 					return(DamageResult.DEAD);
 				}
 				break;
@@ -919,7 +918,7 @@ public class Actor : MonoBehaviour
 					}
 				} else {
 					if(ActionDivide()) {
-						RemoveAndStep(isWeakDef, State.DIVIDE);
+						RemoveAndStep(isStab, State.DIVIDE);
 						return(DamageResult.DEAD);
 					}
 				}
@@ -931,7 +930,7 @@ public class Actor : MonoBehaviour
 					}
 				} else {
 					if(ActionDivide()) {
-						RemoveAndStep(isWeakDef, State.DIVIDE);
+						RemoveAndStep(isStab, State.DIVIDE);
 						return(DamageResult.DEAD);
 					}
 				}
