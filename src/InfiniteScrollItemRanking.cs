@@ -162,7 +162,7 @@ public class InfiniteScrollItemRanking : UIBehaviour, IItem
 			int uidRing = 0;
 			int uidRing2 = 0;
 
-			// When equips or ranks is missing, every slot falls back to id 0.
+			// When equips or ranks is missing, every slot falls back to uid 0.
 			if (data.ContainsKey("equips"))
 			{
 				IList equips = (IList)data["equips"];
